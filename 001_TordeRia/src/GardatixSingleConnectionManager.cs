@@ -208,7 +208,7 @@ namespace TordeRia
             ActiveConnectionStatus = e;
 
             // Port searching runs only while nothing is connected or connecting.
-            _connectionSearch.SearchForNewConnections = e == GardatixConnection.ConnectionStatus.NotConnected ||
+            _connectionSearch.SearchForNewConnections = e == GardatixConnection.ConnectionStatus.Disconnected ||
                                                         e == GardatixConnection.ConnectionStatus.ConnectionFailed;
 
             ConnectionStatusChanged?.Invoke(this, e);

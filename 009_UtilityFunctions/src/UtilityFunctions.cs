@@ -2,7 +2,7 @@ namespace UtilityFunctions
 {
     public static class UtilityFunctions
     {
-        public static string GetSizeString(ulong bytes, bool UseFullBytes)
+        public static string GetSizeString(this ulong bytes, bool UseFullBytes)
         {
             if (UseFullBytes)
                 return GetLargeSizeString(bytes);

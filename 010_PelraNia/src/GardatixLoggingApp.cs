@@ -7,7 +7,6 @@ using CanParserUI;
 using DevUI;
 using GenericUILib;
 using GPSDiagnosticUI;
-using LogFinderUI;
 using LogSearchUI;
 using NtripUI;
 using SFBUI;
@@ -100,8 +99,8 @@ namespace PelraNia
 
             // These settings are copied into the connection manager so the next Connect uses them.
             // The enum casts do not check that the stored number is a defined member.
-            _connectionManager._comOptions.SetBaudRate = (ComOptions.BaudRate)GeneralLib._ComOptions.ComBaudrate;
-            _connectionManager._comOptions.SetDataBits = (ComOptions.DataBits)GeneralLib._ComOptions.ComDataBits;
+            _connectionManager._comOptions.SetBaudRate = (TordeRia.ComOptions.BaudRate)GeneralLib._ComOptions.ComBaudrate;
+            _connectionManager._comOptions.SetDataBits = (TordeRia.ComOptions.DataBits)GeneralLib._ComOptions.ComDataBits;
             _connectionManager._comOptions.DefaultStopBits = GeneralLib._ComOptions.ComStopBit;
             _connectionManager._comOptions.DefaultHandshake = GeneralLib._ComOptions.ComHandshake;
             _connectionManager._comOptions.DefaultParity = GeneralLib._ComOptions.ComParity;
@@ -131,9 +130,9 @@ namespace PelraNia
         {
             // The debug command differs by link type: COM gets $DEBUG_ENABLED and Bluetooth gets
             // $BT,DEBUG_ENABLED,1.
-            if (GeneralLib._OnConnectOption.EnableDebugOnConnect && e == GardatixConnection.ConnectionStatus.Connected)
+            if (GeneralLib._OnConnectOption.EnableDebugOnConnect && e == GardatixConnection.ConnectionStatus.ComConnected)
                 _connectionManager.SendData("$DEBUG_ENABLED");
-            else if (GeneralLib._OnConnectOption.EnableDebugOnConnect && e == GardatixConnection.ConnectionStatus.Bluetooth)
+            else if (GeneralLib._OnConnectOption.EnableDebugOnConnect && e == GardatixConnection.ConnectionStatus.BluetoothConnected)
                 _connectionManager.SendData("$BT,DEBUG_ENABLED,1");
 
             // In active mode this request is sent on every status change, including Idle and
@@ -146,28 +145,28 @@ namespace PelraNia
             Color connectionColour = Color.White;
             switch (e)
             {
-                case GardatixConnection.ConnectionStatus.Idle:
+                case GardatixConnection.ConnectionStatus.Disconnected:
                     message = "User Disconnected";
                     connectionColour = Color.Gray;
                     // Note timestamps use UTC, not local time.
                     terminalControl1.AddNote($"\r\n---------------- User Disconnected at {DateTime.UtcNow:MMM dd, yyyy HH:mm:ss} -------------------\r\n");
                     break;
-                case GardatixConnection.ConnectionStatus.Failed:
+                case GardatixConnection.ConnectionStatus.ConnectionFailed:
                     message = "Connection Failed";
                     connectionColour = Color.Red;
                     terminalControl1.AddNote($"\r\n---------------- Connection Failed at {DateTime.UtcNow:MMM dd, yyyy HH:mm:ss} -------------------\r\n");
                     break;
-                case GardatixConnection.ConnectionStatus.Connected:
+                case GardatixConnection.ConnectionStatus.ComConnected:
                     message = "Com Connected";
                     connectionColour = Color.Green;
                     terminalControl1.AddNote($"\r\n-------------------- Com Connected at {DateTime.UtcNow:MMM dd, yyyy HH:mm:ss} -------------------\r\n");
                     break;
-                case GardatixConnection.ConnectionStatus.Bluetooth:
+                case GardatixConnection.ConnectionStatus.BluetoothConnected:
                     message = "Bluetooth Connected";
                     connectionColour = Color.Blue;
                     terminalControl1.AddNote($"\r\n-------------- BlueTooth Connected at {DateTime.UtcNow:MMM dd, yyyy HH:mm:ss} -------------------\r\n");
                     break;
-                case GardatixConnection.ConnectionStatus.Waiting:
+                case GardatixConnection.ConnectionStatus.WaitingToConnect:
                     message = "Waiting to Connect";
                     connectionColour = Color.Yellow;
                     break;
@@ -361,7 +360,7 @@ namespace PelraNia
             // The two flags tell the tab whether the link is COM or Bluetooth. Every other status
             // passes false for both.
             GeneralLib.CurrentTab = uiTabControl.SelectedTab;
-            (GeneralLib.CurrentTab as ToolboxTabPage)?.UpdateConnectionUI(_connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.Connected, _connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.Bluetooth);
+            (GeneralLib.CurrentTab as ToolboxTabPage)?.UpdateConnectionUI(_connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.ComConnected, _connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.BluetoothConnected);
         }
 
         private void UpdateGeneralUI(GardatixConnection.ConnectionStatus connection)      
@@ -369,7 +368,7 @@ namespace PelraNia
             Invoke(new System.Action((() =>
             {
                 // Connect is disabled only while a connection attempt is waiting.
-                connectBtn.Enabled = connection != GardatixConnection.ConnectionStatus.Waiting;
+                connectBtn.Enabled = connection != GardatixConnection.ConnectionStatus.WaitingToConnect;
                 // The same three states map to "Disconnect", "Connect" and "Waiting...".
                 connectBtn.Text = _connectionManager.IsConnected == true ? "Disconnect" :
                     _connectionManager.IsConnected == false ? "Connect" : "Waiting...";
@@ -419,8 +418,8 @@ namespace PelraNia
 
             // The settings are copied back whatever the dialog result. The dialog can only be
             // opened while disconnected.
-            _connectionManager._comOptions.SetBaudRate = (ComOptions.BaudRate)GeneralLib._ComOptions.ComBaudrate;
-            _connectionManager._comOptions.SetDataBits = (ComOptions.DataBits)GeneralLib._ComOptions.ComDataBits;
+            _connectionManager._comOptions.SetBaudRate = (TordeRia.ComOptions.BaudRate)GeneralLib._ComOptions.ComBaudrate;
+            _connectionManager._comOptions.SetDataBits = (TordeRia.ComOptions.DataBits)GeneralLib._ComOptions.ComDataBits;
             _connectionManager._comOptions.DefaultStopBits = GeneralLib._ComOptions.ComStopBit;
             _connectionManager._comOptions.DefaultHandshake = GeneralLib._ComOptions.ComHandshake;
             _connectionManager._comOptions.DefaultParity = GeneralLib._ComOptions.ComParity;

@@ -44,7 +44,7 @@ namespace LogSearchUI
         {
             switch (e.SFBEventState)
             {
-                case SFBState.ReceivedListAll:
+                case SFBState.GetFileStructure:
                     // Only a complete listing is passed on, and other states are ignored.
                     directoryCallback?.Invoke(_finderSFB.RetrievedFiles);
                     break;

@@ -4,14 +4,8 @@ using System.Collections.Concurrent;
 using System.Text;
 using System.Text.RegularExpressions;
 
-using GardatixLog;
-using LiveGraphLib;
-using GenericPictureUILib;
 using GenericUILib;
-using GenericUILib.Controls.GridView;
 using GardatixLoggerUILib;
-using GardatixLoggerLib;
-using GardatixLoggerUILib.Controllers;
 
 namespace LogSearchUI
 {

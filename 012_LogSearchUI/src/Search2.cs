@@ -1,8 +1,5 @@
-using GardatixLog;
 using TorvaVo;
 using TalnoLin;
-using TorvaVoUILib;
-using GenericPictureUILib;
 using GenericUILib;
 using System;
 using System.Collections.Generic;
@@ -10,7 +7,6 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using LiveGraphLib;
 
 namespace LogSearchUI
 {
@@ -158,7 +154,7 @@ namespace LogSearchUI
         public virtual void SearchRequestFailed(SFBEventArgs e)
         {
             // Only outright failure states stop the search. Any other event state is ignored.
-            if (e.SFBEventState == SFBState.SFB_FAIL || e.SFBEventState == SFBState.SFB_NACK)
+            if (e.SFBEventState == SFBState.GetFileStructure || e.SFBEventState == SFBState.PullFilesFrom)
             {
                 SearchFailed(e.Reason);
             }

@@ -153,9 +153,9 @@ namespace PCANToolbox
             {
                 uint tempLen = SearchRequirements.KeyValueLengths[x];
 
-                // Float lengths are divided by 8 and rounded up, so 12 becomes 2 and pads to 5
+                // Bit lengths are divided by 8 and rounded up, so 12 becomes 2 and pads to 5
                 // digits.
-                if (SearchRequirements.ParsedAs == ParseType.Float)
+                if (SearchRequirements.ParsedAs == ParseRequirements.ParseType.AsBit)
                     tempLen = (uint)Math.Ceiling(tempLen / (double)8);
 
                 // A length outside 1 to 8 keeps the previous value's width, or 0 for the first

@@ -46,7 +46,7 @@ namespace SFBUI
 
         public bool InProcess()
         {
-            return _SFB.State != SFBState.None ||
+            return _SFB.State != SFBState.Waiting ||
                    fileTransferInProgress ||
                    fileRecieveInProgress ||
                    previewFile;
@@ -109,18 +109,17 @@ namespace SFBUI
                 quickReceiveBtn.Visible = _SFB.SupportsQuickSend;
             }
 
-            if ((previewFile || fileRecieveInProgress) &&
-                _SFB.State == SFBState.FilePreview)
+            if (previewFile && _SFB.State == SFBState.PullFilesFrom)
             {
                 statusTextbox.Text = @"Grabbing " + _SFB.GetFilePullStatus() + @" packets";
                 progressBar.Value = (int)(_SFB.CompletionPercent * 100);
             }
-            else if (fileRecieveInProgress && _SFB.State == SFBState.FileReceive)
+            else if (fileRecieveInProgress && (_SFB.State == SFBState.PullFilesFrom || _SFB.State == SFBState.FastFilePull))
             {
                 statusTextbox.Text = @"Got " + _SFB.GetFilePullStatus() + @" packets";
                 progressBar.Value = (int)(_SFB.CompletionPercent * 100);
             }
-            else if (fileTransferInProgress && _SFB.State == SFBState.FilePush)
+            else if (fileTransferInProgress && _SFB.State == SFBState.SendFilesTo)
             {
                 progressBar.Value = (int)(_SFB.CompletionPercent * 100);
                 statusTextbox.Text = @"Sending " + _SFB.GetPackagePercent() + @" packets";
@@ -169,8 +168,8 @@ namespace SFBUI
         {
             switch (e.SFBEventState)
             {
-                case SFBState.DeleteSfbFile:
-                case SFBState.DeleteSfbDirectory:
+                case SFBState.DeleteFile:
+                case SFBState.DeleteDirectory:
                     if (deletionInProgress)
                     {
                         deletionInProgress = false;
@@ -182,7 +181,7 @@ namespace SFBUI
                         _SFB.SendFileStructureRequest(internalFilePath);
                     }
                     break;
-                case SFBState.FilePush:
+                case SFBState.SendFilesTo:
                     if (fileTransferInProgress || previewFile)
                     {
                         previewFile = false;
@@ -190,13 +189,8 @@ namespace SFBUI
                         _SFB.SendFileStructureRequest(internalFilePath);
                     }
                     break;
-                case SFBState.FilePreview:
-                    if (fileRecieveInProgress)
-                    {
-                        fileRecieveInProgress = false;
-                    }
-                    break;
-                case SFBState.FileReceive:
+                case SFBState.PullFilesFrom:
+                case SFBState.FastFilePull:
                     if (fileRecieveInProgress)
                     {
                         fileRecieveInProgress = false;
@@ -215,7 +209,7 @@ namespace SFBUI
         {
             switch (e.SFBEventState)
             {
-                case SFBState.DeviceInfoPull:
+                case SFBState.GetDeviceInfo:
                 {
                     Invoke(new Action(() =>
                     {
@@ -229,7 +223,7 @@ namespace SFBUI
                     }));
                     break;
                 }
-                case SFBState.PullDirectory:
+                case SFBState.GetFileStructure:
                     if (fileRecieveInProgress)
                     {
                         sfb_directories.AddRange(
@@ -249,7 +243,7 @@ namespace SFBUI
                         _SFB.SendStorageInfoRequest();
                     }
                     break;
-                case SFBState.StorageInfoPull:
+                case SFBState.GetStorageInfo:
                     if (fileTransferInProgress || previewFile)
                     {
                         var response = _SFB.StartFileSend();
@@ -266,8 +260,8 @@ namespace SFBUI
                         usedSpaceTextbox.Text = _SFB.sysInfo.GetUsedSpace();
                     }));
                     break;
-                case SFBState.DeleteSfbFile:
-                case SFBState.DeleteSfbDirectory:
+                case SFBState.DeleteFile:
+                case SFBState.DeleteDirectory:
                     if (deletionInProgress)
                     {
                         if (deletionFiles.Count > 0)
@@ -293,13 +287,14 @@ namespace SFBUI
                         _SFB.SendFileStructureRequest(internalFilePath);
                     }
                     break;
-                case SFBState.FilePush:
+                case SFBState.SendFilesTo:
                     if (fileTransferInProgress)
                     {
                         UploadNextFile();
                     }
                     break;
-                case SFBState.FilePreview:
+                case SFBState.PullFilesFrom:
+                case SFBState.FastFilePull:
                     if (previewFile)
                     {
                         Invoke(new Action(() =>
@@ -314,18 +309,10 @@ namespace SFBUI
                     }
 
                     break;
-                case SFBState.FileReceive:
-                    if (fileRecieveInProgress)
-                    {
-                        ManageReceive();
-                    }
-
+                case SFBState.Waiting:
                     break;
-                case SFBState.None:
-                    break;
-                case SFBState.RenameSfbFile:
-                case SFBState.RenameSfbDirectory:
-                case SFBState.RemoveInvalidFilesRequest:
+                case SFBState.Rename:
+                case SFBState.RemoveInvalidFiles:
                     Invoke(new Action(() =>
                     {
                         processTextbox.Text = e.Reason;

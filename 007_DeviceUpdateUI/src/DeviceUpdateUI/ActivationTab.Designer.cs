@@ -24,8 +24,8 @@ namespace DeviceUpdateUI
             this.activationTextbox = new System.Windows.Forms.TextBox();
             this.bridgeActivationsBox = new System.Windows.Forms.ListBox();
             this.serialNumberLabel = new System.Windows.Forms.Label();
-            this.bridgeActivationsSplitter = new AgraLoggerUILib.VisualSplitter();
-            this.terraStarSplitter = new AgraLoggerUILib.VisualSplitter();
+            this.bridgeActivationsSplitter = new GardatixLoggerUILib.VisualSplitter();
+            this.terraStarSplitter = new GardatixLoggerUILib.VisualSplitter();
             this.NovatelActivations = new System.Windows.Forms.Panel();
             this.rtkUnlockPanel = new System.Windows.Forms.Panel();
             this.rtkUnlockLabel = new System.Windows.Forms.Label();
@@ -491,8 +491,8 @@ namespace DeviceUpdateUI
         private System.Windows.Forms.TextBox activationTextbox;
         private System.Windows.Forms.ListBox bridgeActivationsBox;
         private System.Windows.Forms.Button sendBridgeActivationBtn;
-        private AgraLoggerUILib.VisualSplitter bridgeActivationsSplitter;
-        private AgraLoggerUILib.VisualSplitter terraStarSplitter;
+        private GardatixLoggerUILib.VisualSplitter bridgeActivationsSplitter;
+        private GardatixLoggerUILib.VisualSplitter terraStarSplitter;
         private System.Windows.Forms.Label bridgeActivationLabel;
         private System.Windows.Forms.Panel NovatelActivations;
         private System.Windows.Forms.Label terrastarActivationLabel;

@@ -1,4 +1,4 @@
-using AgraLoggerUILib;
+using GardatixLoggerUILib;
 using TorvaVo;
 using TalnoLin;
 using GenericUILib;
@@ -57,13 +57,13 @@ namespace DeviceUpdateUI
 
         private void _sfb_ProcessDone(object sender, SFBEventArgs e)
         {
-            if (e.SFBEventState == SFBState.Done)
+            if (e.SFBEventState == SFBState.GetFileStructure)
             {
                 // Only activations.txt is fetched. If the listing lacks it, the list box keeps its
                 // previous contents.
                 var fileToRetrieve = _sfb.RetrievedFiles.FirstOrDefault(x => x.FileName == _activationName);
                 if (fileToRetrieve == null) return;
-                _sfb.StartFileReceive(fileToRetrieve, ReadActivation, XFER_MODE.RAM);
+                _sfb.StartFileReceive(fileToRetrieve, ReadActivation);
             }
         }
 

@@ -45,9 +45,9 @@ namespace DeviceUpdateUI
         public string searchedWebsite = "";
         public int IsForDeveloper { get; }
         /// <summary>
-        /// True in every non-Idle state, including Idling.
+        /// True in every state but Waiting, including GetStorageInfo.
         /// </summary>
-        public bool ProcessRunning => updateSFB.State != SFBState.Idle;
+        public bool ProcessRunning => updateSFB.State != SFBState.Waiting;
         public DeviceUpdateControl()
         {
             InitializeComponent();
@@ -81,7 +81,7 @@ namespace DeviceUpdateUI
             CheckSFBStatus();
             // Re-evaluated every UI tick: the button needs a connection, a selected update and an
             // idle transfer.
-            startUploadBtn.Enabled = deviceConnected && _SelectedUpdate != null && updateSFB.State == SFBState.Idle;
+            startUploadBtn.Enabled = deviceConnected && _SelectedUpdate != null && updateSFB.State == SFBState.Waiting;
         }
         // Called by ToolBox Main to read factory tags. Only called when tag is present.
         public void ManageTags(string id, string data, string[] tags)
@@ -250,7 +250,7 @@ namespace DeviceUpdateUI
         {            
             // Resets the device objects before the request so stale values are not shown. The
             // stopwatch restart below arms the 5-second wait handled in UpdateDeviceInfo.
-            GeneralLib.device = new SerialNumber();
+            GeneralLib.device = new SerialNumber(0);
             DeviceInfo.DeviceInfo._ConnectedDevice = new DeviceInfo.Device();
             GeneralLib.RequestInfo = true;
             GeneralLib.SendData?.Invoke("$DEBUGIDREQUEST");
@@ -388,7 +388,7 @@ namespace DeviceUpdateUI
                 startUploadTextbox.Text = "File Transfer Complete to (" + drives[0].VolumeLabel + ")" +
                                 drives[0].Name;
             }
-            else if (updateSFB.State != SFBState.Idle)
+            else if (updateSFB.State != SFBState.Waiting)
             {
                 MessageBox.Show("Cannot Start Update. Toolbox is occupied.");
             }
@@ -467,14 +467,14 @@ namespace DeviceUpdateUI
         /// </summary>
         private void UpdateSFB_ProcessFailed(object sender, SFBEventArgs e)
         {
-            if(e.SFBEventState == SFBState.Idling)
+            if(e.SFBEventState == SFBState.GetStorageInfo)
             {
                 this.Invoke(new Action(() => {
                     startUploadTextbox.Text = e.Reason;
                     checkForUpdatesBtn.Enabled = true;
                 }));
             }
-            else if(e.SFBEventState == SFBState.Uploading)
+            else if(e.SFBEventState == SFBState.SendFilesTo)
             {
                 // This is a post-increment: the count is compared first and then raised. With
                 // MAX_UPDATE_ATTEMPTS 5, retries happen while the count is 0 through 4.
@@ -491,7 +491,7 @@ namespace DeviceUpdateUI
         /// </summary>
         private void UpdateSFB_ProcessDone(object sender, SFBEventArgs e)
         {
-            if (e.SFBEventState == SFBState.Idling)
+            if (e.SFBEventState == SFBState.GetStorageInfo)
             {
 
                 if (updateSFB.sysInfo.TotalSpace < (1000 * 1000 * 2))
@@ -522,7 +522,7 @@ namespace DeviceUpdateUI
                     }));
                 }
             }
-            else if (e.SFBEventState == SFBState.Uploading)
+            else if (e.SFBEventState == SFBState.SendFilesTo)
             {
                 Console.WriteLine("Device Update: File Transfer Complete!");
                 // This is a pre-increment, so with 3 files the completions raise currentFile to 1,
@@ -557,12 +557,12 @@ namespace DeviceUpdateUI
             if (!updateSFB.FileLoaded)
                 return;
 
-            if (updateSFB.State == SFBState.Idle)
+            if (updateSFB.State == SFBState.Waiting)
             {
                 Tuple<bool, string> resp = updateSFB.StartFileSend();
                 startUploadTextbox.Text = resp.Item2;
             }
-            else if (updateSFB.State == SFBState.Uploading)
+            else if (updateSFB.State == SFBState.SendFilesTo)
             {
                 if (MessageBox.Show("Pausing a transfer will cause the current file to restart", "Warning!", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -588,7 +588,7 @@ namespace DeviceUpdateUI
         public void CheckSFBStatus()
         {
             // Idle with a loaded file is the paused state, hence the "Unpause" label.
-            if (updateSFB.State == SFBState.Idle)
+            if (updateSFB.State == SFBState.Waiting)
             {
                 pauseContinueDownloadBtn.Text = "Unpause";
             }
@@ -600,7 +600,7 @@ namespace DeviceUpdateUI
             pauseContinueDownloadBtn.Enabled = updateSFB.FileLoaded;
             cancelFileTransferBtn.Enabled = updateSFB.FileLoaded;
 
-            if (updateSFB.State == SFBState.Uploading)
+            if (updateSFB.State == SFBState.SendFilesTo)
             {
                 // Overall progress is finished files plus the fraction of the current one, over
                 // the file count. If CompletionPercent is 0 to 1, then 4 files with currentFile 1
@@ -613,7 +613,7 @@ namespace DeviceUpdateUI
                                                     currentFile + 1, updateFiles.Count(), updateSFB.GetPackagePercent());
                 checkForUpdatesBtn.Enabled = false;
             }
-            else if (updateSFB.State != SFBState.Idling)
+            else if (updateSFB.State != SFBState.GetStorageInfo)
             {
                 checkForUpdatesBtn.Enabled = true;
             }
@@ -649,8 +649,8 @@ namespace DeviceUpdateUI
         {
             Product.UnzipStatus unzipped = _SelectedUpdate.GetUpdateFiles();
             // This depends on the declaration order of UnzipStatus: any status ordered at or
-            // before DownloadedZip counts as a failure.
-            if (unzipped <= Product.UnzipStatus.DownloadedZip)
+            // before UnknownFiles counts as a failure.
+            if (unzipped <= Product.UnzipStatus.UnknownFiles)
             {
                 startUploadTextbox.Text = _SelectedUpdate.ErrorMessages;
                 unzipDownloadBtn.Enabled = false;
