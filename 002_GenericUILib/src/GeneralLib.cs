@@ -131,6 +131,7 @@ namespace GenericUILib
         public static TabPage CurrentTab;
         public static bool powerSavingMode;
         private static List<TabPage> allTabPages;
+        private static TabControl tabPagesOwner;
 
         /// <summary>
         /// Shows the tabs whose main control the clearance allows, in their first order.
@@ -139,8 +140,11 @@ namespace GenericUILib
         {
             if (tabControl == null)
                 return;
-            if (allTabPages == null)
+            if (tabPagesOwner != tabControl)
+            {
+                tabPagesOwner = tabControl;
                 allTabPages = tabControl.TabPages.Cast<TabPage>().ToList();
+            }
 
             TabPage selected = tabControl.SelectedTab;
             tabControl.TabPages.Clear();
