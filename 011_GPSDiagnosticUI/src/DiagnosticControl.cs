@@ -160,8 +160,8 @@ namespace GPSDiagnosticUI
                         // northPL and eastPL stay at -1 until a $GPS_PL message has been handled
                         // in ConstantUIUpdate. Until then the accuracy ellipse gets a radius of
                         // 999.
-                        var northAccuracy = northPL < 0 ? 999 : northPL / 1000;
-                        var eastAccuracy = eastPL < 0 ? 999 : eastPL / 1000;
+                        var northAccuracy = northPL < 0 ? 999 : northPL;
+                        var eastAccuracy = eastPL < 0 ? 999 : eastPL;
                         AddPointEvent?.Invoke(gData.latitude, gData.longitude, northAccuracy, eastAccuracy);
                     }
 
@@ -266,7 +266,6 @@ namespace GPSDiagnosticUI
                 // Clear the arrays
                 Array.Clear(pointsX, 0, pointsX.Length);
                 Array.Clear(pointsY, 0, pointsY.Length);
-                ValidDataCount = 0;
             }
 
             // Uses 111319.5 m per degree, with longitude scaled by the cosine of the centre
@@ -282,7 +281,7 @@ namespace GPSDiagnosticUI
                 // Only one accuracy ellipse is kept: the previous one is removed before the new
                 // one is added at the current position.
                 sp_driftSmall.Plot.Remove(totalAccuracy);
-                totalAccuracy = sp_driftSmall.Plot.AddEllipse(metersX, metersY, northAccuracy, eastAccuracy, Color.Red, lineStyle: LineStyle.DashDotDot);
+                totalAccuracy = sp_driftSmall.Plot.AddEllipse(metersX, metersY, eastAccuracy, northAccuracy, Color.Red, lineStyle: LineStyle.DashDotDot);
             }
 
             // Save the GPS coordinate
