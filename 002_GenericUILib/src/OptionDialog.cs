@@ -44,8 +44,8 @@ namespace GenericUILib
 
             foreach (Options options in _options.Where(x => x.ProtectionLevel <= GeneralLib.ClearanceLevel))
             {
-                GroupBox group = new GroupBox { Text = options.Name, AutoSize = true, Dock = DockStyle.Top };
-                TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill };
+                GroupBox group = new GroupBox { Text = options.Name, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Top };
+                TableLayoutPanel table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Top };
                 List<ComboBox> lists = new List<ComboBox>();
                 foreach (LoadOptions setting in options.LoadOptions(GeneralLib.ClearanceLevel))
                 {

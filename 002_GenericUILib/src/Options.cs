@@ -71,9 +71,9 @@ namespace GenericUILib
                 return Int32.TryParse(x, out int v) ? v : -1;
             });
             int[] vToCompare = vIs.ToArray();
-            // Any field that fails to parse becomes -1, and then the whole line is ignored rather
-            // than applied in part.
-            if(vToCompare.All(i => i != -1))
+            // Any field that fails to parse becomes -1, and a line with any negative field is
+            // ignored whole rather than applied in part.
+            if(vToCompare.All(i => i >= 0))
             {
                 this.vLoadSettingsFromFile(vToCompare);
             }

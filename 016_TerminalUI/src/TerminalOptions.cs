@@ -2,6 +2,7 @@ using GenericUILib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 using UtilityFunctions;
 
@@ -135,15 +136,15 @@ namespace TerminalUI
 				PathName = line.Substring(line.IndexOf(":") + 1).Trim();
 			else if (line.StartsWith("SavedCommands:"))
 			{
-				// Splitting "(a),(b)" on ')' gives "(a", ",(b" and "", and the text after each '('
-				// becomes a command.
-				string[] cmds = line.Substring(line.IndexOf(":") + 1).Trim().Split(')');
+				// "(a),(b)" gives "a" and "b": each command runs to the ')' that ends the line or is
+				// followed by ",(", so a command may hold brackets.
+				MatchCollection cmds = Regex.Matches(line.Substring(line.IndexOf(":") + 1).Trim(), @"\((.*?)\)(?=,\(|$)");
 				int i = 0;
-				foreach (string cmd in cmds)
+				foreach (Match cmd in cmds)
 				{
 					// Pieces beyond the six slots are dropped.
 					if (i < savedCommands.Length)
-						savedCommands[i++] = cmd.Substring(cmd.IndexOf("(") + 1);
+						savedCommands[i++] = cmd.Groups[1].Value;
 				}
 			}
 			else if (line.StartsWith("UseNumLog:"))
