@@ -21,6 +21,8 @@ namespace PCANToolbox
         public static readonly HashSet<SPN> SPNTable;
         private static readonly HashSet<Functionality> FunctionalityTable;
         public static readonly HashSet<DataDictionaryIds> DDIDTable;
+        // The tables ship in LookUpTables beside the program, whatever folder it is started from.
+        private static readonly string Folder = System.IO.Path.GetDirectoryName(typeof(CANTables).Assembly.Location) + "/LookUpTables/";
 
         static CANTables()
         {
@@ -39,25 +41,25 @@ namespace PCANToolbox
                 CellFormat = CellFormat
             };
 
-            var lines = reader.ParseFile("./LookUpTables/Industry Groups.csv");
+            var lines = reader.ParseFile(Folder + "Industry Groups.csv");
             foreach (CSVRow line in lines.Rows)
             {
                 IndustryTable.Add(new Industry(uint.Parse(line["industry_group_id"]), line["industry_group_description"]));
             }
 
-            lines = reader.ParseFile("./LookupTables/Manufacturer IDs.csv");
+            lines = reader.ParseFile(Folder + "Manufacturer IDs.csv");
             foreach (CSVRow line in lines.Rows)
             {
                 ManufacturerTable.Add(new Manufacturer(uint.Parse(line["value"]), line["manufacturer"], line["location"]));
             }
 
-            lines = reader.ParseFile("./LookUpTables/Global NAME Functions.csv");
+            lines = reader.ParseFile(Folder + "Global NAME Functions.csv");
             foreach (CSVRow line in lines.Rows)
             {
                 FunctionTable.Add(new Function(uint.Parse(line["function_id"]), line["function_description"], line["notes"]));
             }
 
-            lines = reader.ParseFile("./LookUpTables/IG Specific NAME Function.csv");
+            lines = reader.ParseFile(Folder + "IG Specific NAME Function.csv");
             foreach (CSVRow line in lines.Rows)
             {
                 // Each row adds both a function and its vehicle system. A repeat is dropped only
@@ -66,7 +68,7 @@ namespace PCANToolbox
                 VehicleTable.Add(new Vehicle(uint.Parse(line["industry_group_id"]), uint.Parse(line["vehicle_system_id"]), line["vehicle_system_description"]));
             }
 
-            lines = reader.ParseFile("./LookUpTables/Global Source Addresses.csv");
+            lines = reader.ParseFile(Folder + "Global Source Addresses.csv");
             foreach (CSVRow line in lines.Rows)
             {
                 // Industry group 0 marks global addresses. The loop that follows loads groups 1 to
@@ -76,7 +78,7 @@ namespace PCANToolbox
 
             for (uint i = 1; i <= 5; i++)
             {
-                lines = reader.ParseFile($"./LookUpTables/IG{i} Source Addresses.csv");
+                lines = reader.ParseFile(Folder + $"IG{i} Source Addresses.csv");
                 foreach (CSVRow line in lines.Rows)
                 {
                     SourceAddressTable.Add(new SourceAddress(i, uint.Parse(line["source_address_id"]), line["name"], line["notes"]));
@@ -84,7 +86,7 @@ namespace PCANToolbox
             }
 
 
-            lines = reader.ParseFile("./LookUpTables/SPNs and PGNs.csv");
+            lines = reader.ParseFile(Folder + "SPNs and PGNs.csv");
             foreach (CSVRow line in lines.Rows)
             {
                 uint temppgn;
@@ -112,12 +114,14 @@ namespace PCANToolbox
             }
 
             DDIDReader ddreader = new DDIDReader();
-            ddreader.ParseFile("./LookUpTables/export.txt");
+            ddreader.ParseFile(Folder + "export.txt");
 
             foreach (DataDictionaryIds ddid in ddreader.GetDDIDs())
             {
                 DDIDTable.Add(ddid);
             }
+
+            AdditionalTables.AddAdditonalTables();
         }
 
         /// <summary>
