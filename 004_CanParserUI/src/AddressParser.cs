@@ -167,6 +167,8 @@ namespace CanParserUI
         private void ClearAddress()
         {
             // Clear previous address attempt
+            ecuInstanceTextbox.Text = "";
+            isSelfConfigurableTextbox.Text = "";
             idAddressTextbox.Text = "";
             industryNumTextbox.Text = "";
             industryNameTextbox.Text = "";

@@ -138,9 +138,9 @@ namespace PCANToolbox
 		}
 
 		/// <summary>
-		/// Treats the payload as one big-endian number, first byte highest, with bit 0 as its most
-		/// significant bit; the signal occupies bits StartBit to StartBit+LengthMin-1 counted from
-		/// there.
+		/// Treats the payload as one little-endian number, first byte lowest, as J1939 sends it,
+		/// with bit 0 as its least significant bit; the signal occupies bits StartBit to
+		/// StartBit+LengthMin-1 counted from there.
 		/// </summary>
 		public ParsedSPNData(SPN spn, byte[] data)
 		{
@@ -148,16 +148,16 @@ namespace PCANToolbox
 			if (!spn.CanParse) return;
 
 			ulong total = 0;
-			// A ulong holds only 8 bytes, so with a longer payload the first bytes are shifted
+			// A ulong holds only 8 bytes, so with a longer payload the last bytes are shifted
 			// out.
-			foreach (byte i in data)
+			foreach (byte i in Enumerable.Reverse(data))
 			{
 				total <<= 8;
 				total |= i;
 			}
-			// Example: 8 bytes, StartBit 8, LengthMin 16: shift right by 64-16-8 = 40, then mask
-			// with 0xFFFF.
-			UnparsedValue = (total >> ((data.Length * 8) - spn.LengthMin - (spn.StartBit))) & ((ulong)(Math.Pow(2, spn.LengthMin) -1));
+			// Example: StartBit 24, LengthMin 16 over 68 13 in bytes 4-5: shift right by 24, then
+			// mask with 0xFFFF, giving 0x1368.
+			UnparsedValue = (total >> spn.StartBit) & ((ulong)(Math.Pow(2, spn.LengthMin) -1));
 			SPNValue = (UnparsedValue * spn.ScaleFactor) + spn.OffsetValue;
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace PCANToolbox
@@ -96,7 +97,10 @@ namespace PCANToolbox
             int i1, i2;
             // Every numeric field must parse or none are set; a single bad value leaves CanParse
             // false and all six numbers at zero.
-            if (double.TryParse(sPStartBit, out d1) && double.TryParse(scaleFactor, out d2) && double.TryParse(offsetValue, out d3) && double.TryParse(rangeMax, out d4) &&
+            // The tables write numbers with a decimal point, whatever the PC's culture.
+            NumberStyles f = NumberStyles.Float;
+            CultureInfo c = CultureInfo.InvariantCulture;
+            if (double.TryParse(sPStartBit, f, c, out d1) && double.TryParse(scaleFactor, f, c, out d2) && double.TryParse(offsetValue, f, c, out d3) && double.TryParse(rangeMax, f, c, out d4) &&
                 int.TryParse(lengthMin, out i1) && int.TryParse(lengthMax, out i2))
             {
                 SPStartBit = d1;
