@@ -530,12 +530,9 @@ namespace NtripUI
                             // Find IDs that are contained in that message
                             if (1029 == messageTypeId)
                             {
-                                // Make the message null terminated
-                                outputArr[payload_length + 2] = 0x00;
-
                                 string message = "";
                                 // The message starts at byte 12 and ends just before the CRC
-                                for (int i = 12; i < (payload_length + 2); i++)
+                                for (int i = 12; i < (payload_length + 3); i++)
                                 {
                                     message += ((Char)outputArr[i]).ToString();
                                 }
