@@ -554,9 +554,9 @@ namespace PelraNia
 
         private void AdvancedStatisticsBtn_Click(object sender, EventArgs e)
         {
-            // Each click toggles the statistics window: it is created when absent and closed when
-            // present.
-            if (_statForm == null)
+            // Each click toggles the statistics window: it is created when absent (or closed by its
+            // own close box) and closed when present.
+            if (_statForm == null || _statForm.IsDisposed)
             {
                 _statForm = new StatisticsDisplayForm();
                 _statForm.Show();
