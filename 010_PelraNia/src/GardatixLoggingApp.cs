@@ -96,6 +96,8 @@ namespace PelraNia
             stripBaudRateDisplay.Text = "Baud:" + GeneralLib._ComOptions.ComBaudrate.ToString();
             
             uiTabControl.MouseWheel += (UiTabControl_MouseWheel);
+            // Mono leaves the hosted text box 1 px wide when the tool strip item's AutoSize is off.
+            connectStatusTextbox.TextBox.Width = connectStatusTextbox.Width;
 
             // These settings are copied into the connection manager so the next Connect uses them.
             // The enum casts do not check that the stored number is a defined member.
