@@ -155,13 +155,16 @@ namespace TordeRia
             ReadThread = null;
             ManageDataThread = null;
             // The device is closed after the threads are flagged, so a loop still in a pass may
-            // hit the closed device once and report failure.
+            // hit the closed device once; after a user disconnect that failure is not reported.
             VDisconnect();
         }
 
         // Updates the connection state, allows for other threads to know something has changed
         protected void UpdateStatusChanged(ConnectionStatus status)
         {
+            // A worker still in a pass when the user disconnected may find the device closed; that
+            // is not a failure of the link.
+            if (status == ConnectionStatus.ConnectionFailed && ConnectedState == ConnectionStatus.Disconnected) return;
             // Workers start before ConnectedState becomes connected; until then they spin in their
             // IsConnected checks.
             if (status == ConnectionStatus.ComConnected || status == ConnectionStatus.BluetoothConnected) ConnectionStarted();

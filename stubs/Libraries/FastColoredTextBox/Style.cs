@@ -1,13 +1,12 @@
-// Stand-in for the FastColoredTextBox package's styles: a TextStyle colours the selected text of
-// the control's RichTextBox with its brushes' colours (solid brushes only) and font style.
+// Stand-in for the FastColoredTextBox package's styles: a TextStyle fills a run's cells with its
+// background brush and draws the run's text with its fore brush and font style.
 using System.Drawing;
-using System.Windows.Forms;
 
 namespace FastColoredTextBoxNS
 {
     public abstract class Style
     {
-        internal abstract void Apply(RichTextBox textBox);
+        internal abstract void Draw(Graphics graphics, string text, Font font, RectangleF bounds);
     }
 
     public class TextStyle : Style
@@ -23,14 +22,14 @@ namespace FastColoredTextBoxNS
             this.fontStyle = fontStyle;
         }
 
-        internal override void Apply(RichTextBox textBox)
+        internal override void Draw(Graphics graphics, string text, Font font, RectangleF bounds)
         {
-            if (foreBrush is SolidBrush fore)
-                textBox.SelectionColor = fore.Color;
-            if (backgroundBrush is SolidBrush back)
-                textBox.SelectionBackColor = back.Color;
-            if (fontStyle != textBox.Font.Style)
-                textBox.SelectionFont = new Font(textBox.Font, fontStyle);
+            if (backgroundBrush != null)
+                graphics.FillRectangle(backgroundBrush, bounds);
+            if (foreBrush == null)
+                return;
+            using (Font styled = new Font(font, fontStyle))
+                graphics.DrawString(text, styled, foreBrush, bounds.Location, FastColoredTextBox.TextFormat);
         }
     }
 }
