@@ -60,6 +60,7 @@ namespace DeviceStandIn
             }
 
             var device = new Device(description);
+            new Sfb(device, FileSystems);
             device.Restarted += () => _quietUntil = DateTime.Now.AddMilliseconds(RestartPauseMs);
             foreach (var link in new[] { Com, Bluetooth })
             {
