@@ -156,7 +156,7 @@ namespace SFBUI
         private void SFBControl_Load(object sender, EventArgs e)
         {
             //retrievedfiles
-            _filesSource.DataSource = _SFB.RetrievedFiles.OrderBy(f => f.FileName);
+            _filesSource.DataSource = _SFB.RetrievedFiles.OrderBy(f => f.FileName).ToList();
             fileStructureGrid.DataSource = _filesSource;
             _SFB.ProcessDone += _SFB_ProcessDone;
             _SFB.ProcessFailed += _SFB_ProcessFailed;
@@ -236,7 +236,7 @@ namespace SFBUI
                     {
                         Invoke(new Action(() =>
                         {
-                            _filesSource.DataSource = _SFB.RetrievedFiles.OrderBy(f => f.FileName);
+                            _filesSource.DataSource = _SFB.RetrievedFiles.OrderBy(f => f.FileName).ToList();
                             _filesSource.ResetBindings(true);
                             processTextbox.Text = e.Reason;
                         }));
@@ -357,7 +357,8 @@ namespace SFBUI
                 string filePath = file.GetFullFileName().Substring(internalFilePath.Length);
                 string realPath = saveFileDirectory + "/" + (maintainStructure ? filePath : file.FileName);
 
-                if (useFastReceive)
+                // The quick receive sends nothing for an empty file, so that one is pulled the plain way.
+                if (useFastReceive && file.FileBytes() > 0)
                 {
                     _SFB.StartFastFileReceive(file, realPath, 0);
                 }
@@ -653,10 +654,10 @@ namespace SFBUI
             errorMsgTextbox.Text = string.Empty;
             if (fileBrowser.ShowDialog() == DialogResult.OK)
             {
+                pcFiles.Clear();
+                pcFilesListbox.Items.Clear();
                 foreach (var filename in fileBrowser.FileNames)
                 {
-                    pcFiles.Clear();
-                    pcFilesListbox.Items.Clear();
                     if (!ValidateFile(filename))
                     {
                         continue;

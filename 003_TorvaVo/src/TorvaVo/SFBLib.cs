@@ -543,9 +543,11 @@ namespace TorvaVo
             else if(this.State == SFBState.SendFilesTo || this.State == SFBState.PullFilesFrom || this.State == SFBState.FastFilePull)
             {
                 WriteManagerSendCommand(this.State, "$SFB," + this.selectedFSName + ",CCL", "User Cancelled");
-                if(this.State == SFBState.PullFilesFrom || this.State == SFBState.FastFilePull)
+                // The bytes received so far are kept. A preview has no file, a quick receive keeps
+                // its packets elsewhere, and packets still arrive on the parser thread.
+                if(this.State == SFBState.PullFilesFrom && FileFinished == null)
                 {
-                    File.WriteAllBytes(this.saveFilePath, this.recievedPackets.ToArray());
+                    lock (recievedPackets) File.WriteAllBytes(this.saveFilePath, this.recievedPackets.ToArray());
                 }
             }
             else
@@ -754,7 +756,7 @@ namespace TorvaVo
                 return;//End of Deletion!
             }
 
-            switch (data[3])
+            switch (data[3].Trim())
             {
                 default:
                     break;
@@ -810,10 +812,10 @@ namespace TorvaVo
 
         public bool UploadFile(string FileName, List<byte> fileBytes)
         {
-            // A storage-info request starts first so that sysInfo.FreeSpace is refreshed before
-            // StartFileSend compares it against uploadSize. If the link is busy (State is not
-            // Waiting), nothing is loaded.
-            if (!SendStorageInfoRequest())
+            // A storage-info request refreshes sysInfo.FreeSpace before StartFileSend compares it
+            // against uploadSize. It is sent once the packets are made, as its reply starts the
+            // send. If the link is busy (State is not Waiting), nothing is loaded.
+            if (State != SFBState.Waiting)
             {
                 return false;
             }
@@ -853,7 +855,7 @@ namespace TorvaVo
 
             currentPackets = new PacketInfo(FileName, packets.Count(), packets, checkSums);
 
-            return true;
+            return SendStorageInfoRequest();
         }
 
         public bool UploadFile(string FileName)
@@ -1334,7 +1336,7 @@ namespace TorvaVo
                     // out.
                     this.NewPacketReceived?.Invoke(this, new PacketEventArgs(packet));
                     //Good Data!
-                    this.recievedPackets.AddRange(packet);
+                    lock (recievedPackets) this.recievedPackets.AddRange(packet);
                     SendFACK();
                     return;
                 }
