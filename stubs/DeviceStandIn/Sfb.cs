@@ -47,7 +47,7 @@ namespace DeviceStandIn
             }
             if (f.Length == 2 && f[1] == "?")
             {
-                link.Reply("$SFB,?," + string.Join(",", _roots.Keys));
+                link.Reply("$SFB,?" + string.Concat(_roots.Keys.Select(name => "," + name)));
                 return;
             }
             if (f.Length < 3) return;
@@ -60,7 +60,7 @@ namespace DeviceStandIn
                 return;
             }
 
-            lock (this)
+            lock (_roots)
             {
                 try
                 {
