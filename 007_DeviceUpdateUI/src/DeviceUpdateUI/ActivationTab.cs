@@ -221,7 +221,7 @@ namespace DeviceUpdateUI
             }
             else if (id == "$OEM_SN" && tags.Length == 2)
             {
-                _tsSerialNumber = tags[1];
+                _tsSerialNumber = tags[1].Trim();
             }
             else if (id == "$SN" && tags.Length == 2)
             {
