@@ -55,6 +55,7 @@ namespace PelraNia.Tests
                     .FirstOrDefault(i => i.Text == device.PortPath)) != null));
                 App.Ui(() => item.PerformClick());
                 Assert.True(App.WaitFor(() => manager.IsConnected == true));
+                Assert.True(device.WaitForOutput("[COM] >> $SN,"), string.Join("\n", device.Output));
                 job();
             }
             finally
@@ -109,7 +110,7 @@ namespace PelraNia.Tests
                     App.Ui(() => Control<TextBox>("oemActivationCodeTextbox").Text = "T1,T2,T3");
                     App.Ui(() => Control<Button>("sendOEMActivationBtn").PerformClick());
 
-                    Assert.True(App.WaitFor(() => Count(device, "$TERRA_AUTH_CODES,T1 T2 T3") == 1));
+                    Assert.True(App.WaitFor(() => Count(device, "$TERRA_AUTH_CODES,T1 T2 T3") == 1), string.Join("\n", device.Output));
                     Assert.Equal(2, Count(device, "$ACTIVATION_CODE,ABCD-1234,XY"));
                 });
         }
@@ -122,9 +123,9 @@ namespace PelraNia.Tests
                 Session(device, () =>
                 {
                     Assert.True(App.WaitFor(() => !Control<SplitContainer>("bridgeActivationsSplitter").Panel2Collapsed));
-                    Assert.True(App.WaitFor(() => Text("regionLockTextbox") == "Land Use Only"));
+                    Assert.True(App.WaitFor(() => Text("expiryDateTextbox") == DateTime.Now.AddDays(100).ToString("MMM dd, yyyy")));
                     Assert.Equal("DMGW25050070H", Text("oemSerialNumberTextbox"));
-                    Assert.Equal(DateTime.Now.AddDays(100).ToString("MMM dd, yyyy"), Text("expiryDateTextbox"));
+                    Assert.Equal("Land Use Only", Text("regionLockTextbox"));
                     Assert.Equal("3 month(s)", Text("timeLeftTextbox"));
                     Assert.Equal(new[] { Color.Green, Color.Green, Color.Gray },
                         new[] { Colour("rtkUnlockIndicator"), Colour("terrastarCProIndicator"), Colour("rtkAssistIndicator") });
