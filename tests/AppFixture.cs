@@ -28,8 +28,8 @@ namespace PelraNia.Tests
                 if (_window != null)
                     return _window;
                 Directory.CreateDirectory(SaveFolder);
-                GeneralLib.SAVE_FILES_PATH = SaveFolder;
                 DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = SaveFolder;
+                GeneralLib.SAVE_FILES_PATH = SaveFolder;
                 var shown = new ManualResetEventSlim();
                 var ui = new Thread(() =>
                 {

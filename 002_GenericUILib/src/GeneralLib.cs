@@ -17,10 +17,14 @@ namespace GenericUILib
         #region Settings
 
         /// <summary>
-        /// The folder for the settings file and every file the tabs keep.
+        /// The folder for the settings file and every file the tabs keep, the device catalogue's
+        /// included (one folder, DeviceInfo.SAVE_FILE_LOCATION).
         /// </summary>
-        public static string SAVE_FILES_PATH { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvriMex");
+        public static string SAVE_FILES_PATH
+        {
+            get { return DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION; }
+            set { DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = value; }
+        }
 
         public const string SETTINGS_FILE = "Settings.txt";
         private const string LOCATION_SETTING = "Window Location:";

@@ -13,9 +13,9 @@ namespace PelraNia
         [STAThread]
         private static void Main()
         {
-            // The tabs and the device catalogue keep their files in one folder.
-            Directory.CreateDirectory(GeneralLib.SAVE_FILES_PATH);
-            DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = GeneralLib.SAVE_FILES_PATH;
+            // The tabs and the device catalogue keep their files in one folder. It is made before
+            // GeneralLib is first touched, as GeneralLib.device reads the catalogue into it.
+            Directory.CreateDirectory(DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION);
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

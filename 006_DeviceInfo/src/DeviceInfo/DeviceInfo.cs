@@ -2,6 +2,7 @@ using DeviceInfo;
 using DeviceInformationLib;
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 
 namespace DeviceInfo
@@ -215,9 +216,11 @@ namespace DeviceInfo
         }
 
         /// <summary>
-        /// The Shared drive Save location for all Device Info files.
+        /// The Shared drive Save location for all Device Info files. GeneralLib.SAVE_FILES_PATH is
+        /// this folder under another name.
         /// </summary>
-        public static string SAVE_FILE_LOCATION { get; set; } = null;
+        public static string SAVE_FILE_LOCATION { get; set; } =
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "EvriMex");
 
         /// <summary>
         /// A standard Device that has not interacted with a OpenVPP will have
