@@ -150,6 +150,11 @@ namespace DeviceInfo
         {
             _products = new List<Product> ();
 
+            // Server.txt holds a single server URL and replaces the default SERVER_URL for every
+            // later download, PTYPE.map's included (the products below load ProductType).
+            if (File.Exists(DeviceInfo.SAVE_FILE_LOCATION + "\\" + Product.SERVER_FILE))
+                SERVER_URL = File.ReadAllText(DeviceInfo.SAVE_FILE_LOCATION + "\\" + Product.SERVER_FILE).Trim();
+
             products = new Product[] {
                 new Product("CRG-0", "CRG_0", "F767VI-CRG-REL-V1-0", true, Product.JD_FOLDER_STRUCTURE, 0, 1, new string[] {"gardatix_fw.bin", "C1.afw"}),
                 new Product("CRG-L", "CRG_L", "F767VI-CRGL-REL-V1-0", true, Product.JD_FOLDER_STRUCTURE, 1, 1, new string[] {"C2.afw"}),
@@ -158,11 +163,6 @@ namespace DeviceInfo
                 new Product("BRIDGE-I", "LPC", "LPC1768", false, "", 496, 2, new string[] { ":JDv:.bin", ":JDSv:.bin"}),
                 new Product("BRIDGE-I ANALOG", "LPCA", "LPC1768A", false, "", 497, 2, new string[] { ":ANALOGv:.bin" }),
             };
-
-            // Server.txt holds a single server URL and replaces the default SERVER_URL for every
-            // later download.
-            if (File.Exists(DeviceInfo.SAVE_FILE_LOCATION + "\\" + Product.SERVER_FILE))
-                SERVER_URL = File.ReadAllText(DeviceInfo.SAVE_FILE_LOCATION + "\\" + Product.SERVER_FILE).Trim();
 
             var Download = DownloadMap(SERVER_URL + Product.PRODUCT_MAP, DeviceInfo.SAVE_FILE_LOCATION + "\\PRODUCT.map");
             bool success = Download.Item1;
