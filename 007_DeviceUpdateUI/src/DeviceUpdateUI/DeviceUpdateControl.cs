@@ -158,7 +158,7 @@ namespace DeviceUpdateUI
             }
             else if (id == "$RDP")
             {
-                DeviceInfo.DeviceInfo.SetRDPMode(tags[1]);
+                DeviceInfo.DeviceInfo.SetRDPMode(tags[1].Trim());
             }
             ///Check for IMU Version Tag
             else if (id == "$INS_VERSION" && tags.Length == 3)
@@ -529,8 +529,11 @@ namespace DeviceUpdateUI
                 // 2, 3 and the third ends the run.
                 if (++currentFile >= updateFiles.Count())
                 {
-                    SoundPlayer player = new SoundPlayer(@"c:\Windows\Media\chimes.wav");
-                    player.Play();
+                    if (File.Exists(@"c:\Windows\Media\chimes.wav"))
+                    {
+                        SoundPlayer player = new SoundPlayer(@"c:\Windows\Media\chimes.wav");
+                        player.Play();
+                    }
                     this.Invoke(new Action(() => {
                         uploadProgressLabel.Text = "Transfer Complete!";
                         progressBar.Value = 100;

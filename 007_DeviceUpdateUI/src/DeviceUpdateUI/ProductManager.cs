@@ -370,7 +370,14 @@ namespace DeviceUpdateUI
             // "GENERIC,...,X.XX,0,ABC_GENERIC_-_vX.XX_.zip".
             mapFile.WriteLine($"{(hasVariantCheckbox.Checked ? "VARIANT" : "GENERIC")},{newProduct._target},{DateTime.Now.ToString("yyyy-MM-dd")},,{newProduct.ProductId},0.00,X.XX,{(hasVariantCheckbox.Checked ? "Y.YY" : "0")},{newProduct.Acronym}_{(hasVariantCheckbox.Checked ? "VARIANT" : "GENERIC")}_-_vX.XX_{(hasVariantCheckbox.Checked ? "Y.YY" : "")}.zip");
             mapFile.Close();
-            System.Diagnostics.Process.Start("Explorer.exe", GenericUILib.GeneralLib.SAVE_FILES_PATH);
+            try
+            {
+                System.Diagnostics.Process.Start("Explorer.exe", GenericUILib.GeneralLib.SAVE_FILES_PATH);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Explorer.exe is Windows' own; where there is none the folder is not opened.
+            }
         }
 
         private string GetVersionKey(int key)

@@ -79,6 +79,7 @@ namespace DeviceUpdateUI
         private void RefreshList()
         {
             filesChecklist.ItemCheck -= FilesChecklist_ItemCheck;
+            filesChecklist.BeginUpdate();
             filesChecklist.Items.Clear();
             foreach (GardatixUpdateFile file in _updateFiles)
             {
@@ -86,6 +87,7 @@ namespace DeviceUpdateUI
                     file.FileSelected = file.FileRecommend;
                 filesChecklist.Items.Add(file, file.FileSelected);
             }
+            filesChecklist.EndUpdate();
             filesChecklist.ItemCheck += FilesChecklist_ItemCheck;
         }
 
