@@ -57,6 +57,8 @@ namespace DeviceStandIn
                 Answer(link, "$DEVICEMODE", "device_mode");
                 Answer(link, "$RDP", "rdp");
                 Answer(link, "$GPS_VERSION", "gps_version", "gps_module");
+                Answer(link, "$INS_VERSION", "ins_version", "ins_module");
+                Answer(link, "$HBWD", "helper_version");
                 Answer(link, "$BT_NAME", "bt_name");
                 Answer(link, "$SIM_ID", "sim_id");
             };
