@@ -678,21 +678,22 @@ namespace LogSearchUI
                 return 1;
             }
 
-            // %s covers text up to the first digit. With no digit, it falls through to the checks
-            // below.
+            // %s covers text up to the first digit after its first character, or all of it when
+            // no digit follows.
             if (type == "s")
             {
                 // stop on number!
                 int toRet = 0;
                 foreach(char chk in message)
                 {
-                    if(char.IsDigit(chk))
+                    if(char.IsDigit(chk) && toRet > 0)
                     {
                         // stop!
                         return toRet;
                     }
                     toRet++;
                 }
+                return toRet;
             }
 
             // Scans a float: an optional leading '-', then digits, then one '.', then digits up to
@@ -752,6 +753,7 @@ namespace LogSearchUI
                     }
                     
                 }
+                return prefit + (isPoint ? 1 : 0) + length;
             }
 
             // assume basic hex/decimal rules are fine
@@ -786,6 +788,10 @@ namespace LogSearchUI
                     {
                         return numberLength;
                     }
+                }
+                else
+                {
+                    break;
                 }
                 // After the first character, '-' is taken out of the allowed set, so a minus sign
                 // is accepted only at the start.

@@ -194,7 +194,6 @@ namespace LogSearchUI
             // rangeRadio
             // 
             this.rangeRadio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.rangeRadio.Enabled = false;
             this.rangeRadio.Location = new System.Drawing.Point(126, 67);
             this.rangeRadio.Name = "rangeRadio";
             this.rangeRadio.Size = new System.Drawing.Size(104, 20);
@@ -254,7 +253,6 @@ namespace LogSearchUI
             // occurrencesCheckbox
             // 
             this.occurrencesCheckbox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.occurrencesCheckbox.AutoCheck = false;
             this.occurrencesCheckbox.Location = new System.Drawing.Point(430, 11);
             this.occurrencesCheckbox.Name = "occurrencesCheckbox";
             this.occurrencesCheckbox.Size = new System.Drawing.Size(136, 20);

@@ -26,6 +26,10 @@ namespace LogSearchUI
         private List<ComparisonKey>[] searchTags;
         private Thread parserThread;
         private Action<List<TalnoLin.SFBFileInfo>> directoryCallback;
+        // The walk now running or last run, and the number of files it found.
+        private SearchType search;
+        private int foundCount;
+        private bool exactSize;
 
         public int IsForDeveloper => 2;
 
@@ -38,15 +42,23 @@ namespace LogSearchUI
 
         private void FinderSFB_ProcessFailed(object sender, SFBEventArgs e)
         {
+            search?.SearchRequestFailed(e);
         }
 
         private void FinderSFB_ProcessDone(object sender, SFBEventArgs e)
         {
             switch (e.SFBEventState)
             {
+                case SFBState.GetDeviceInfo:
+                    // The search looks in the first file system the device names.
+                    _finderSFB.selectedFSName = _finderSFB.CollectedFS[0];
+                    break;
                 case SFBState.GetFileStructure:
                     // Only a complete listing is passed on, and other states are ignored.
                     directoryCallback?.Invoke(_finderSFB.RetrievedFiles);
+                    break;
+                case SFBState.PullFilesFrom:
+                    search?.ProcessNextStep();
                     break;
             }
         }
@@ -91,14 +103,6 @@ namespace LogSearchUI
         {
             timeSearchGroupBox.Enabled = advancedSearchRadio.Checked == false;
             advancedSearchGroupbox.Enabled = searchTimeRadio.Checked == false;
-            if (searchTimeRadio.Checked)
-            {
-                // Range is disabled in this mode, so Target is forced on first. Its handler then
-                // enables the matching group box.
-                targetRadio.Checked = true;
-            }
-
-            rangeRadio.Enabled = searchTimeRadio.Checked == false;
         }
 
         private string SearchMonth(DateTime dateTime)
@@ -112,10 +116,27 @@ namespace LogSearchUI
             return $"{SearchMonth(dateTime)}/{dateTime.Day:D2}_LOG_";
         }
 
-        void SearchFile(String data)
+        /// <summary>
+        /// A line matches when its comma fields, in order, match the search's fields; with Match
+        /// Exact Size it must also have no other fields.
+        /// </summary>
+        bool SearchFile(String data)
         {
-            int dataCount = data.Split(',').Count();
+            String[] fields = data.Split(',');
+            int dataCount = fields.Count();
             int tagCount = searchTags.Count();
+            if (dataCount < tagCount || (exactSize && dataCount != tagCount))
+            {
+                return false;
+            }
+            for (int i = 0; i < tagCount; i++)
+            {
+                if (!ComparisonKey.MatchCString(searchTags[i], fields[i]))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         void SearchBtn_Click(object sender, EventArgs e)
@@ -127,14 +148,18 @@ namespace LogSearchUI
             for (int i = 0; i < dataSets.Length; i++)
             {
                 searchTags[i] = ComparisonKey.BuildMatchKeys(dataSets[i]);
-                if (dataSets[i] == null)
+                if (searchTags[i] == null)
                 {
                     MessageBox.Show("Error: Match Results invalid!");
                     return;
                 }
             }
 
-            if (targetRadio.Checked)
+            if (advancedSearchRadio.Checked)
+            {
+                SearchAll();
+            }
+            else if (targetRadio.Checked)
             {
                 // The offset is added as hours to the picked time. For example, 10:00 with an
                 // offset of -5 becomes 05:00.
@@ -158,11 +183,18 @@ namespace LogSearchUI
         }
         public void ConnectionUI(bool comConnected, bool btConnected)
         {
-
+            // As on the SFB tab, a connected device is asked for its file systems.
+            if ((comConnected || btConnected) && _finderSFB.selectedFSName == "na")
+            {
+                _finderSFB.SendDeviceInfoRequest();
+            }
         }
         public void ConstantUIUpdate()
         {
-
+            if (search != null)
+            {
+                searchProgressBar.Value = search.Progress;
+            }
         }
 
         private void LogFinder_Load(object sender, EventArgs e)
@@ -175,19 +207,77 @@ namespace LogSearchUI
 
         void SearchTargetTime(DateTime targetTime)
         {
-            // The day after the target can fall in the next month. For example, a target on the
-            // 31st gives the following month here.
-            int searchEndMonth = targetTime.AddDays(1).Month;
-            int searchStartMonth = targetedTime.AddDays(-1).Month;
+            // The walk looks from the day before the target to the day after it, so it can reach
+            // into the month before or after.
+            targetedTime = targetTime;
+            StartSearch(new SearchForTime(_finderSFB, new StopAfterFile(), targetTime));
         }
 
         void SearchRangeTime(DateTime startTime, DateTime endTime)
         {
-
+            searchStartTime = startTime;
+            searchEndTime = endTime;
+            StartSearch(new SearchForRange(startTime, endTime, _finderSFB, new StopAfterFile(), null));
         }
 
         void SearchAll()
         {
+            exactSize = exactMatchCheckBox.Checked;
+            SearchLine searchFor = containExcludeCheckbox.Checked
+                ? new SearchContains(SearchFile, occurrencesCheckbox.Checked)
+                : (SearchLine)new SearchExcludes(SearchFile);
+            StartSearch(new SearchType(_finderSFB, SearchWithin(), searchFor));
+        }
+
+        /// <summary>
+        /// The part of each file that is searched, from the Within choices.
+        /// </summary>
+        StopAt SearchWithin()
+        {
+            int count = (int)withinCount.Value;
+            if (bytesRadio.Checked)
+                return new StopAtBytes(count);
+            if (linesRadio.Checked)
+                return new StopAtLines(count);
+            if (secondsRadio.Checked)
+                return new StopAtSeconds(count);
+            if (minRadio.Checked)
+                return new StopAtMinutes(count);
+            return new StopAfterFile();
+        }
+
+        /// <summary>
+        /// Starts a walk of the device's log folders. The files it finds are listed in Results,
+        /// with their matching lines, and Search is offered again when it ends.
+        /// </summary>
+        void StartSearch(SearchType newSearch)
+        {
+            search = newSearch;
+            foundCount = 0;
+            resultsGroupBox.Enabled = true;
+            searchBtn.Enabled = false;
+            outputTextBox.Clear();
+            resultFileName.Text = "Searching...";
+            searchProgressBar.Value = 0;
+
+            newSearch.Found = (fileName, lines) =>
+            {
+                string text = fileName + "\r\n" + string.Concat((lines ?? new List<string>()).Select(l => "    " + l + "\r\n"));
+                BeginInvoke(new Action(() =>
+                {
+                    foundCount++;
+                    outputTextBox.AppendText(text);
+                }));
+            };
+            newSearch.Finished = reason => BeginInvoke(new Action(() =>
+            {
+                directoryCallback = null;
+                searchProgressBar.Value = 100;
+                resultFileName.Text = (foundCount == 0 ? "No log file found. " : foundCount + " log file(s) found. ") + reason;
+                searchBtn.Enabled = true;
+            }));
+            directoryCallback = files => newSearch.ProcessNextStep();
+            newSearch.StartSearch();
         }
 
         private void OccurrencesCheckbox_CheckedChanged(object sender, EventArgs e)

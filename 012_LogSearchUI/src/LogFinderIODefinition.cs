@@ -86,20 +86,32 @@ namespace LogSearchUI
     {
 
         int GrabbedBytes;
+        int LineBytes;
 
         public StopAtBytes(int StopPoint) : base(StopPoint)
         {
 
         }
 
+        protected override void Enqueue(string tag)
+        {
+            // Only lines that end, with their CRLF, within the limit are queued for the search.
+            LineBytes += Encoding.UTF8.GetByteCount(tag) + 2;
+            if (LineBytes <= StopPosition)
+            {
+                base.Enqueue(tag);
+            }
+        }
+
         protected override void VReset()
         {
             GrabbedBytes = 0;
+            LineBytes = 0;
         }
 
         protected override bool VShouldStop(byte[] input)
         {
-            // The whole packet is counted, so the stop can overshoot the limit by up to one
+            // The whole packet is counted, so the download can overshoot the limit by up to one
             // packet. With a limit of 1000 and packets of 600 bytes, it stops at 1200.
             GrabbedBytes += input.Length;
             return GrabbedBytes >= StopPosition;
@@ -117,9 +129,11 @@ namespace LogSearchUI
         protected override void Enqueue(string tag)
         {
             // The count is taken in Enqueue, so it already includes the lines from the packet
-            // being tested.
-            GrabbedLines++;
-            base.Enqueue(tag);
+            // being tested. Lines past the limit are not queued.
+            if (++GrabbedLines <= StopPosition)
+            {
+                base.Enqueue(tag);
+            }
         }
         protected override void VReset()
         {
@@ -143,6 +157,11 @@ namespace LogSearchUI
 
         protected override void Enqueue(string tag)
         {
+            // Lines after the timestamp that reached the limit are not queued.
+            if (StopSecondsPassed)
+            {
+                return;
+            }
             base.Enqueue(tag);
             // Only $TSB timestamp lines move the clock. All lines are still enqueued first.
             if (tag.Trim().StartsWith("$TSB"))
@@ -192,6 +211,10 @@ namespace LogSearchUI
 
         protected override void Enqueue(string tag)
         {
+            if (StopSecondsPassed)
+            {
+                return;
+            }
             base.Enqueue(tag);
             if (tag.Trim().StartsWith("$TSB"))
             {
@@ -249,6 +272,16 @@ namespace LogSearchUI
     {
         public abstract bool LineFound(string line);
         public bool SearchSuccess { get; protected set; }
+
+        /// <summary>
+        /// The file's matching lines, each with its line number.
+        /// </summary>
+        public List<string> FoundLines { get; } = new List<string>();
+
+        /// <summary>
+        /// Called before each file is searched.
+        /// </summary>
+        public abstract void Reset();
     }
 
     abstract class SearchTime : SearchLine
@@ -256,12 +289,68 @@ namespace LogSearchUI
         public DateTime DateTime;
     }
 
-    abstract class SearchContains : SearchLine
+    /// <summary>
+    /// A file succeeds when one of its lines matches. With all occurrences every matching line of
+    /// the file is kept; otherwise the first one ends the file.
+    /// </summary>
+    class SearchContains : SearchLine
     {
+        readonly Func<string, bool> Matches;
+        readonly bool AllOccurrences;
+        int LineNumber;
+
+        public SearchContains(Func<string, bool> matches, bool allOccurrences)
+        {
+            Matches = matches;
+            AllOccurrences = allOccurrences;
+        }
+
+        public override bool LineFound(string line)
+        {
+            LineNumber++;
+            if (!Matches(line))
+            {
+                return false;
+            }
+            FoundLines.Add(LineNumber + ": " + line);
+            SearchSuccess = true;
+            return !AllOccurrences;
+        }
+
+        public override void Reset()
+        {
+            LineNumber = 0;
+            FoundLines.Clear();
+            SearchSuccess = false;
+        }
     }
 
-    abstract class SearchExcludes : SearchLine
+    /// <summary>
+    /// A file succeeds when none of its lines matches; the first matching line ends the file.
+    /// </summary>
+    class SearchExcludes : SearchLine
     {
+        readonly Func<string, bool> Matches;
+
+        public SearchExcludes(Func<string, bool> matches)
+        {
+            Matches = matches;
+        }
+
+        public override bool LineFound(string line)
+        {
+            if (!Matches(line))
+            {
+                return false;
+            }
+            SearchSuccess = false;
+            return true;
+        }
+
+        public override void Reset()
+        {
+            SearchSuccess = true;
+        }
     }
 
     abstract class Finder

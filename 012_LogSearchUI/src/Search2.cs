@@ -46,6 +46,14 @@ namespace LogSearchUI
         public bool FileFound { get; protected set; }
         public string FoundFileName { get; protected set; } = "";
 
+        /// <summary>
+        /// Told of each file found, with its matching lines, and of the end of the walk, with why
+        /// it ended.
+        /// </summary>
+        public Action<string, List<string>> Found;
+        public Action<string> Finished;
+        public bool Done { get; private set; }
+
         Thread searchThread;
 
         protected enum Pulling
@@ -62,6 +70,28 @@ namespace LogSearchUI
         protected Pulling _State;
 
         protected bool EndOfFile;
+        // Set once a line has decided the file; its pull is cancelled at the next packet.
+        protected bool FileDecided;
+
+        /// <summary>
+        /// How far the walk is, in percent: the months done and the part of the current month's
+        /// days.
+        /// </summary>
+        public int Progress
+        {
+            get
+            {
+                int months = _MonthlyDirectories.Count;
+                if (Done || months == 0 || currentMonthlyDirectory >= months)
+                {
+                    return Done ? 100 : 0;
+                }
+                int month = Math.Max(currentMonthlyDirectory, 0);
+                int days = _MonthlyDirectories[month].dailyDirectories.Count;
+                double part = days == 0 ? 0 : (double)Math.Min(Math.Max(currentDailyDirectory, 0), days) / days;
+                return (int)(100 * (month + part) / months);
+            }
+        }
 
         public SearchType(SFBLib sfb, StopAt searchWithin, SearchLine searchFor)
         {
@@ -104,7 +134,11 @@ namespace LogSearchUI
             // The handler is attached before the root request is sent, so every packet from this
             // search passes through the stop check.
             _searchSFB.NewPacketReceived += SearchPacket;
-            _searchSFB.SendFileStructureRequest("/");
+            if (!_searchSFB.SendFileStructureRequest("/"))
+            {
+                SearchFailed("The device's file system is busy.");
+                return;
+            }
             // The state is set after the request is sent. ProcessNextStep reads it to decide how
             // to handle whatever the device lists next.
             _State = Pulling.Monthly;
@@ -113,8 +147,9 @@ namespace LogSearchUI
         private void SearchPacket(object sender, PacketEventArgs e)
         {
             // ShouldStop also splits the packet into lines and queues them for DataThread. The
-            // stop test runs only after those lines are queued.
-            if (fileProcessor.ShouldStop(e.Bytes))
+            // stop test runs only after those lines are queued. The pull is cancelled here, before
+            // the packet is acknowledged, so the device sends nothing more of the file.
+            if (fileProcessor.ShouldStop(e.Bytes) || FileDecided)
             {
                 _searchSFB.CancelProcess();
                 // Setting this flag makes DataThread treat the file as finished, even though the
@@ -141,9 +176,8 @@ namespace LogSearchUI
             }
             else if (_State == Pulling.Files)
             {
-                // This branch never calls GotFileDirectories, so the walk does not move on to the
-                // time files from here.
                 SaveTimedFiles();
+                GotFileDirectories();
             }
             else
             {
@@ -162,23 +196,30 @@ namespace LogSearchUI
 
         protected virtual void SearchFailed(string reason)
         {
-
+            // Every failure ends the walk, and so does the last directory.
+            if (Done)
+            {
+                return;
+            }
+            Done = true;
+            _searchSFB.NewPacketReceived -= SearchPacket;
+            Finished?.Invoke(reason);
         }
 
         protected virtual void SearchSuccess(string fileName, int lineCount)
         {
-
+            Found?.Invoke(fileName, advancedSearch?.FoundLines);
         }
 
 
 
         protected virtual void GotMonthlyDirectories()
         {
-            // With no monthly folders, SearchFailed is reported here, and NextMonthlyDir then
-            // reports a second failure.
+            // With no monthly folders, the search fails here.
             if (_MonthlyDirectories.Count < 1)
             {
                 SearchFailed("No Directories Found!");
+                return;
             }
             // The index starts at -1 because NextMonthlyDir pre-increments, so the first call
             // lands on index 0.
@@ -273,13 +314,16 @@ namespace LogSearchUI
 
         protected void PullTimeFile()
         {
+            // The reset clears queued lines, the leftover partial line, the stop counters and the
+            // file's result before the pull starts, so each file is measured on its own.
+            EndOfFile = false;
+            FileDecided = false;
+            fileProcessor.Reset();
+            advancedSearch.Reset();
+            _State = Pulling.Data;
             // Every download writes to the same local path, so each file replaces the previous
             // one.
             _searchSFB.StartFileReceive(_MonthlyDirectories[currentMonthlyDirectory].dailyDirectories[currentDailyDirectory].timeFiles[currentFile], GeneralLib.SAVE_FILES_PATH + LogFinder.SEARCH_FILE_NAME);
-            _State = Pulling.Data;
-            // The reset clears queued lines, the leftover partial line and the stop counters, so
-            // each file is measured on its own.
-            fileProcessor.Reset();
             // A background thread, so an unfinished search does not keep the process alive after
             // the form closes.
             searchThread = new Thread(new ThreadStart(DataThread))
@@ -324,31 +368,36 @@ namespace LogSearchUI
 
         protected void DataThread()
         {
-            // The count restarts on every call, so line numbers are relative to this run of the
-            // thread.
+            // One thread a file, so line numbers count from 1 within the file.
             int LineNum = 0;
-            if (_State == Pulling.Data)
+            while (_State == Pulling.Data && !Done)
             {
-                // Each call dequeues at most one line. An empty queue with EndOfFile still false
-                // returns without doing anything.
+                // EndOfFile is read before the queue, so every line queued before it was set is
+                // searched first.
+                bool endOfFile = EndOfFile;
                 if (fileProcessor.TryDequeue(out string nextLine))
                 {
-                    if (SearchData(nextLine, ++LineNum))
+                    // Once a line decides the file, the rest of its lines are dropped, and the
+                    // next packet cancels the download.
+                    if (!FileDecided && SearchData(nextLine, ++LineNum))
                     {
-                        // The download is cancelled once a line matches, and the state machine
-                        // then advances.
-                        searchThread = null;
-                        _searchSFB.CancelProcess();
-                        ProcessNextStep();
+                        FileDecided = true;
                     }
                 }
-                else if (EndOfFile)
+                else if (endOfFile)
                 {
-                    // End of file is checked only when the queue is empty, so every queued line is
-                    // searched first.
-                    ManageEndOfFile(LineNum);
+                    if (!FileDecided)
+                    {
+                        ManageEndOfFile(LineNum);
+                    }
+                    // The pull is over (done or cancelled), so the walk moves to the next file.
                     searchThread = null;
-                    ProcessNextStep();
+                    NextTimeFile();
+                    return;
+                }
+                else
+                {
+                    Thread.Sleep(10);
                 }
             }
             searchThread = null;
@@ -356,11 +405,17 @@ namespace LogSearchUI
 
     }
 
+    /// <summary>
+    /// Finds the log running at the target time from the start times in the file names: the
+    /// months, days and files of the window are listed, and no file is pulled.
+    /// </summary>
     class SearchForTime : SearchType
     {
-        DateTime TargetTime;
-        DateTime SearchStartTime;
-        DateTime SearchEndTime;
+        protected DateTime TargetTime;
+        protected DateTime SearchStartTime;
+        protected DateTime SearchEndTime;
+        // The timed files of the walked days that start within the window.
+        protected List<SFBTimeFile> FilesInWindow = new List<SFBTimeFile>();
 
         public SearchForTime(SFBLib sfb, StopAt stopWithin, DateTime Target, SearchLine advSearch = null) : base(sfb, stopWithin, advSearch)
         {
@@ -370,16 +425,83 @@ namespace LogSearchUI
             SearchStartTime = Target.AddDays(-1);
             SearchEndTime = Target.AddDays(1);
         }
+
+        // Dates compare as yyyymmdd numbers, so a month (day 0) or a misnamed day never throws.
+        static int DateKey(int year, int month, int day) => (year * 100 + month) * 100 + day;
+
+        protected override void GotMonthlyDirectories()
+        {
+            if (_MonthlyDirectories.Count > 0)
+            {
+                // Months outside the window are left out; with none left the walk ends at once.
+                _MonthlyDirectories.RemoveAll(m => DateKey(m.Year, m.Month, 0) < DateKey(SearchStartTime.Year, SearchStartTime.Month, 0)
+                    || DateKey(m.Year, m.Month, 0) > DateKey(SearchEndTime.Year, SearchEndTime.Month, 0));
+                if (_MonthlyDirectories.Count == 0)
+                {
+                    SearchFailed("No log folder in that time.");
+                    return;
+                }
+            }
+            base.GotMonthlyDirectories();
+        }
+
+        protected override void GotDailyDirectories()
+        {
+            var month = _MonthlyDirectories[currentMonthlyDirectory];
+            month.dailyDirectories.RemoveAll(d => DateKey(month.Year, month.Month, d.Day) < DateKey(SearchStartTime.Year, SearchStartTime.Month, SearchStartTime.Day)
+                || DateKey(month.Year, month.Month, d.Day) > DateKey(SearchEndTime.Year, SearchEndTime.Month, SearchEndTime.Day));
+            base.GotDailyDirectories();
+        }
+
+        protected override void GotFileDirectories()
+        {
+            FilesInWindow.AddRange(_MonthlyDirectories[currentMonthlyDirectory].dailyDirectories[currentDailyDirectory].timeFiles
+                .Where(f => f.estimatedStartTime >= SearchStartTime && f.estimatedStartTime <= SearchEndTime));
+            NextDailyDir();
+        }
+
+        /// <summary>
+        /// The log running at the target is the one that started last before it (all of them
+        /// when several started then).
+        /// </summary>
+        protected virtual IEnumerable<SFBTimeFile> FilesFound()
+        {
+            var before = FilesInWindow.Where(f => f.estimatedStartTime <= TargetTime).ToList();
+            return before.Where(f => f.estimatedStartTime == before.Max(b => b.estimatedStartTime));
+        }
+
+        protected override void SearchFailed(string reason)
+        {
+            // At the end of the walk the files found are reported, then the end.
+            if (!Done)
+            {
+                foreach (var file in FilesFound().ToList())
+                {
+                    SearchSuccess(file.GetFullFileName(), 0);
+                }
+            }
+            base.SearchFailed(reason);
+        }
     }
 
-    class SearchForRange : SearchType
+    /// <summary>
+    /// Every log running in the range: the one running at its start and those started within it.
+    /// </summary>
+    class SearchForRange : SearchForTime
     {
         DateTime StartTime;
         DateTime EndTime;
 
-        public SearchForRange(DateTime startTime, DateTime EndTime, SFBLib sfb, StopAt searchWithin, SearchLine searchFor) : base(sfb, searchWithin, searchFor)
+        public SearchForRange(DateTime startTime, DateTime EndTime, SFBLib sfb, StopAt searchWithin, SearchLine searchFor) : base(sfb, searchWithin, startTime, searchFor)
         {
+            StartTime = startTime;
+            this.EndTime = EndTime;
+            SearchEndTime = EndTime;
+        }
 
+        protected override IEnumerable<SFBTimeFile> FilesFound()
+        {
+            return base.FilesFound().Concat(FilesInWindow.Where(f => f.estimatedStartTime > StartTime && f.estimatedStartTime <= EndTime));
         }
     }
 }

@@ -94,6 +94,9 @@ namespace TalnoLin
 
           protected SFBFileInfo(string _fileName, int _fileSize, int _type)
           {
+               this._fileName = _fileName;
+               this._fileSize = _fileSize;
+               this._type = _type;
           }
 
           public SFBFileInfo(string pathName, string[] fInfo)
