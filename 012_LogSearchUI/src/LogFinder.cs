@@ -209,14 +209,11 @@ namespace LogSearchUI
         {
             // The walk looks from the day before the target to the day after it, so it can reach
             // into the month before or after.
-            targetedTime = targetTime;
             StartSearch(new SearchForTime(_finderSFB, new StopAfterFile(), targetTime));
         }
 
         void SearchRangeTime(DateTime startTime, DateTime endTime)
         {
-            searchStartTime = startTime;
-            searchEndTime = endTime;
             StartSearch(new SearchForRange(startTime, endTime, _finderSFB, new StopAfterFile(), null));
         }
 
