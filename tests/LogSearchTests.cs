@@ -38,6 +38,19 @@ namespace PelraNia.Tests
             File.WriteAllText(Path.Combine(Folder, "2024_03", "05_LOG_01", "notes.txt"), "$EVENT,OVERHEAT,9\r\n");
 
             _standIn = new DeviceStandInProcess(null, 200, null, Folder);
+            try
+            {
+                Connect();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private void Connect()
+        {
             Assert.True(App.WaitFor(() => Manager.ConnectionLists.Any(c => c.SuggestedConnectionNames.Contains(_standIn.BtName)), 30000));
             App.Get<SFBLib>(App.Field<LogFinder>("logFinder1"), "_finderSFB").selectedFSName = "na";
             App.Ui(() => App.Field<ToolStripDropDownButton>("connectionDropdown").Text = _standIn.BtName);
@@ -49,7 +62,7 @@ namespace PelraNia.Tests
                 App.Field<TabControl>("uiTabControl").SelectedTab = App.Field<TabPage>("searchPage");
             });
             Assert.True(App.WaitFor(() => App.Get<SFBLib>(App.Field<LogFinder>("logFinder1"), "_finderSFB").selectedFSName == "sd"));
-            // The SFB tab, once shown, lists the same file system on that answer; its listing ends first.
+            // The SFB tab, once shown, lists the same file system on that answer; that ends first.
             Assert.True(App.WaitFor(() => App.Get<SFBLib>(App.Field<SFBControl>("sfbControl1"), "_SFB").State == SFBState.Waiting));
         }
 
