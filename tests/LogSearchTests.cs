@@ -16,7 +16,7 @@ namespace PelraNia.Tests
 {
     /// <summary>
     /// The device stand-in serving a folder of dated logs as file system "sd", the program connected
-    /// to it over Bluetooth, developer clearance given behind the access-code check and the Search
+    /// to its serial port, developer clearance given behind the access-code check and the Search
     /// tab shown, so that it has asked the device for its file systems.
     /// </summary>
     public sealed class LogSearchDevice : IDisposable
@@ -51,9 +51,9 @@ namespace PelraNia.Tests
 
         private void Connect()
         {
-            Assert.True(App.WaitFor(() => Manager.ConnectionLists.Any(c => c.SuggestedConnectionNames.Contains(_standIn.BtName)), 30000));
+            Assert.True(App.WaitFor(() => Manager.ConnectionLists.Any(c => c.SuggestedConnectionNames.Contains(_standIn.PortPath)), 30000));
             App.Get<SFBLib>(App.Field<LogFinder>("logFinder1"), "_finderSFB").selectedFSName = "na";
-            App.Ui(() => App.Field<ToolStripDropDownButton>("connectionDropdown").Text = _standIn.BtName);
+            App.Ui(() => App.Field<ToolStripDropDownButton>("connectionDropdown").Text = _standIn.PortPath);
             ConnectOrDisconnect();
             Assert.True(App.WaitFor(() => Manager.IsConnected == true, 20000));
             App.Ui(() =>
@@ -86,12 +86,18 @@ namespace PelraNia.Tests
 
         public void Dispose()
         {
-            App.Ui(() => GeneralLib.ChangeClearance(false));
-            if (App.Ui(() => Manager.IsConnected == true))
-                ConnectOrDisconnect();
-            App.WaitFor(() => Manager.IsConnected == false);
-            _standIn.Dispose();
-            Directory.Delete(Path.GetDirectoryName(Folder), true);
+            try
+            {
+                if (App.Ui(() => Manager.IsConnected == true))
+                    ConnectOrDisconnect();
+                App.WaitFor(() => Manager.IsConnected == false);
+                App.Ui(() => GeneralLib.ChangeClearance(false));
+            }
+            finally
+            {
+                _standIn.Dispose();
+                Directory.Delete(Path.GetDirectoryName(Folder), true);
+            }
         }
     }
 

@@ -75,23 +75,9 @@ namespace LogSearchUI
 
         /// <summary>
         /// How far the walk is, in percent: the months done and the part of the current month's
-        /// days.
+        /// days. The walk sets it as it asks for each month and day.
         /// </summary>
-        public int Progress
-        {
-            get
-            {
-                int months = _MonthlyDirectories.Count;
-                if (Done || months == 0 || currentMonthlyDirectory >= months)
-                {
-                    return Done ? 100 : 0;
-                }
-                int month = Math.Max(currentMonthlyDirectory, 0);
-                int days = _MonthlyDirectories[month].dailyDirectories.Count;
-                double part = days == 0 ? 0 : (double)Math.Min(Math.Max(currentDailyDirectory, 0), days) / days;
-                return (int)(100 * (month + part) / months);
-            }
-        }
+        public int Progress { get; private set; }
 
         public SearchType(SFBLib sfb, StopAt searchWithin, SearchLine searchFor)
         {
@@ -202,6 +188,7 @@ namespace LogSearchUI
                 return;
             }
             Done = true;
+            Progress = 100;
             _searchSFB.NewPacketReceived -= SearchPacket;
             Finished?.Invoke(reason);
         }
@@ -245,6 +232,7 @@ namespace LogSearchUI
             // The state moves to Daily before the request goes out, so the reply listing is parsed
             // as day folders of this month.
             _State = Pulling.Daily;
+            Progress = 100 * currentMonthlyDirectory / _MonthlyDirectories.Count;
             _searchSFB.SendFileStructureRequest(_MonthlyDirectories[currentMonthlyDirectory].GetFullFileName());
         }
 
@@ -282,6 +270,7 @@ namespace LogSearchUI
             // The state moves to Files before the request goes out, so the reply is parsed as
             // timed files of this day.
             _State = Pulling.Files;
+            Progress = (100 * currentMonthlyDirectory + 100 * currentDailyDirectory / _MonthlyDirectories[currentMonthlyDirectory].dailyDirectories.Count) / _MonthlyDirectories.Count;
             _searchSFB.SendFileStructureRequest(_MonthlyDirectories[currentMonthlyDirectory].dailyDirectories[currentDailyDirectory].GetFullFileName());
         }
 
