@@ -107,6 +107,7 @@ namespace PelraNia.Tests
                     App.Ui(() => Control<TextBox>("activationTextbox").Text = "ABCD-1234,XY");
                     App.Ui(() => Control<Button>("sendBridgeActivationBtn").PerformClick());
                     App.Call(tab, "activationTextbox_KeyUp", tab, new KeyEventArgs(Keys.Enter));
+                    Assert.True(App.WaitFor(() => !Control<SplitContainer>("bridgeActivationsSplitter").Panel2Collapsed));
                     App.Ui(() => Control<TextBox>("oemActivationCodeTextbox").Text = "T1,T2,T3");
                     App.Ui(() => Control<Button>("sendOEMActivationBtn").PerformClick());
 

@@ -26,7 +26,7 @@ namespace PelraNia.Tests
         private static Color Light => App.Ui(() => App.Field<ToolStripStatusLabel>("stripConnectionIndicator").BackColor);
         private static string ConnectText => App.Ui(() => App.Field<ToolStripButton>("connectBtn").Text);
         private static TerminalControl Terminal => App.Field<TerminalControl>("terminalControl1");
-        private static string TerminalText => App.Ui(() => TerminalControl.terminalBuffer + App.Get<Control>(Terminal, "terminalFCTB").Text);
+        private static string TerminalText => App.Ui(() => TerminalControl.terminalBuffer + App.Get<FastColoredTextBoxNS.FastColoredTextBox>(Terminal, "terminalFCTB").Text);
 
         /// <summary>
         /// The name under the drop-down's submenu (e.g. "Recommended COM"), or null.
@@ -42,7 +42,9 @@ namespace PelraNia.Tests
         private static void Connect(string submenu, string name, string status)
         {
             ToolStripItem item = null;
-            Assert.True(App.WaitFor(() => (item = MenuItem(submenu, name)) != null), $"{name} is not under {submenu}");
+            // The menu may still hold an earlier device of the same name, so the search must list it now.
+            Assert.True(App.WaitFor(() => Manager.ConnectionLists.Any(c => c.SuggestedConnectionNames.Contains(name)) &&
+                                          (item = MenuItem(submenu, name)) != null), $"{name} is not under {submenu}");
             App.Ui(() => item.PerformClick());
             Assert.True(App.WaitFor(() => Status == status), $"status {Status}, not {status}");
         }
