@@ -261,10 +261,10 @@ namespace TerminalUI
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 var selectedPath = saveFileDialog1.FileName;
-                // Splits at the last backslash: "C:\logs\run.txt" gives PathName "C:\logs" and
+                // Splits at the last separator: "C:\logs\run.txt" gives PathName "C:\logs" and
                 // baseFileName "run.txt".
-                _TerminalOptions.PathName = selectedPath.Substring(0, selectedPath.LastIndexOf('\\'));
-                _TerminalOptions.baseFileName = saveFileDialog1.FileName.Substring(selectedPath.LastIndexOf("\\") + 1);
+                _TerminalOptions.PathName = Path.GetDirectoryName(selectedPath);
+                _TerminalOptions.baseFileName = Path.GetFileName(selectedPath);
                 saveFilePathTextBox.Text = _TerminalOptions.baseFileName;
 
                 // The name is built from the current logNum before it is reset to 1.
@@ -357,6 +357,9 @@ namespace TerminalUI
         {
             if (sender is DataGridView grid)
             {
+                // A click on a column header only sorts (IdCountGrid_ColumnHeaderMouseClick).
+                if (e is MouseEventArgs mouse && grid.HitTest(mouse.X, mouse.Y).Type == DataGridViewHitTestType.ColumnHeader)
+                    return;
                 foreach (DataGridViewRow selected in grid.SelectedRows)
                 {
                     // Clicking toggles an ID. Remove returns false when the ID is absent, so it is
@@ -396,11 +399,11 @@ namespace TerminalUI
             {
                 PopulateDebugNames();
             }
-            else if (sdDebugOutputUpdated)
+            else if (!debugOutputUpdated)
             {
                 UpdateDebugTags();
             }
-            else if (debugOutputUpdated)
+            else if (!sdDebugOutputUpdated)
             {
                 UpdateSDDebugTags();
             }
@@ -575,15 +578,14 @@ namespace TerminalUI
 
         private void StartLoggingBtn_Click(object? sender, EventArgs e)
         {
-            // The button's text holds the logging state. Start always makes a new file name;
-            // Resume keeps CreatedFileName and appends to the last file.
+            // The button's text holds the logging state. Start always starts a new file, named by
+            // its first write; Resume keeps CreatedFileName and appends to the last file.
             if (startLoggingBtn.Text == "Start")
             {
                 saveToFile = true;
                 startLoggingBtn.Text = "Stop";
                 resumeLoggingBtn.Enabled = false;
-                _TerminalOptions.CreatedFileName = CreateFileName();
-                logNum++;
+                _TerminalOptions.CreatedFileName = null;
             }
             else if (startLoggingBtn.Text == "Stop")
             {
