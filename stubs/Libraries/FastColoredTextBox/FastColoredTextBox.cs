@@ -305,8 +305,11 @@ namespace FastColoredTextBoxNS
             int widest = 0;
             for (int i = firstLine; !wordWrap && i < Math.Min(lines.Count, firstLine + VisibleRows); i++)
                 widest = Math.Max(widest, lines[i].Text.Length);
-            hScrollBar.Visible = !wordWrap && widest > Columns;
-            firstColumn = hScrollBar.Visible ? Math.Min(firstColumn, widest - Columns) : 0;
+            // Showing or hiding the bar resizes the view, which updates it again from other rows,
+            // so this call goes on from its own rows, not from the bar's state.
+            bool wide = !wordWrap && widest > Columns;
+            hScrollBar.Visible = wide;
+            firstColumn = wide ? Math.Min(firstColumn, widest - Columns) : 0;
             hScrollBar.Value = 0;
             hScrollBar.LargeChange = Columns;
             hScrollBar.Maximum = Math.Max(0, widest - 1);
