@@ -128,6 +128,8 @@ namespace PelraNia.Tests
             Assert.True(Get<bool>("freezeTerminal"));
             Click("TerminalFCTB_Scroll", view, new ScrollEventArgs(ScrollEventType.ThumbPosition, 5, 10, ScrollOrientation.VerticalScroll));
             Assert.True(Get<bool>("freezeTerminal"));
+            Click("TerminalFCTB_KeyUp", view, new KeyEventArgs(Keys.Control | Keys.Space));
+            Assert.True(Get<bool>("freezeTerminal"));
             Click("TerminalFCTB_KeyUp", view, new KeyEventArgs(Keys.Space));
             Assert.False(Get<bool>("freezeTerminal"));
         }

@@ -927,7 +927,8 @@ namespace TerminalUI
 
         private void TerminalFCTB_KeyUp(object? sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space)
+            // Space alone; Ctrl + Space is the freeze shortcut.
+            if (e.KeyData == Keys.Space)
             {
                 freezeTerminal = false;
                 freezeBtn.BackColor = Color.Empty;

@@ -346,7 +346,8 @@ namespace FastColoredTextBoxNS
                 for (int row = 0; row < RowsOf(i) && y < view.ClientSize.Height; row++, y += RowHeight)
                 {
                     int start = wordWrap ? row * Columns : firstColumn;
-                    int length = Math.Max(0, Math.Min(Columns + 1, text.Length - start));
+                    // A wrapped row holds Columns characters, an unwrapped one also the cut-off next.
+                    int length = Math.Max(0, Math.Min(wordWrap ? Columns : Columns + 1, text.Length - start));
                     DrawRow(graphics, lines[i], text, start, length, y, selectedFrom, selectedTo);
                 }
             }
