@@ -171,6 +171,14 @@ namespace PelraNia.Tests
             Key(Keys.F6);
             Key(Keys.F6);
             Assert.Equal(new[] { "$SAVED,2", "$SAVED,6" }, Sent());
+
+            // The palette's Clear All Saved Commands empties every slot.
+            var palette = Get<CommandPalette>("_commandsPallet");
+            Click("CommandsPalletBtn_Click");
+            App.Ui(() => App.Get<Button>(palette, "clearSavedBtn").PerformClick());
+            App.Ui(() => palette.Close());
+            Assert.Equal(new string[6].Select(_ => ""), App.Get<string[]>(options, "savedCommands"));
+            Assert.Equal(Color.Transparent, App.Ui(() => s2.BackColor));
         }
 
         [Fact]

@@ -274,6 +274,7 @@ namespace TerminalUI
             this.clearSavedBtn.TabIndex = 28;
             this.clearSavedBtn.Text = "Clear All Saved Commands";
             this.clearSavedBtn.UseVisualStyleBackColor = true;
+            this.clearSavedBtn.Click += new System.EventHandler(this.ClearSavedBtn_Click);
             // 
             // terminalOptionsGroupbox
             // 

@@ -7,6 +7,7 @@ namespace TerminalUI
     public partial class CommandPalette : Form
     {
         public event Action RebootTriggered;
+        public event Action ClearSavedTriggered;
 
         /// <summary>
         /// This property is write-only. The designer creates the reboot button disabled, so it
@@ -113,6 +114,12 @@ namespace TerminalUI
             // No command is sent from here; the owner decides how to reboot. With no subscriber,
             // clicking does nothing.
             RebootTriggered?.Invoke();
+        }
+
+        private void ClearSavedBtn_Click(object sender, EventArgs e)
+        {
+            // The saved commands are the terminal tab's, which clears them.
+            ClearSavedTriggered?.Invoke();
         }
 
         private void SaveBtn_Click(object sender, EventArgs e)

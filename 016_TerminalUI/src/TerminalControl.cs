@@ -101,6 +101,7 @@ namespace TerminalUI
             _commandsPallet.FormClosing += CommandsPallet_FormClosing;
             ManageCollapse();
             _commandsPallet.RebootTriggered += CommandsPallet_RebootTriggered;
+            _commandsPallet.ClearSavedTriggered += () => ClearSavedBtn_Click(this, EventArgs.Empty);
         }
 
         private void CommandsPallet_RebootTriggered()
