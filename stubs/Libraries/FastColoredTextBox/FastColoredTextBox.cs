@@ -305,8 +305,11 @@ namespace FastColoredTextBoxNS
             int widest = 0;
             for (int i = firstLine; !wordWrap && i < Math.Min(lines.Count, firstLine + VisibleRows); i++)
                 widest = Math.Max(widest, lines[i].Text.Length);
-            hScrollBar.Visible = !wordWrap && widest > Columns;
-            firstColumn = hScrollBar.Visible ? Math.Min(firstColumn, widest - Columns) : 0;
+            // Showing or hiding the bar resizes the view, which updates it again from other rows,
+            // so this call goes on from its own rows, not from the bar's state.
+            bool wide = !wordWrap && widest > Columns;
+            hScrollBar.Visible = wide;
+            firstColumn = wide ? Math.Min(firstColumn, widest - Columns) : 0;
             hScrollBar.Value = 0;
             hScrollBar.LargeChange = Columns;
             hScrollBar.Maximum = Math.Max(0, widest - 1);
@@ -343,7 +346,8 @@ namespace FastColoredTextBoxNS
                 for (int row = 0; row < RowsOf(i) && y < view.ClientSize.Height; row++, y += RowHeight)
                 {
                     int start = wordWrap ? row * Columns : firstColumn;
-                    int length = Math.Max(0, Math.Min(Columns + 1, text.Length - start));
+                    // A wrapped row holds Columns characters, an unwrapped one also the cut-off next.
+                    int length = Math.Max(0, Math.Min(wordWrap ? Columns : Columns + 1, text.Length - start));
                     DrawRow(graphics, lines[i], text, start, length, y, selectedFrom, selectedTo);
                 }
             }
