@@ -346,6 +346,9 @@ namespace PelraNia.Tests
                     All(window).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
                 All(window).OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
             });
+            // A closed message box left to Mono's finalizer can lay out the main window off the UI thread.
+            Assert.True(App.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(window)));
+            App.Ui(() => window.Dispose());
         });
 
         private static IEnumerable<Control> All(Control parent) =>
