@@ -110,7 +110,7 @@ namespace PelraNia.Tests
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

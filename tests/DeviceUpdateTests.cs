@@ -94,7 +94,7 @@ namespace PelraNia.Tests
         [Fact]
         public void WithTheServerStoppedTheUserIsToldAndCanStillPickAZip()
         {
-            Product.SERVER_URL = $"http://127.0.0.1:{FreePort()}/";
+            Product.SERVER_URL = $"http://127.0.0.1:{DeviceStandInProcess.FreePort()}/";
             File.Delete(Path.Combine(App.SaveFolder, "BRIDGE_fw.map"));
             DeviceInfo.DeviceInfo._ConnectedDevice = new Device();
             DeviceSelectionForm form = OpenSelection();
@@ -212,7 +212,7 @@ namespace PelraNia.Tests
         [Fact]
         public void AddProductWritesTheNewProductAndTypeToTheMapsAndTheSelectionFormOffersIt()
         {
-            Product.SERVER_URL = $"http://127.0.0.1:{FreePort()}/";
+            Product.SERVER_URL = $"http://127.0.0.1:{DeviceStandInProcess.FreePort()}/";
             App.Ui(() => GeneralLib.ChangeClearance(true));
             try
             {
@@ -486,15 +486,6 @@ namespace PelraNia.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         /// <summary>
         /// The update server stand-in (stubs/UpdateServer/serve.sh) on a free loopback port, serving a
         /// copy in the test's folder; the program is pointed at it as Server.txt points it.
@@ -505,7 +496,7 @@ namespace PelraNia.Tests
 
             public UpdateServer(string folder)
             {
-                int port = FreePort();
+                int port = DeviceStandInProcess.FreePort();
                 string script = Path.Combine(DeviceStandInProcess.Repo, "stubs", "UpdateServer", "serve.sh");
                 _process = new Process
                 {
