@@ -171,8 +171,10 @@ namespace GenericUILib
             if (idTag == "$DEBUGIDREQUEST")
                 DebugTags.Update(tags);
 
-            IEnumerable<TabPage> pages = allTabPages ?? tabControl?.TabPages.Cast<TabPage>() ?? Enumerable.Empty<TabPage>();
-            foreach (ToolboxTabPage page in pages.OfType<ToolboxTabPage>().ToList())
+            // The list of every page is only ever replaced, never changed, so no copy is made for
+            // each line; the tab control's own list can change on the UI thread.
+            IEnumerable<TabPage> pages = allTabPages ?? tabControl?.TabPages.Cast<TabPage>().ToList() ?? Enumerable.Empty<TabPage>();
+            foreach (ToolboxTabPage page in pages.OfType<ToolboxTabPage>())
                 page.MainControl?.ManageTags(idTag, message, tags);
         }
 
