@@ -15,6 +15,9 @@ import xml.etree.ElementTree as ET
 r = ET.parse("bin/results.xml").getroot()
 passed = sum(int(a.get("passed", 0)) for a in r.iter("assembly"))
 failed = sum(int(a.get("failed", 0)) + int(a.get("errors", 0)) for a in r.iter("assembly"))
+for t in r.iter("test"):
+    if t.get("result") == "Fail":
+        print("failed:", t.get("name"))
 print(f"{passed} passed, {failed} failed")
 raise SystemExit(1 if failed or not passed else 0)
 PY

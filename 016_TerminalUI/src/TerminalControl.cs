@@ -27,6 +27,8 @@ namespace TerminalUI
         public static bool saveToFile = false;
         public static int logNum = 1;
         public static string terminalBuffer = "";
+        // The buffer string is replaced on every append, so it cannot be its own lock.
+        private static readonly object terminalBufferLock = new object();
         public static bool debugTagsRefreshWaiting = false;
 
         private enum FilterStatus
@@ -182,7 +184,7 @@ namespace TerminalUI
                     //remove null chars, as these mess with the FCTB control
                     data = data.Replace("\0", "");
 
-                    lock (terminalBuffer)
+                    lock (terminalBufferLock)
                         terminalBuffer += data;
                 }
             }
@@ -291,7 +293,7 @@ namespace TerminalUI
                 if (!freezeTerminal && terminalFCTB.LinesCount > _TerminalOptions.MaxTerminalLines + _TerminalOptions.LineTolerance)
                     terminalFCTB.RemoveFirst(terminalFCTB.LinesCount - _TerminalOptions.MaxTerminalLines);
 
-                lock (terminalBuffer)
+                lock (terminalBufferLock)
                 {
                     // The buffer is drained under the same lock that ManageTags and AddNote append
                     // under.
@@ -804,7 +806,7 @@ namespace TerminalUI
 
         public void AddNote(string message)
         {
-            lock (terminalBuffer)
+            lock (terminalBufferLock)
                 terminalBuffer += message;
 
             if (saveToFile)
