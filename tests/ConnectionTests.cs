@@ -147,7 +147,7 @@ namespace PelraNia.Tests
             using (var device = new DeviceStandInProcess(Script))
                 ComSession(device, () =>
                 {
-                    Assert.True(App.WaitFor(() => Terminal.Ids.Any(id => id.IDName == "$LLGPS")));
+                    Assert.True(App.WaitFor(() => Terminal.Ids.ToArray().Any(id => id.IDName == "$LLGPS")));
                     Assert.True(App.WaitFor(() => TerminalText.Contains(Script[1]), 15000));
                 });
         }

@@ -144,7 +144,7 @@ namespace PelraNia.Tests
                 });
 
                 TerminalControl terminal = App.Field<TerminalControl>("terminalControl1");
-                Assert.True(App.WaitFor(() => terminal.Ids.Any(id => id.IDName == "$FEEDBACKCHECK")), "The terminal did not get the log.");
+                Assert.True(App.WaitFor(() => terminal.Ids.ToArray().Any(id => id.IDName == "$FEEDBACKCHECK")), "The terminal did not get the log.");
                 Assert.True(App.WaitFor(() => GeneralLib.device.GetSN() == "AAK4Q2MB7XBU5MTE"), "The Device Update tab did not get the log.");
 
                 // Connecting is refused with a message while the log is open; a user close only hides it.
@@ -159,6 +159,7 @@ namespace PelraNia.Tests
             }
             finally
             {
+                App.Ui(() => OpenForm<LogFeedbackForm>()?.Close());
                 GeneralLib.device = device;
                 SetClearance(0);
             }

@@ -42,7 +42,8 @@ namespace PelraNia.Tests
         /// </summary>
         private static void ChooseOptions(Action<Dictionary<Options, List<ComboBox>>> choose)
         {
-            App.Window.BeginInvoke(new Action(() => App.Call(App.Window, "OptionsDialogBtn_Click", null, EventArgs.Empty)));
+            var closed = new System.Threading.ManualResetEventSlim();
+            App.Window.BeginInvoke(new Action(() => { App.Call(App.Window, "OptionsDialogBtn_Click", null, EventArgs.Empty); closed.Set(); }));
             OptionDialog dialog = null;
             Assert.True(App.WaitFor(() => (dialog = Application.OpenForms.OfType<OptionDialog>().FirstOrDefault()) != null && dialog.Visible));
             App.Ui(() =>
@@ -50,7 +51,7 @@ namespace PelraNia.Tests
                 choose(App.Get<Dictionary<Options, List<ComboBox>>>(dialog, "_choices"));
                 App.Get<Button>(dialog, "okBtn").PerformClick();
             });
-            Assert.True(App.WaitFor(() => !Application.OpenForms.OfType<OptionDialog>().Any()));
+            Assert.True(closed.Wait(10000));
         }
 
         private static void Connect(DeviceStandInProcess device)

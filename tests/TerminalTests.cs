@@ -218,11 +218,12 @@ namespace PelraNia.Tests
         private void SaveAs(string name)
         {
             App.Ui(() => Get<TextBox>("saveFilePathTextBox").Text = name);
-            App.Window.BeginInvoke(new Action(() => Click("SaveFileBrowserBtn_Click")));
+            var closed = new System.Threading.ManualResetEventSlim();
+            App.Window.BeginInvoke(new Action(() => { Click("SaveFileBrowserBtn_Click"); closed.Set(); }));
             Form dialog = null;
             Assert.True(App.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Save As")) != null));
             App.Ui(() => All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick());
-            Assert.True(App.WaitFor(() => !dialog.Visible));
+            Assert.True(closed.Wait(10000));
         }
 
         [Fact]
