@@ -83,6 +83,7 @@ namespace PelraNia.Tests
                     Assert.StartsWith("Downgrade Selected!", Instruction(form));
                     App.Ui(() => versions.SelectedIndex = 2);
                     App.Call(form, "DownloadBtn_Click", null, EventArgs.Empty);
+                    Assert.True(App.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(form)));
 
                     Assert.True(App.WaitFor(() => Text("checkForUpdatesTextbox") == "Update Downloaded!", 20000));
                     Assert.Equal(UpdateFiles.Length, Ticks.Count);
@@ -417,7 +418,9 @@ namespace PelraNia.Tests
             App.Ui(() => App.Get<ComboBox>(form, "productTypeDropdown").SelectedItem = Product.GrabProduct(0));
             App.Ui(() => App.Get<ComboBox>(form, "variantDropdown").SelectedItem = "GENERIC");
             App.Call(form, "DownloadBtn_Click", null, EventArgs.Empty);
-            Assert.True(App.WaitFor(() => Text("checkForUpdatesTextbox") == "Update Downloaded!", 20000));
+            // The status box keeps the last download's text until the selection has closed.
+            Assert.True(App.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(form)));
+            Assert.True(App.WaitFor(() => Text("checkForUpdatesTextbox") == "Update Downloaded!" && Ticks.Count == UpdateFiles.Length, 20000));
         }
 
         /// <summary>Runs a button's handler on the UI thread without waiting, for one that opens a modal dialog.</summary>
