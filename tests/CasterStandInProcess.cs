@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 
 namespace PelraNia.Tests
@@ -22,11 +20,7 @@ namespace PelraNia.Tests
 
         public CasterStandInProcess()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
+            Port = DeviceStandInProcess.FreePort();
             string exe = Path.Combine(DeviceStandInProcess.Repo, "stubs", "CasterStandIn", "bin", "Debug", "net48", "CasterStandIn.exe");
             _process = new Process
             {
