@@ -21,16 +21,14 @@ namespace PelraNia.Tests
         private static readonly string FsFolder = Path.Combine(DeviceStandInProcess.Repo, "stubs", "DeviceStandIn", "fs");
 
         private readonly ActivationTab tab = App.Field<ActivationTab>("activationTab1");
-        private readonly TabControl tabs = App.Field<TabControl>("uiTabControl");
         private readonly TabPage shownTab;
 
         public ActivationTests()
         {
-            shownTab = App.Ui(() => tabs.SelectedTab);
-            App.Ui(() => tabs.SelectedTab = App.Field<TabPage>("activationsTabPage"));
+            shownTab = App.ShowTab("activationsTabPage");
         }
 
-        public void Dispose() => App.Ui(() => tabs.SelectedTab = shownTab);
+        public void Dispose() => App.ShowTab(shownTab);
 
         private T Control<T>(string name) => App.Get<T>(tab, name);
         private string Text(string name) => App.Ui(() => Control<Control>(name).Text);

@@ -52,6 +52,19 @@ namespace PelraNia.Tests
         public static void Ui(Action action) => Window.Invoke(action);
 
         /// <summary>
+        /// Shows a tab of the main window, as a user picks it, and returns the tab shown before.
+        /// </summary>
+        public static TabPage ShowTab(string name) => Ui(() =>
+        {
+            var tabs = Field<TabControl>("uiTabControl");
+            TabPage shown = tabs.SelectedTab;
+            tabs.SelectedTab = Field<TabPage>(name);
+            return shown;
+        });
+
+        public static void ShowTab(TabPage page) => Ui(() => Field<TabControl>("uiTabControl").SelectedTab = page);
+
+        /// <summary>
         /// A private field of the main window (its controls, its connection manager).
         /// </summary>
         public static T Field<T>(string name) => Get<T>(Window, name);

@@ -31,13 +31,11 @@ namespace PelraNia.Tests
         };
 
         private readonly CanParser _parser = App.Field<CanParser>("canParser1");
-        private readonly TabControl _tabs = App.Field<TabControl>("uiTabControl");
         private readonly TabPage _previousTab;
 
         public CanParserTests()
         {
-            _previousTab = App.Ui(() => _tabs.SelectedTab);
-            App.Ui(() => _tabs.SelectedTab = App.Field<TabPage>("canParserTab"));
+            _previousTab = App.ShowTab("canParserTab");
             string logFile = Path.Combine(App.SaveFolder, "can.log");
             File.WriteAllLines(logFile, Log);
             App.Call(_parser, "LoadLog", logFile);
@@ -56,8 +54,8 @@ namespace PelraNia.Tests
                         form.Dispose();
                 }
                 App.Get<ListBox>(_parser, "frameListbox").Items.Clear();
-                _tabs.SelectedTab = _previousTab;
             });
+            App.ShowTab(_previousTab);
         }
 
         private static T OpenForm<T>() where T : Form => App.Ui(() => Application.OpenForms.OfType<T>().Last());

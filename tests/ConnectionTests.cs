@@ -225,9 +225,7 @@ namespace PelraNia.Tests
         [Fact]
         public void CommandPaletteRebootReachesThePortAsABreak()
         {
-            TabControl tabs = App.Field<TabControl>("uiTabControl");
-            TabPage before = App.Ui(() => tabs.SelectedTab);
-            App.Ui(() => tabs.SelectedTab = App.Field<TabPage>("terminalTab"));
+            TabPage before = App.ShowTab("terminalTab");
             try
             {
                 var palette = App.Get<ToolStripButton>(Terminal, "commandsPalletBtn");
@@ -245,7 +243,7 @@ namespace PelraNia.Tests
             finally
             {
                 App.Ui(() => App.Get<CommandPalette>(Terminal, "_commandsPallet").Hide());
-                App.Ui(() => tabs.SelectedTab = before);
+                App.ShowTab(before);
             }
         }
 

@@ -29,7 +29,6 @@ namespace PelraNia.Tests
         private static readonly string[] UpdateFiles = { "C1.afw", "ISOBUS.iop", "NV0820.gps", "gardatix_fw.bin", "helper_shell.bin", "ins160.bin", "notes.txt" };
 
         private readonly DeviceUpdateControl control = App.Field<DeviceUpdateControl>("machineInfoControl1");
-        private readonly TabControl tabs = App.Field<TabControl>("uiTabControl");
         private readonly TabPage shownTab;
         private readonly string serverUrl = Product.SERVER_URL;
         private readonly string folder = Path.Combine(Path.GetTempPath(), "evrimex-update-" + Guid.NewGuid().ToString("N"));
@@ -37,15 +36,14 @@ namespace PelraNia.Tests
         public DeviceUpdateTests()
         {
             Directory.CreateDirectory(folder);
-            shownTab = App.Ui(() => tabs.SelectedTab);
-            App.Ui(() => tabs.SelectedTab = App.Field<TabPage>("machineInformationTab"));
+            shownTab = App.ShowTab("machineInformationTab");
         }
 
         public void Dispose()
         {
             Product.SERVER_URL = serverUrl;
             App.Ui(() => control._SelectedUpdate = null);
-            App.Ui(() => tabs.SelectedTab = shownTab);
+            App.ShowTab(shownTab);
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
 

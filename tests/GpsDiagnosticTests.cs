@@ -15,7 +15,6 @@ namespace PelraNia.Tests
     public class GpsDiagnosticTests : IDisposable
     {
         private readonly DiagnosticControl control = App.Field<DiagnosticControl>("diagnosticControl1");
-        private readonly TabControl tabs = App.Field<TabControl>("uiTabControl");
         private readonly TabPage shownTab;
         private readonly Action<object> sendData;
         private readonly List<string> sent = new List<string>();
@@ -23,8 +22,7 @@ namespace PelraNia.Tests
 
         public GpsDiagnosticTests()
         {
-            shownTab = App.Ui(() => tabs.SelectedTab);
-            App.Ui(() => tabs.SelectedTab = App.Field<TabPage>("diagnosticsTab"));
+            shownTab = App.ShowTab("diagnosticsTab");
             Assert.True(App.WaitFor(() => DiagnosticControl.AddPointEvent != null), "The tab did not load.");
             sendData = GeneralLib.SendData;
             GeneralLib.SendData = data => { lock (sent) sent.Add((string)data); };
@@ -35,7 +33,7 @@ namespace PelraNia.Tests
             if (App.Get<bool>(control, "DiagnosticEnable"))
                 Click("b_enable");
             GeneralLib.SendData = sendData;
-            App.Ui(() => tabs.SelectedTab = shownTab);
+            App.ShowTab(shownTab);
         }
 
         private void Click(string button) => App.Ui(() => App.Get<Button>(control, button).PerformClick());

@@ -22,7 +22,6 @@ namespace PelraNia.Tests
         private readonly TabPage _previousTab;
 
         private static NTRIPControl Control => App.Field<NTRIPControl>("ntripControl1");
-        private static TabControl Tabs => App.Field<TabControl>("uiTabControl");
         private static NtripOptions Options => (NtripOptions)Control.GetOptions();
         private static T Part<T>(string name) => App.Get<T>(Control, name);
         private static string Status => App.Ui(() => Part<Label>("l_status").Text);
@@ -34,18 +33,14 @@ namespace PelraNia.Tests
         public NtripTests(CasterStandInProcess caster)
         {
             _caster = caster;
-            _previousTab = App.Ui(() => Tabs.SelectedTab);
-            App.Ui(() => Tabs.SelectedTab = App.Field<TabPage>("ntripTab"));
+            _previousTab = App.ShowTab("ntripTab");
         }
 
         public void Dispose()
         {
             Options.SetOptions(new[] { 0, 0 });
-            App.Ui(() =>
-            {
-                Control.Cleanup();
-                Tabs.SelectedTab = _previousTab;
-            });
+            App.Ui(() => Control.Cleanup());
+            App.ShowTab(_previousTab);
         }
 
         private static void Click(string handler) => App.Call(Control, handler, null, EventArgs.Empty);

@@ -28,14 +28,12 @@ namespace PelraNia.Tests
         private readonly Action<object> sendData;
         private readonly List<string> sent = new List<string>();
         private readonly string folder = Path.Combine(Path.GetTempPath(), "evrimex-terminal-" + Guid.NewGuid().ToString("N"));
-        private readonly TabControl tabs = App.Field<TabControl>("uiTabControl");
         private readonly TabPage shownTab;
 
         public TerminalTests()
         {
             // The tab is shown, as a user opens it; its Load wires the boxes' keys and the palette.
-            shownTab = App.Ui(() => tabs.SelectedTab);
-            App.Ui(() => tabs.SelectedTab = App.Field<TabPage>("terminalTab"));
+            shownTab = App.ShowTab("terminalTab");
             view = App.Get<FastColoredTextBox>(terminal, "terminalFCTB");
             options = terminal.GetOptions();
             settings = options.WriteOptions();
@@ -56,7 +54,7 @@ namespace PelraNia.Tests
                 options.LoadSettingsFromFile(line);
             App.Ui(() => terminal.PopulateCommands());
             GeneralLib.SendData = sendData;
-            App.Ui(() => tabs.SelectedTab = shownTab);
+            App.ShowTab(shownTab);
             Directory.Delete(folder, true);
         }
 
