@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using Microsoft.Win32;
 
 namespace PelraNia.Tests
@@ -14,16 +13,13 @@ namespace PelraNia.Tests
     /// Runs the device stand-in (stubs/DeviceStandIn) for a test: its own pseudo-terminal folder,
     /// a free loopback port for its Bluetooth link, and its console output kept for the test to read.
     /// </summary>
-    public sealed class DeviceStandInProcess : IDisposable
+    public sealed class DeviceStandInProcess : StandInProcess
     {
         public const string SerialCommKey = @"HARDWARE\DEVICEMAP\SERIALCOMM";
         public const string PortValueName = @"\Device\USBSER000";
 
         public static string Repo { get; } = FindRepo();
         public static string SampleDescription => Path.Combine(Repo, "stubs", "DeviceStandIn", "device.txt");
-
-        private readonly Process _process;
-        private readonly List<string> _output = new List<string>();
 
         public string Folder { get; } = Path.Combine(Path.GetTempPath(), "evrimex-device-" + Guid.NewGuid().ToString("N"));
         public string PortPath { get; }
@@ -50,19 +46,7 @@ namespace PelraNia.Tests
             foreach (string fs in fileSystems)
                 args += $" --fs \"{fs}\"";
 
-            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(Repo, "stubs", "DeviceStandIn", "bin", "DeviceStandIn.exe")}\" {args}")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                RedirectStandardInput = true
-            };
-            _process = new Process { StartInfo = start };
-            _process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (_output) _output.Add(e.Data); };
-            _process.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (_output) _output.Add(e.Data); };
-            _process.Start();
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
+            Start(new ProcessStartInfo("mono", $"\"{Path.Combine(Repo, "stubs", "DeviceStandIn", "bin", "DeviceStandIn.exe")}\" {args}") { RedirectStandardInput = true });
             if (!WaitForOutput("listening on 127.0.0.1", 20000))
                 throw new InvalidOperationException("The device stand-in did not start:\n" + string.Join("\n", Output));
 
@@ -74,36 +58,13 @@ namespace PelraNia.Tests
             Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", $"{BtName}={BtPort}");
         }
 
-        public List<string> Output
-        {
-            get { lock (_output) return _output.ToList(); }
-        }
-
         public bool WaitForOutput(string text, int timeoutMs = 10000) => WaitForOutput(line => line.Contains(text), timeoutMs);
 
-        public bool WaitForOutput(Func<string, bool> match, int timeoutMs = 10000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
-            do
-            {
-                if (Output.Any(match))
-                    return true;
-                Thread.Sleep(50);
-            } while (DateTime.Now < end);
-            return false;
-        }
+        public bool WaitForOutput(Func<string, bool> match, int timeoutMs = 10000) => WaitForLine(0, match, timeoutMs) != null;
 
-        public void Dispose()
+        public override void Dispose()
         {
-            try
-            {
-                if (!_process.HasExited)
-                    _process.Kill();
-                _process.WaitForExit(5000);
-            }
-            catch (InvalidOperationException)
-            {
-            }
+            base.Dispose();
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(SerialCommKey, true))
                 key?.DeleteValue(PortValueName, false);
             Environment.SetEnvironmentVariable("BLUETOOTH_DEVICES", null);

@@ -491,29 +491,16 @@ namespace PelraNia.Tests
         /// The update server stand-in (stubs/UpdateServer/serve.sh) on a free loopback port, serving a
         /// copy in the test's folder; the program is pointed at it as Server.txt points it.
         /// </summary>
-        private sealed class UpdateServer : IDisposable
+        private sealed class UpdateServer : StandInProcess
         {
-            private readonly Process _process;
-
             public UpdateServer(string folder)
             {
                 int port = DeviceStandInProcess.FreePort();
                 string script = Path.Combine(DeviceStandInProcess.Repo, "stubs", "UpdateServer", "serve.sh");
-                _process = new Process
-                {
-                    StartInfo = new ProcessStartInfo("sh", $"\"{script}\" {port} \"{Path.Combine(folder, "server")}\"")
-                    {
-                        UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
-                    }
-                };
-                _process.OutputDataReceived += (s, e) => { };
-                _process.ErrorDataReceived += (s, e) => { };
-                _process.Start();
-                _process.BeginOutputReadLine();
-                _process.BeginErrorReadLine();
+                Start(new ProcessStartInfo("sh", $"\"{script}\" {port} \"{Path.Combine(folder, "server")}\""));
                 Product.SERVER_URL = $"http://127.0.0.1:{port}/";
                 for (DateTime end = DateTime.Now.AddSeconds(20); !Listening(port); Thread.Sleep(100))
-                    Assert.True(DateTime.Now < end && !_process.HasExited, "The update server stand-in did not start.");
+                    Assert.True(DateTime.Now < end && !HasExited, "The update server stand-in did not start.");
             }
 
             private static bool Listening(int port)
@@ -529,12 +516,6 @@ namespace PelraNia.Tests
                 }
             }
 
-            public void Dispose()
-            {
-                if (!_process.HasExited)
-                    _process.Kill();
-                _process.WaitForExit(5000);
-            }
         }
     }
 }
