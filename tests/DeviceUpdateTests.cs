@@ -243,11 +243,31 @@ namespace PelraNia.Tests
                 App.Ui(() => variants.SelectedItem = "VARIANT");
                 Assert.Equal("X.XX", App.Ui(() => App.Get<ComboBox>(form, "versionDropdown").Text));
                 App.Call(form, "CancelBtn_Click", null, EventArgs.Empty);
+
+                // A second product of the type, now listed, is added to the type's map.
+                Start(control, "AddProductBtn_Click");
+                manager = WaitForForm<ProductManager>();
+                App.Ui(() =>
+                {
+                    App.Get<ComboBox>(manager, "productTypeDropdown").SelectedItem = ProductType.GetProduct(3);
+                    App.Get<NumericUpDown>(manager, "productIDSelection").Value = 301;
+                    App.Get<TextBox>(manager, "displayNameTextbox").Text = "TEST-U";
+                    App.Get<TextBox>(manager, "acronymTextbox").Text = "TU";
+                    App.Get<TextBox>(manager, "targetTextbox").Text = "TU-MAIN";
+                    App.Get<TextBox>(manager, "firmwareStartsWithTextbox").Text = "T2";
+                    App.Get<TextBox>(manager, "firmwareExtensionTextbox").Text = "afw";
+                    App.Get<Button>(manager, "addFirmwarePatternBtn").PerformClick();
+                    App.Get<Button>(manager, "addProductBtn").PerformClick();
+                    manager.Close();
+                });
+                string[] map = File.ReadAllLines(Path.Combine(App.SaveFolder, "TRACTOR_fw.map"));
+                Assert.Equal(new[] { true, false, false }, map.Select(line => line.StartsWith("#")));
+                Assert.Equal(new[] { "300", "301" }, map.Skip(1).Select(line => line.Split(',')[4]));
             }
             finally
             {
                 App.Ui(() => GeneralLib.ChangeClearance(false));
-                Product._products.RemoveAll(p => p.ProductId == 300);
+                Product._products.RemoveAll(p => p.ProductId == 300 || p.ProductId == 301);
                 ProductType._ProductTypes.RemoveAll(t => t.ProductName == "TRACTOR");
                 Product.WriteProductMap();
                 ProductType.WriteProductTypes();

@@ -212,6 +212,9 @@ namespace PelraNia.Tests
             var mountPoint = new MountPoint("STR;MP1;Frankfurt;RTCM 3.2;1005(1),1077(1);2;GPS+GLO;Net;DEU;50.11;8.68;1;1;Gen;none;B;N;9600;misc".Split(';'));
             Assert.Equal(("MP1", "Frankfurt", "RTCM 3.2", "DEU", "50.11", "Basic", "9600"),
                 (mountPoint.Name, mountPoint.Source, mountPoint.Format, mountPoint.Country, mountPoint.Latitude, mountPoint.Authentication, mountPoint.BitRate));
+            // The NMEA field as sent, the solution and fee codes as words.
+            Assert.Equal(("1", "Network", "No"), (mountPoint.NMEA, mountPoint.Solution, mountPoint.Fees));
+            Assert.Equal("Yes", new MountPoint("STR;MP2;Kassel;RTCM 3.2;1005(1);2;GPS;Net;DEU;51.3;9.5;0;0;Gen;none;B;Y;9600".Split(';')).Fees);
             Assert.Throws<ArgumentException>(() => new MountPoint("STR;MP1;Frankfurt;RTCM 3.2;1005(1);2;GPS;Net;DEU;50.11;8.68;1;1;Gen;none;B;N".Split(';')));
         }
 

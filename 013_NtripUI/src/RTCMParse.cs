@@ -68,21 +68,21 @@ namespace NtripUI
             Country = mountStr[Country_Index];
             Latitude = mountStr[Latitude_Index];
             Longitude = mountStr[Longitude_Index];
+            NMEA = mountStr[NMEA_Index];
             // The codes "0" and "1" become readable text. Any other value is kept as it is, so
             // unexpected codes still show.
-            switch (mountStr[NMEA_Index])
+            switch (mountStr[Solution_Index])
             {
                 case "0":
-                    NMEA = "Single Base";
+                    Solution = "Single Base";
                     break;
                 case "1":
-                    NMEA = "Network";
+                    Solution = "Network";
                     break;
                 default:
-                    NMEA = mountStr[NMEA_Index];
+                    Solution = mountStr[Solution_Index];
                     break;
             }
-            Solution = mountStr[Solution_Index];
             Generator = mountStr[Generator_Index];
             Encryption = mountStr[Encryption_Index];
             // Only N, B and D are translated. Any other authentication code is passed through
@@ -106,10 +106,10 @@ namespace NtripUI
             switch (mountStr[Fees_Index])
             {
                 case "Y":
-                    Fees = "No";
+                    Fees = "Yes";
                     break;
                 case "N":
-                    Fees = "Yes";
+                    Fees = "No";
                     break;
                 default:
                     Fees = "Error";

@@ -445,7 +445,7 @@ namespace TerminalUI
 
         public void UpdateDebugTags()
         {
-            debugOptions = GeneralLib.debugOptions;
+            GeneralLib.debugOptions = debugOptions;
             for (int i = 0; i < debugOutOptionsChecklist.Items.Count; i++)
                 debugOutOptionsChecklist.SetItemChecked(i, (GeneralLib.DebugTags[debugOutOptionsChecklist.Items[i].ToString()] & debugOptions) != 0);
             debugOutputUpdated = true;
@@ -585,10 +585,10 @@ namespace TerminalUI
             // its first write; Resume keeps CreatedFileName and appends to the last file.
             if (startLoggingBtn.Text == "Start")
             {
+                _TerminalOptions.CreatedFileName = null;
                 saveToFile = true;
                 startLoggingBtn.Text = "Stop";
                 resumeLoggingBtn.Enabled = false;
-                _TerminalOptions.CreatedFileName = null;
             }
             else if (startLoggingBtn.Text == "Stop")
             {

@@ -360,7 +360,7 @@ namespace DeviceUpdateUI
             // when it does not.
             var mapResult = newProduct.DownloadMap(GenericUILib.GeneralLib.isDeveloper);
             var fileExists = mapResult.Item1;
-            var mapFile = new System.IO.StreamWriter(newProduct.MapFilePath, !fileExists);
+            var mapFile = new System.IO.StreamWriter(newProduct.MapFilePath, fileExists);
             if (!fileExists)
                 mapFile.WriteLine("# Variant, Target, Valid.From, Valid.To, Product.ID, Board.Revision, Shell.Version, Variant.Version, ZIP filename");
             // Writes nine fields to match the nine header columns, with Valid.To left empty and
