@@ -215,24 +215,12 @@ namespace PelraNia.Tests
             App.Ui(() => GeneralLib.ChangeClearance(true));
             try
             {
-                Start(control, "AddProductBtn_Click");
-                ProductManager manager = WaitForForm<ProductManager>();
-                App.Ui(() =>
+                Assert.Equal("Product Successfully Added.", AddProduct(manager =>
                 {
                     App.Get<TextBox>(manager, "productTypeNameTextbox").Text = "TRACTOR";
                     App.Get<ComboBox>(manager, "version1Dropdown").SelectedIndex = 1;
-                    App.Get<NumericUpDown>(manager, "productIDSelection").Value = 300;
-                    App.Get<TextBox>(manager, "displayNameTextbox").Text = "TEST-T";
-                    App.Get<TextBox>(manager, "acronymTextbox").Text = "TT";
-                    App.Get<TextBox>(manager, "targetTextbox").Text = "TT-MAIN";
                     App.Get<ComboBox>(manager, "internalZipDropdown").SelectedIndex = 1;
-                    App.Get<TextBox>(manager, "firmwareStartsWithTextbox").Text = "T1";
-                    App.Get<TextBox>(manager, "firmwareExtensionTextbox").Text = "afw";
-                    App.Get<Button>(manager, "addFirmwarePatternBtn").PerformClick();
-                    App.Get<Button>(manager, "addProductBtn").PerformClick();
-                });
-                Assert.Equal("Product Successfully Added.", App.Ui(() => App.Get<TextBox>(manager, "messageTextbox").Text));
-                App.Ui(() => manager.Close());
+                }, 300, "TEST-T", "TT", "TT-MAIN", "T1"));
                 Assert.Contains("3,TRACTOR,\"%s\"", File.ReadAllLines(Path.Combine(App.SaveFolder, "PTYPE.map")));
                 Assert.Contains(@"3,300,TEST-T,TT,TT-MAIN,\FileServer\MCMC0841,True,T1.afw", File.ReadAllLines(Path.Combine(App.SaveFolder, "PRODUCT.map")));
 
@@ -245,21 +233,8 @@ namespace PelraNia.Tests
                 App.Call(form, "CancelBtn_Click", null, EventArgs.Empty);
 
                 // A second product of the type, now listed, is added to the type's map.
-                Start(control, "AddProductBtn_Click");
-                manager = WaitForForm<ProductManager>();
-                App.Ui(() =>
-                {
-                    App.Get<ComboBox>(manager, "productTypeDropdown").SelectedItem = ProductType.GetProduct(3);
-                    App.Get<NumericUpDown>(manager, "productIDSelection").Value = 301;
-                    App.Get<TextBox>(manager, "displayNameTextbox").Text = "TEST-U";
-                    App.Get<TextBox>(manager, "acronymTextbox").Text = "TU";
-                    App.Get<TextBox>(manager, "targetTextbox").Text = "TU-MAIN";
-                    App.Get<TextBox>(manager, "firmwareStartsWithTextbox").Text = "T2";
-                    App.Get<TextBox>(manager, "firmwareExtensionTextbox").Text = "afw";
-                    App.Get<Button>(manager, "addFirmwarePatternBtn").PerformClick();
-                    App.Get<Button>(manager, "addProductBtn").PerformClick();
-                    manager.Close();
-                });
+                Assert.Equal("Product Successfully Added.", AddProduct(manager =>
+                    App.Get<ComboBox>(manager, "productTypeDropdown").SelectedItem = ProductType.GetProduct(3), 301, "TEST-U", "TU", "TU-MAIN", "T2"));
                 string[] map = File.ReadAllLines(Path.Combine(App.SaveFolder, "TRACTOR_fw.map"));
                 Assert.Equal(new[] { true, false, false }, map.Select(line => line.StartsWith("#")));
                 Assert.Equal(new[] { "300", "301" }, map.Skip(1).Select(line => line.Split(',')[4]));
@@ -273,6 +248,32 @@ namespace PelraNia.Tests
                 ProductType.WriteProductTypes();
                 File.Delete(Path.Combine(App.SaveFolder, "TRACTOR_fw.map"));
             }
+        }
+
+        /// <summary>
+        /// Opens Add Product, sets the type with chooseType and the product's fields (its firmware
+        /// files start with firmware and end in .afw), presses Add Product and closes the form;
+        /// gives the form's message.
+        /// </summary>
+        private string AddProduct(Action<ProductManager> chooseType, int id, string name, string acronym, string target, string firmware)
+        {
+            Start(control, "AddProductBtn_Click");
+            ProductManager manager = WaitForForm<ProductManager>();
+            return App.Ui(() =>
+            {
+                chooseType(manager);
+                App.Get<NumericUpDown>(manager, "productIDSelection").Value = id;
+                App.Get<TextBox>(manager, "displayNameTextbox").Text = name;
+                App.Get<TextBox>(manager, "acronymTextbox").Text = acronym;
+                App.Get<TextBox>(manager, "targetTextbox").Text = target;
+                App.Get<TextBox>(manager, "firmwareStartsWithTextbox").Text = firmware;
+                App.Get<TextBox>(manager, "firmwareExtensionTextbox").Text = "afw";
+                App.Get<Button>(manager, "addFirmwarePatternBtn").PerformClick();
+                App.Get<Button>(manager, "addProductBtn").PerformClick();
+                string message = App.Get<TextBox>(manager, "messageTextbox").Text;
+                manager.Close();
+                return message;
+            });
         }
 
         [Theory]

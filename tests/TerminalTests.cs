@@ -462,6 +462,10 @@ namespace PelraNia.Tests
             Assert.Equal(2, terminal.Ids.Single(id => id.IDName == "$W").Count);
         }
 
+        /// <summary>The ticked items of a debug list among the tags these tests list.</summary>
+        private static string[] TickedTestTags(CheckedListBox list) =>
+            App.Ui(() => list.CheckedItems.Cast<string>().Where(name => new[] { "dCAN", "dGPS", "dIMU" }.Contains(name)).ToArray());
+
         [Fact]
         public void RefreshFillsBothDebugListsFromTheReplyAndSetSendsTheTickedMasks()
         {
@@ -528,7 +532,7 @@ namespace PelraNia.Tests
                     Feed("$DEBUG_OUT,1001");
                     terminal.ConstantUIUpdate();
                 });
-                Assert.Equal(new[] { "dCAN", "dGPS" }, App.Ui(() => checklist.CheckedItems.Cast<string>().Where(name => new[] { "dCAN", "dGPS", "dIMU" }.Contains(name)).ToArray()));
+                Assert.Equal(new[] { "dCAN", "dGPS" }, TickedTestTags(checklist));
                 Assert.Equal(0x1001ul, GeneralLib.debugOptions);
             }
             finally
@@ -553,7 +557,7 @@ namespace PelraNia.Tests
                 Feed("$SD_DEBUG_REQUEST,2,0", reply, "$DEBUGIDREQUEST,dGPS,12,dCAN,0,dIMU,1");
                 terminal.ConstantUIUpdate();
             });
-            Assert.Equal(ticked, App.Ui(() => checklist.CheckedItems.Cast<string>().Where(name => new[] { "dCAN", "dGPS", "dIMU" }.Contains(name)).ToArray()));
+            Assert.Equal(ticked, TickedTestTags(checklist));
         }
 
         [Theory]
