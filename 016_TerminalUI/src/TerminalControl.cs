@@ -29,6 +29,9 @@ namespace TerminalUI
         public static string terminalBuffer = "";
         // The buffer string is replaced on every append, so it cannot be its own lock.
         private static readonly object terminalBufferLock = new object();
+        // The device lines (parse thread) and the notes (UI thread) are written to the log file one
+        // at a time.
+        private static readonly object logFileLock = new object();
         public static bool debugTagsRefreshWaiting = false;
 
         private enum FilterStatus
@@ -883,30 +886,33 @@ namespace TerminalUI
 
         public void WriteToFile(string data)
         {
-            // The size check runs before the write, so a file can pass MaxLogSize by up to one
-            // chunk. A missing file also gets a new name.
-            if (!System.IO.File.Exists(_TerminalOptions.CreatedFileName) || bytesWritten > _TerminalOptions.MaxLogSize)
+            lock (logFileLock)
             {
-                _TerminalOptions.CreatedFileName = CreateFileName();
-            }
-
-            try
-            {
-                System.IO.File.AppendAllText(_TerminalOptions.CreatedFileName, data);
-                // Counts characters, not encoded bytes.
-                bytesWritten += data.Length;
-            }
-            catch (Exception ex)
-            {
-                // The data from the failing call is not written again.
-                if (ex is ArgumentException)
+                // The size check runs before the write, so a file can pass MaxLogSize by up to one
+                // chunk. A missing file also gets a new name.
+                if (!System.IO.File.Exists(_TerminalOptions.CreatedFileName) || bytesWritten > _TerminalOptions.MaxLogSize)
                 {
-                    MessageBox.Show("Error: No File Path Selected, selecting default path", "Save File Error");
-                    _TerminalOptions.CreatedFileName = _TerminalOptions.PathName + ".\\log1.txt";
+                    _TerminalOptions.CreatedFileName = CreateFileName();
                 }
-                else
+
+                try
                 {
-                    MessageBox.Show(ex.Message, "Error: Writing All to File");
+                    System.IO.File.AppendAllText(_TerminalOptions.CreatedFileName, data);
+                    // Counts characters, not encoded bytes.
+                    bytesWritten += data.Length;
+                }
+                catch (Exception ex)
+                {
+                    // The data from the failing call is not written again.
+                    if (ex is ArgumentException)
+                    {
+                        MessageBox.Show("Error: No File Path Selected, selecting default path", "Save File Error");
+                        _TerminalOptions.CreatedFileName = _TerminalOptions.PathName + ".\\log1.txt";
+                    }
+                    else
+                    {
+                        MessageBox.Show(ex.Message, "Error: Writing All to File");
+                    }
                 }
             }
 
