@@ -399,7 +399,7 @@ namespace LogSearchUI
             // FindLength measures how much of the rest of the line this placeholder takes up.
             // Parsing then confirms that the text fits the type's range.
             int endIndex = FindLength(decode.Substring(startIndex));
-            if (endIndex < 1 || endIndex > decode.Length)
+            if (endIndex < 1 || startIndex + endIndex > decode.Length)
             {
                 return -1;
             }
@@ -522,7 +522,7 @@ namespace LogSearchUI
 
             string modType = type.ToLower();
             int endIndex = FindLength(decode.Substring(startIndex));
-            if(endIndex < 1 || endIndex > decode.Length)
+            if(endIndex < 1 || startIndex + endIndex > decode.Length)
             {
                 return -1;
             }
