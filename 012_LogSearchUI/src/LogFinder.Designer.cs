@@ -216,7 +216,7 @@ namespace LogSearchUI
             // 
             this.timeZoneOffset.Location = new System.Drawing.Point(10, 39);
             this.timeZoneOffset.Maximum = new decimal(new int[] {
-            12,
+            14,
             0,
             0,
             0});

@@ -200,8 +200,7 @@ namespace LogSearchUI
         private void LogFinder_Load(object sender, EventArgs e)
         {
             TimeSpan localZone = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            // The offset control accepts only -12 to 12, so a local offset outside that range
-            // makes this setter throw.
+            // The offset control accepts -12 to 14, the range of the local offsets in use.
             timeZoneOffset.Value = (decimal)localZone.TotalHours;
         }
 
