@@ -297,6 +297,7 @@ namespace PelraNia.Tests
         [InlineData("%s%d", "abc12", true)]
         [InlineData("FIX", "NOFIX", false)]
         [InlineData("x%05.2f", "x-1234.56", false)]
+        [InlineData("a%%b", "a%b", true)]
         public void MatchKeysMatchAWholeField(string pattern, string field, bool matches)
         {
             Assert.Equal(matches, ComparisonKey.MatchCString(ComparisonKey.BuildMatchKeys(pattern), field));

@@ -58,9 +58,9 @@ namespace LogSearchUI
                 return toRet;
             }
 
-            // When no further '%' is found, IndexOf gives -1 and index becomes lastStop - 1, which
-            // ends the loop.
-            while (index != lastStop - 1 && lastStop < match.Length)
+            // When no further '%' is found, IndexOf gives -1 and index becomes lastStop, which ends
+            // the loop.
+            while (index != lastStop && lastStop < match.Length)
             {
                 // Fixed text is added only when there is a gap between the end of the last key and
                 // the next '%'. Example: for "a%db", "a" is added, then %d, then the tail "b".
@@ -77,9 +77,9 @@ namespace LogSearchUI
                 // key.length counts the characters after '%', so for "%d" at index 1, lastStop =
                 // 2, which is the index of 'd'.
                 lastStop = index + key.length;
-                // The search runs on the remaining substring, so its result is shifted back by
-                // lastStop to give an index into the whole pattern.
-                index = match.Substring(lastStop).IndexOf("%") + lastStop;
+                // The search runs on the text after lastStop, so its result is shifted back by
+                // lastStop + 1 to give an index into the whole pattern; the '%' of "%%" is skipped.
+                index = match.Substring(lastStop + 1).IndexOf("%") + lastStop + 1;
             }
 
             // Whatever follows the last placeholder becomes a final fixed-text key.
