@@ -303,6 +303,12 @@ namespace PelraNia.Tests
             Assert.Equal(matches, ComparisonKey.MatchCString(ComparisonKey.BuildMatchKeys(pattern), field));
         }
 
+        [Fact]
+        public void AnUnfinishedPlaceholderGivesNoKeys()
+        {
+            Assert.Null(ComparisonKey.BuildMatchKeys("%5."));
+        }
+
         [Theory]
         [InlineData("lines", 3, 3, true)]
         [InlineData("bytes", 40, 2, true)]

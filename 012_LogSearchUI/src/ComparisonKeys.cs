@@ -323,9 +323,9 @@ namespace LogSearchUI
                         toRet.max = true;
                     }
 
-                    // This reads one character past the '.', so it throws if the '.' is the last
-                    // character of the pattern.
-                    if (checkable[index + toRet.length + 1] == '0')
+                    // This reads one character past the '.', when the '.' is not the last
+                    // character of the pattern; a pattern ending there is left to the end check.
+                    if (index + toRet.length + 1 < checkable.Length && checkable[index + toRet.length + 1] == '0')
                     {
                         toRet.max = false;
                     }
