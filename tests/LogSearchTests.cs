@@ -296,6 +296,7 @@ namespace PelraNia.Tests
         [InlineData("ab%s", "ab12", true)]
         [InlineData("%s%d", "abc12", true)]
         [InlineData("FIX", "NOFIX", false)]
+        [InlineData("%3d:%d", "123:45", true)]
         [InlineData("x%05.2f", "x-1234.56", false)]
         [InlineData("a%%b", "a%b", true)]
         public void MatchKeysMatchAWholeField(string pattern, string field, bool matches)

@@ -784,7 +784,7 @@ namespace LogSearchUI
                 if (numbers.Contains(chk))
                 {
                     numberLength++;
-                    if (numberLength < characterLength && characterLength != 0)
+                    if (numberLength >= characterLength && characterLength != 0)
                     {
                         return numberLength;
                     }
