@@ -305,8 +305,11 @@ namespace PelraNia.Tests
         }
 
         [Fact]
-        public void AnUnfinishedPlaceholderGivesNoKeys()
+        public void KeysKeepTheirWidthFromLineToLineAndAnUnfinishedPlaceholderGivesNone()
         {
+            var keys = ComparisonKey.BuildMatchKeys("%2d:%d");
+            Assert.True(ComparisonKey.MatchCString(keys, "-1:5"));
+            Assert.False(ComparisonKey.MatchCString(keys, "123:5"));
             Assert.Null(ComparisonKey.BuildMatchKeys("%5."));
         }
 

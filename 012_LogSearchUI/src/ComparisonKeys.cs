@@ -696,6 +696,9 @@ namespace LogSearchUI
                 return toRet;
             }
 
+            // The width of this match; a minus sign widens it, and the key's own width stays.
+            int width = characterLength;
+
             // Scans a float: an optional leading '-', then digits, then one '.', then digits up to
             // the precision.
             if(type[type.Length - 1] == 'f')
@@ -735,13 +738,12 @@ namespace LogSearchUI
                     {
                         // increment prefit
                         prefit++;
-                        // This changes the key's own characterLength, so a minus sign changes how
-                        // later matches with this key behave.
-                        if((chk == '-' && characterLength != 0))
+                        // A minus sign adds one to the width of this match only.
+                        if((chk == '-' && width != 0))
                         {
-                            characterLength++;
+                            width++;
                         }
-                        if ((prefit > characterLength) && characterLength != 0)
+                        if ((prefit > width) && width != 0)
                         {
                             return prefit;
                         }
@@ -771,11 +773,10 @@ namespace LogSearchUI
             if (type[type.Length - 1] == 'd')
             {
                 numbers += "-";
-                // A leading '-' adds one to the width here too. This also changes the key's stored
-                // state.
+                // A leading '-' adds one to the width of this match here too.
                 if(characterLength != 0 && message[0] == '-')
                 {
-                    characterLength++;
+                    width++;
                 }
             }
             int numberLength = 0;
@@ -784,7 +785,7 @@ namespace LogSearchUI
                 if (numbers.Contains(chk))
                 {
                     numberLength++;
-                    if (numberLength >= characterLength && characterLength != 0)
+                    if (numberLength >= width && width != 0)
                     {
                         return numberLength;
                     }
