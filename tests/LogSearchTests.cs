@@ -297,6 +297,7 @@ namespace PelraNia.Tests
         [InlineData("%s%d", "abc12", true)]
         [InlineData("FIX", "NOFIX", false)]
         [InlineData("%3d:%d", "123:45", true)]
+        [InlineData("12:%02d", "12:05", true)]
         [InlineData("x%05.2f", "x-1234.56", false)]
         [InlineData("a%%b", "a%b", true)]
         public void MatchKeysMatchAWholeField(string pattern, string field, bool matches)

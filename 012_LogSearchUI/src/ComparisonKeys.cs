@@ -635,9 +635,9 @@ namespace LogSearchUI
         /// </summary>
         private int FindLength(string message)
         {
-            // The message must be at least width + precision + 1 long. Example: "%3.2f" needs at
-            // least 6 characters.
-            if(message.Length < (percentileLength + 1 + characterLength))
+            // The message must be at least width + precision + 1 long, the 1 being the '.' of a
+            // precision. Example: "%3.2f" needs at least 6 characters, and "%02d" 2.
+            if(message.Length < ((percentileLength != 0 ? percentileLength + 1 : 0) + characterLength))
             {
                 // encompasses message size + percentileLength
                 return -1;
