@@ -23,6 +23,8 @@ namespace LogSearchUI
 
         public string unparsed = "";
         protected int StopPosition;
+        // Keeps the bytes of a character split across packets until the rest of it comes.
+        Decoder decoder = Encoding.UTF8.GetDecoder();
 
         public StopAt(int StopPoint)
         {
@@ -38,6 +40,7 @@ namespace LogSearchUI
             // previous file are discarded.
             wholeTags = new ConcurrentQueue<string>();
             unparsed = "";
+            decoder.Reset();
             VReset();
         }
         protected virtual void Enqueue(string tag)
@@ -60,8 +63,10 @@ namespace LogSearchUI
         {
             // Leftover text from the last packet is joined with the new one, so a line split
             // across packets is rebuilt. A multi-byte UTF-8 character split across packets is
-            // decoded on its own and does not rejoin.
-            string partialLine = unparsed + Encoding.UTF8.GetString(input);
+            // decoded once its last byte has come.
+            char[] chars = new char[decoder.GetCharCount(input, 0, input.Length)];
+            decoder.GetChars(input, 0, input.Length, chars, 0);
+            string partialLine = unparsed + new string(chars);
             int index = partialLine.IndexOf("\r\n");
             int lineCount = 0;
             while (index != -1)
