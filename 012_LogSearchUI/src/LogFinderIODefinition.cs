@@ -187,8 +187,8 @@ namespace LogSearchUI
                     {
                         // Elapsed time is measured from the first timestamp. For example, 12:00:00
                         // to 12:00:30 with a limit of 30 stops. A time that wraps past midnight
-                        // gives a negative span and does not stop.
-                        StopSecondsPassed = next.Subtract(span).TotalSeconds >= StopPosition;
+                        // counts from the day after, so 23:59:50 to 00:00:20 is 30 seconds.
+                        StopSecondsPassed = (next < span ? next.Add(TimeSpan.FromDays(1)) : next).Subtract(span).TotalSeconds >= StopPosition;
                     }
                 }
             }
@@ -236,7 +236,7 @@ namespace LogSearchUI
                     {
                         // Same as the seconds version, but compared in whole minutes. For example,
                         // 12:00:00 to 12:05:00 is 5.0 minutes, which meets a limit of 5.
-                        StopSecondsPassed = next.Subtract(span).TotalMinutes >= StopPosition;
+                        StopSecondsPassed = (next < span ? next.Add(TimeSpan.FromDays(1)) : next).Subtract(span).TotalMinutes >= StopPosition;
                     }
                 }
             }
