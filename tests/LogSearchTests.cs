@@ -296,9 +296,22 @@ namespace PelraNia.Tests
         [InlineData("ab%s", "ab12", true)]
         [InlineData("%s%d", "abc12", true)]
         [InlineData("FIX", "NOFIX", false)]
+        [InlineData("%3d:%d", "123:45", true)]
+        [InlineData("12:%02d", "12:05", true)]
+        [InlineData("x%05.2f", "x-1234.56", false)]
+        [InlineData("a%%b", "a%b", true)]
         public void MatchKeysMatchAWholeField(string pattern, string field, bool matches)
         {
             Assert.Equal(matches, ComparisonKey.MatchCString(ComparisonKey.BuildMatchKeys(pattern), field));
+        }
+
+        [Fact]
+        public void KeysKeepTheirWidthFromLineToLineAndAnUnfinishedPlaceholderGivesNone()
+        {
+            var keys = ComparisonKey.BuildMatchKeys("%2d:%d");
+            Assert.True(ComparisonKey.MatchCString(keys, "-1:5"));
+            Assert.False(ComparisonKey.MatchCString(keys, "123:5"));
+            Assert.Null(ComparisonKey.BuildMatchKeys("%5."));
         }
 
         [Theory]

@@ -58,9 +58,9 @@ namespace LogSearchUI
                 return toRet;
             }
 
-            // When no further '%' is found, IndexOf gives -1 and index becomes lastStop - 1, which
-            // ends the loop.
-            while (index != lastStop - 1 && lastStop < match.Length)
+            // When no further '%' is found, IndexOf gives -1 and index becomes lastStop, which ends
+            // the loop.
+            while (index != lastStop && lastStop < match.Length)
             {
                 // Fixed text is added only when there is a gap between the end of the last key and
                 // the next '%'. Example: for "a%db", "a" is added, then %d, then the tail "b".
@@ -77,9 +77,9 @@ namespace LogSearchUI
                 // key.length counts the characters after '%', so for "%d" at index 1, lastStop =
                 // 2, which is the index of 'd'.
                 lastStop = index + key.length;
-                // The search runs on the remaining substring, so its result is shifted back by
-                // lastStop to give an index into the whole pattern.
-                index = match.Substring(lastStop).IndexOf("%") + lastStop;
+                // The search runs on the text after lastStop, so its result is shifted back by
+                // lastStop + 1 to give an index into the whole pattern; the '%' of "%%" is skipped.
+                index = match.Substring(lastStop + 1).IndexOf("%") + lastStop + 1;
             }
 
             // Whatever follows the last placeholder becomes a final fixed-text key.
@@ -323,9 +323,9 @@ namespace LogSearchUI
                         toRet.max = true;
                     }
 
-                    // This reads one character past the '.', so it throws if the '.' is the last
-                    // character of the pattern.
-                    if (checkable[index + toRet.length + 1] == '0')
+                    // This reads one character past the '.', when the '.' is not the last
+                    // character of the pattern; a pattern ending there is left to the end check.
+                    if (index + toRet.length + 1 < checkable.Length && checkable[index + toRet.length + 1] == '0')
                     {
                         toRet.max = false;
                     }
@@ -399,7 +399,7 @@ namespace LogSearchUI
             // FindLength measures how much of the rest of the line this placeholder takes up.
             // Parsing then confirms that the text fits the type's range.
             int endIndex = FindLength(decode.Substring(startIndex));
-            if (endIndex < 1 || endIndex > decode.Length)
+            if (endIndex < 1 || startIndex + endIndex > decode.Length)
             {
                 return -1;
             }
@@ -522,7 +522,7 @@ namespace LogSearchUI
 
             string modType = type.ToLower();
             int endIndex = FindLength(decode.Substring(startIndex));
-            if(endIndex < 1 || endIndex > decode.Length)
+            if(endIndex < 1 || startIndex + endIndex > decode.Length)
             {
                 return -1;
             }
@@ -635,9 +635,9 @@ namespace LogSearchUI
         /// </summary>
         private int FindLength(string message)
         {
-            // The message must be at least width + precision + 1 long. Example: "%3.2f" needs at
-            // least 6 characters.
-            if(message.Length < (percentileLength + 1 + characterLength))
+            // The message must be at least width + precision + 1 long, the 1 being the '.' of a
+            // precision. Example: "%3.2f" needs at least 6 characters, and "%02d" 2.
+            if(message.Length < ((percentileLength != 0 ? percentileLength + 1 : 0) + characterLength))
             {
                 // encompasses message size + percentileLength
                 return -1;
@@ -696,6 +696,9 @@ namespace LogSearchUI
                 return toRet;
             }
 
+            // The width of this match; a minus sign widens it, and the key's own width stays.
+            int width = characterLength;
+
             // Scans a float: an optional leading '-', then digits, then one '.', then digits up to
             // the precision.
             if(type[type.Length - 1] == 'f')
@@ -735,13 +738,12 @@ namespace LogSearchUI
                     {
                         // increment prefit
                         prefit++;
-                        // This changes the key's own characterLength, so a minus sign changes how
-                        // later matches with this key behave.
-                        if((chk == '-' && characterLength != 0))
+                        // A minus sign adds one to the width of this match only.
+                        if((chk == '-' && width != 0))
                         {
-                            characterLength++;
+                            width++;
                         }
-                        if ((prefit > characterLength) && characterLength != 0)
+                        if ((prefit > width) && width != 0)
                         {
                             return prefit;
                         }
@@ -771,11 +773,10 @@ namespace LogSearchUI
             if (type[type.Length - 1] == 'd')
             {
                 numbers += "-";
-                // A leading '-' adds one to the width here too. This also changes the key's stored
-                // state.
+                // A leading '-' adds one to the width of this match here too.
                 if(characterLength != 0 && message[0] == '-')
                 {
-                    characterLength++;
+                    width++;
                 }
             }
             int numberLength = 0;
@@ -784,7 +785,7 @@ namespace LogSearchUI
                 if (numbers.Contains(chk))
                 {
                     numberLength++;
-                    if (numberLength < characterLength && characterLength != 0)
+                    if (numberLength >= width && width != 0)
                     {
                         return numberLength;
                     }
