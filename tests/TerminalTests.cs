@@ -577,6 +577,7 @@ namespace PelraNia.Tests
         [Theory]
         [InlineData("$SD_DEBUG_REQUEST,1001,0", "sdOutputOptionsChecklist", new[] { "dCAN", "dGPS" })]
         [InlineData("$SD_DEBUG_REQUEST,,0", "sdOutputOptionsChecklist", new[] { "dIMU" })]
+        [InlineData("$SD_DEBUG_REQUEST,zz,0", "sdOutputOptionsChecklist", new[] { "dIMU" })]
         [InlineData("$DEBUG_OUT,1002", "debugOutOptionsChecklist", new[] { "dGPS", "dIMU" })]
         public void MaskRepliesAreReadAsHex(string reply, string list, string[] ticked)
         {

@@ -203,7 +203,7 @@ namespace TerminalUI
                     sdDebugOptions = Convert.ToUInt64(tags[1].Trim(), 16);
                     sdDebugOutputUpdated = false;
                 }
-                catch (ArgumentException) { }
+                catch (Exception) { }
             }
             else if (id == "$DEBUG_OUT")
             {
