@@ -341,6 +341,30 @@ namespace PelraNia.Tests
             Assert.Equal(2200, logged.Length);
         }
 
+        /// <summary>
+        /// Device lines fed from their own thread, as the connection's parse thread does, while
+        /// break lines are added on the UI thread: every line and break line is shown.
+        /// </summary>
+        [Fact]
+        public void BreakLinesAddedWhileDeviceLinesArriveAreAllShown()
+        {
+            bool breaking = true;
+            int fed = 0;
+            var feeding = System.Threading.Tasks.Task.Run(() => { while (breaking) Feed("$T," + fed++); });
+            Assert.True(App.WaitFor(() => fed > 0));
+            App.Ui(() =>
+            {
+                for (int i = 0; i < 300; i++)
+                    App.Call(terminal, "BreakerBarBtn_Click", terminal, EventArgs.Empty);
+                breaking = false;
+            });
+            feeding.Wait();
+
+            string[] shown = Shown();
+            Assert.Equal(Enumerable.Range(0, fed).Select(i => "$T," + i), shown.Where(line => line.StartsWith("$T")));
+            Assert.Equal(300, shown.Count(line => line == Dashes));
+        }
+
         /// <summary>Chooses the ID's row as a click on it does.</summary>
         private void Choose(DataGridView grid, string id)
         {

@@ -298,8 +298,7 @@ namespace TerminalUI
 
                 lock (terminalBufferLock)
                 {
-                    // The buffer is drained under the same lock that ManageTags and AddNote append
-                    // under.
+                    // The buffer is drained under the same lock that every append and reset takes.
                     terminalFCTB.AppendText2(terminalBuffer);
 
                     // Jump to the end only when not frozen and something was added.
@@ -320,7 +319,8 @@ namespace TerminalUI
         private void ResetTerminalBtn_Click(object? sender, EventArgs e)
         {
             terminalFCTB.ClearLines();
-            terminalBuffer = string.Empty;
+            lock (terminalBufferLock)
+                terminalBuffer = string.Empty;
             // Text and pending output are cleared, but IDs stay in the grid with their counts set
             // to zero.
             Ids.ForEach(id => id.ResetCount());
@@ -744,7 +744,8 @@ namespace TerminalUI
         /// </summary>
         private void BreakerBarBtn_Click(object? sender, EventArgs e)
         {
-            terminalBuffer += "\r\n---------------------------------------------------\r\n\r\n";
+            lock (terminalBufferLock)
+                terminalBuffer += "\r\n---------------------------------------------------\r\n\r\n";
         }
 
         #endregion 
@@ -786,7 +787,8 @@ namespace TerminalUI
             if (e.Button == MouseButtons.Left)
             {
                 // A left click writes the note as its own line to the terminal and the file.
-                terminalBuffer += addNoteTextBox.Text + "\r\n";
+                lock (terminalBufferLock)
+                    terminalBuffer += addNoteTextBox.Text + "\r\n";
                 if (saveToFile)
                     WriteToFile(addNoteTextBox.Text + "\r\n");
             }
