@@ -365,6 +365,25 @@ namespace PelraNia.Tests
             Assert.Equal(300, shown.Count(line => line == Dashes));
         }
 
+        /// <summary>
+        /// SolviRex's terminal view: a max line count below its tolerance lowers the tolerance, so a
+        /// trim keeps the newest lines.
+        /// </summary>
+        [Fact]
+        public void TheColouredTextboxTrimKeepsTheNewestLinesUnderALowMax()
+        {
+            string[] shown = App.Ui(() =>
+            {
+                using (var box = new SolviRex.GardatixFastColouredTextbox { TerminalMaxLines = 500 })
+                {
+                    box.AddToTerminal(string.Concat(Enumerable.Range(0, 502).Select(i => $"line {i}\r\n")));
+                    box.RenderText();
+                    return box.Text.Split('\n').Select(line => line.TrimEnd('\r')).ToArray();
+                }
+            });
+            Assert.Equal(new[] { "line 499", "line 500", "line 501", "" }, shown);
+        }
+
         /// <summary>Chooses the ID's row as a click on it does.</summary>
         private void Choose(DataGridView grid, string id)
         {

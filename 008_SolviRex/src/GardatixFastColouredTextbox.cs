@@ -26,7 +26,7 @@ namespace SolviRex
                     // Keeps the tolerance below the max so a trim can never remove every line. For
                     // example, setting the max to 500 while the tolerance is 10000 lowers the
                     // tolerance to 499.
-                    if (value > _terminalLineTolerance)
+                    if (value <= _terminalLineTolerance)
                         _terminalLineTolerance = value - 1;
                 }
             }
