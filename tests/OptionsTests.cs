@@ -239,6 +239,7 @@ namespace PelraNia.Tests
         [InlineData("LineCount:abc", true, "Numbered,500,1000,100 kB")]
         [InlineData("UseNumLog:False", true, "Dated,500,1000,100 kB")]
         [InlineData("WriteTerminal:False", true, "Numbered,500,1000,100 kB")]
+        [InlineData("Terminal Options:{0,20,2000,500000}", true, "Dated,20,2000,500 kB")]
         [InlineData("Com Port Options:{9600,0,0,0,3}", false, "Numbered,500,1000,100 kB")]
         public void TerminalLinesAreReadOneSettingEach(string line, bool claimed, string shown)
         {

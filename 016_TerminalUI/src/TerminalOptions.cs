@@ -182,7 +182,7 @@ namespace TerminalUI
 
 		public override void vLoadSettingsFromFile(int[] options)
 		{
-			if(options.Length != 5)
+			if(options.Length != 4)
 				return;
 			if(options[0] < max_index[0])
 				valueIndex[0] = options[0];
