@@ -341,6 +341,49 @@ namespace PelraNia.Tests
             Assert.Equal(2200, logged.Length);
         }
 
+        /// <summary>
+        /// Device lines fed from their own thread, as the connection's parse thread does, while
+        /// break lines are added on the UI thread: every line and break line is shown.
+        /// </summary>
+        [Fact]
+        public void BreakLinesAddedWhileDeviceLinesArriveAreAllShown()
+        {
+            bool breaking = true;
+            int fed = 0;
+            var feeding = System.Threading.Tasks.Task.Run(() => { while (breaking) Feed("$T," + fed++); });
+            Assert.True(App.WaitFor(() => fed > 0));
+            App.Ui(() =>
+            {
+                for (int i = 0; i < 300; i++)
+                    App.Call(terminal, "BreakerBarBtn_Click", terminal, EventArgs.Empty);
+                breaking = false;
+            });
+            feeding.Wait();
+
+            string[] shown = Shown();
+            Assert.Equal(Enumerable.Range(0, fed).Select(i => "$T," + i), shown.Where(line => line.StartsWith("$T")));
+            Assert.Equal(300, shown.Count(line => line == Dashes));
+        }
+
+        /// <summary>
+        /// SolviRex's terminal view: a max line count below its tolerance lowers the tolerance, so a
+        /// trim keeps the newest lines.
+        /// </summary>
+        [Fact]
+        public void TheColouredTextboxTrimKeepsTheNewestLinesUnderALowMax()
+        {
+            string[] shown = App.Ui(() =>
+            {
+                using (var box = new SolviRex.GardatixFastColouredTextbox { TerminalMaxLines = 500 })
+                {
+                    box.AddToTerminal(string.Concat(Enumerable.Range(0, 502).Select(i => $"line {i}\r\n")));
+                    box.RenderText();
+                    return box.Text.Split('\n').Select(line => line.TrimEnd('\r')).ToArray();
+                }
+            });
+            Assert.Equal(new[] { "line 499", "line 500", "line 501", "" }, shown);
+        }
+
         /// <summary>Chooses the ID's row as a click on it does.</summary>
         private void Choose(DataGridView grid, string id)
         {
@@ -577,6 +620,7 @@ namespace PelraNia.Tests
         [Theory]
         [InlineData("$SD_DEBUG_REQUEST,1001,0", "sdOutputOptionsChecklist", new[] { "dCAN", "dGPS" })]
         [InlineData("$SD_DEBUG_REQUEST,,0", "sdOutputOptionsChecklist", new[] { "dIMU" })]
+        [InlineData("$SD_DEBUG_REQUEST,zz,0", "sdOutputOptionsChecklist", new[] { "dIMU" })]
         [InlineData("$DEBUG_OUT,1002", "debugOutOptionsChecklist", new[] { "dGPS", "dIMU" })]
         public void MaskRepliesAreReadAsHex(string reply, string list, string[] ticked)
         {
