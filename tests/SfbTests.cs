@@ -576,6 +576,23 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void AnUploadPacketTheDeviceDoesNotAcknowledgeIsSentAgain()
+        {
+            _sfb.UploadFile("f.bin", _data.Take(500).ToList());
+            Device("$SFB,t,SINFO,100000,0,100000,64");
+            _sfb.StartFileSend();
+            for (int n = 0; n < 2; n++)
+            {
+                Device("$SFB,t,FACK," + n);
+                string packet = _sent.Last();
+                Assert.StartsWith($"$SFB,t,PKT,{n + 1},2,", packet);
+                Assert.True(SpinWait.SpinUntil(() => _sent.Count(l => l == packet) > 1, 4000));
+            }
+            Device("$SFB,t,DONE");
+            Assert.Equal("done SendFilesTo File Transfer Successful!", _events.Last());
+        }
+
+        [Fact]
         public void ARequestTheDeviceNeverAnswersFailsAfterTenSilentSeconds()
         {
             _sfb.SendStorageInfoRequest();

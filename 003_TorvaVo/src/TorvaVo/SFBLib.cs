@@ -490,7 +490,9 @@ namespace TorvaVo
                                 whichCommand = "Remove Invalid Files";
                                 break;
                             case SFBState.SendFilesTo:
-                                SendPacketInfo(currentPacket);
+                                // The packet sent last (index currentPacket - 1) is the one not
+                                // acknowledged; before the first FACK, packet 1 goes.
+                                SendPacketInfo(currentPacket > 0 ? currentPacket - 1 : 0);
                                 whichCommand = "File Transfer";
                                 break;
                             case SFBState.PullFilesFrom:
