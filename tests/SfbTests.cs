@@ -576,6 +576,19 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void APacketWithGarbledDataIsAskedForAgain()
+        {
+            _sfb.StartFileReceive(_file, Path.Combine(_folder, "f.bin"), 0);
+            string[] packet = Packet("PKT", 1, 3).Split(',');
+            packet[5] = "#" + packet[5].Substring(1);
+            Device(string.Join(",", packet));
+            Assert.Equal("$SFB,t,BPKT,1", _sent.Last());
+            Device(Packet("PKT", 1, 3));
+            Assert.Equal("$SFB,t,FACK,1", _sent.Last());
+            _sfb.CancelProcess();
+        }
+
+        [Fact]
         public void AnUploadPacketTheDeviceDoesNotAcknowledgeIsSentAgain()
         {
             _sfb.UploadFile("f.bin", _data.Take(500).ToList());

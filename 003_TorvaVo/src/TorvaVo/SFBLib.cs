@@ -1324,9 +1324,18 @@ namespace TorvaVo
                     WriteManagerInfo(SFBState.PullFilesFrom, string.Format("First Message: Expecting {0} total packets", totalPackets));
                 }
 
-                // This decode has no try/catch, unlike the fast path, so a malformed Base64 field
-                // throws out of ManagePKT.
-                byte[] packet = Convert.FromBase64String(data[5].Trim()); //Not Decodable if not Padded to 4 bit multiple
+                // A data field that is not Base64 is a bad packet, and is asked for again.
+                byte[] packet;
+                try
+                {
+                    packet = Convert.FromBase64String(data[5].Trim()); //Not Decodable if not Padded to 4 bit multiple
+                }
+                catch (FormatException)
+                {
+                    WriteManagerErr(SFBState.PullFilesFrom, "BPKT,CORRUPTION ALERT, Packet data was not Base64.");
+                    SendBPKT();
+                    return;
+                }
                 byte bCheckSum = (byte)(packet.Sum(b => (int)b) % 256);
                 if (checkSum != bCheckSum)
                 {
