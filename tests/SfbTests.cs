@@ -576,6 +576,15 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void AQuickReceiveTheDeviceEndsWithAnErrorFailsOnce()
+        {
+            _sfb.StartFastFileReceive(_file, Path.Combine(_folder, "f.bin"), 0);
+            Device(Packet("SPKT", 1, 3));
+            Device("$SFB,t,ERR,read failed");
+            Assert.Equal("failed FastFilePull Finished Fast File Transfer", _events.Single());
+        }
+
+        [Fact]
         public void APacketWithGarbledDataIsAskedForAgain()
         {
             _sfb.StartFileReceive(_file, Path.Combine(_folder, "f.bin"), 0);

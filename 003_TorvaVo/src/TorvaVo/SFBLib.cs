@@ -428,8 +428,10 @@ namespace TorvaVo
                     managerMsg = "Fast File Receive Error: " + data[3];
                     returnMsg = "Fast File Receive Failed! Reason: " + data[3];
 
+                    // FinishFastSendFile writes what arrived and reports the end itself, so the
+                    // shared ReportDone below must not run a second time.
                     FinishFastSendFile();
-                    break;
+                    return;
                 default:
                     managerMsg = "Unexpected SFB Error: " + data[3];
                     returnMsg = "Unknown Device Error: " + data[3];
