@@ -585,6 +585,22 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void ASecondQuickReceiveThatGetsNoPacketWritesNoneOfTheFirstFile()
+        {
+            _sfb.StartFastFileReceive(_file, Path.Combine(_folder, "a.bin"), 0);
+            for (int n = 1; n <= 3; n++)
+                Device(Packet("SPKT", n, 3));
+            Device("$SFB,t,LDONE");
+            Device("$SFB,t,DONE");
+            string save = Path.Combine(_folder, "b.bin");
+            _sfb.StartFastFileReceive(_file, save, 0);
+            Device("$SFB,t,ERR,no file");
+
+            Assert.Empty(File.ReadAllBytes(save));
+            Assert.Equal("failed FastFilePull Finished Fast File Transfer", _events.Last());
+        }
+
+        [Fact]
         public void APacketWithGarbledDataIsAskedForAgain()
         {
             _sfb.StartFileReceive(_file, Path.Combine(_folder, "f.bin"), 0);

@@ -1163,7 +1163,8 @@ namespace TorvaVo
         private void FinishFastSendFile()
         {
             bool success = true;
-            if(this.fastFilePackets.Count != this.expectedPackets)
+            // No packet at all (expectedPackets still 0) is a failed pull too.
+            if(this.expectedPackets == 0 || this.fastFilePackets.Count != this.expectedPackets)
             {
                 // This loop runs from 1 to expectedPackets - 1; packet numbers are 1-based,
                 // matching GetMissingPackets and the SPKT numbering.
@@ -1279,6 +1280,7 @@ namespace TorvaVo
             }
 
             recievedPackets.Clear();
+            this.fastFilePackets = new Dictionary<int, byte[]>();
 
             this.saveFilePath = saveFileName;
 
