@@ -631,6 +631,21 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void APullWhosePacketsComeSecondsApartIsNotTimedOut()
+        {
+            string save = Path.Combine(_folder, "f.bin");
+            _sfb.StartFileReceive(_file, save, 0);
+            for (int n = 1; n <= 3; n++)
+            {
+                Thread.Sleep(n == 1 ? 0 : 8000);
+                Device(Packet("PKT", n, 3));
+            }
+            Device("$SFB,t,DONE");
+            Assert.Equal("done PullFilesFrom ", _events.Single());
+            Assert.Equal(_data, File.ReadAllBytes(save));
+        }
+
+        [Fact]
         public void ARequestTheDeviceNeverAnswersFailsAfterTenSilentSeconds()
         {
             _sfb.SendStorageInfoRequest();

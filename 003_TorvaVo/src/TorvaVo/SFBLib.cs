@@ -454,6 +454,7 @@ namespace TorvaVo
                 if (receivedMsg)
                 {
                     receivedMsg = false;
+                    count = 0;
                     WriteManagerInfo(State, "Timer reset!");
                 }
                 else
