@@ -613,6 +613,20 @@ namespace PelraNia.Tests
             _sfb.CancelProcess();
         }
 
+        [Theory]
+        [InlineData("$SFB,?", "$SFB,?,t")]
+        [InlineData("$SFB,t,GFS,/d", "$SFB,t,DONE")]
+        [InlineData("$SFB,t,GSI", "$SFB,t,SINFO,1000,400,600,64")]
+        public void ARequestTheDeviceDoesNotAnswerIsSentAgain(string request, string reply)
+        {
+            if (request == "$SFB,?") _sfb.SendDeviceInfoRequest();
+            else if (request.Contains("GFS")) _sfb.SendFileStructureRequest("/d");
+            else _sfb.SendStorageInfoRequest();
+            Assert.True(SpinWait.SpinUntil(() => _sent.Count(l => l == request) > 1, 4000));
+            Device(reply);
+            Assert.StartsWith("done ", _events.Single());
+        }
+
         [Fact]
         public void AnUploadPacketTheDeviceDoesNotAcknowledgeIsSentAgain()
         {

@@ -463,18 +463,19 @@ namespace TorvaVo
                         switch (State)
                         {
                             // Only the info, structure and storage requests, packet sends and
-                            // pulls are resent on timeout. For delete, rename, reformat, RIF and
-                            // fast pulls the tick is only counted.
+                            // pulls are resent on timeout; the requests go out as sent, since the
+                            // Send...Request methods refuse while a process runs. For delete,
+                            // rename, reformat, RIF and fast pulls the tick is only counted.
                             case SFBState.GetDeviceInfo:
-                                SendDeviceInfoRequest();
+                                WriteManagerSendCommand(State, "$SFB,?", "Grabbing flash systems");
                                 whichCommand = "File System Info";
                                 break;
                             case SFBState.GetFileStructure:
-                                SendFileStructureRequest(pulledFrom);
+                                WriteManagerSendCommand(State, "$SFB," + selectedFSName + ",GFS," + pulledFrom, "Requesting File Structure " + pulledFrom);
                                 whichCommand = "File Structure Info";
                                 break;
                             case SFBState.GetStorageInfo:
-                                SendStorageInfoRequest();
+                                WriteManagerSendCommand(State, "$SFB," + selectedFSName + ",GSI", "Sending storage info request");
                                 whichCommand = "Storage Info";
                                 break;
                             case SFBState.DeleteFile:
