@@ -70,7 +70,7 @@ namespace TalnoLin
           public string GetUsedSpace() { return _UsedSpace.GetSizeString(SFBObjects._SFBOptions.SeeFullBytes) + "B"; }
           public string GetFreeSpace() { return FreeSpace.GetSizeString(SFBObjects._SFBOptions.SeeFullBytes) + "B"; }
 
-          public bool IsTooLong(int length) { return MaxPathLength > length; }
+          public bool IsTooLong(int length) { return length > MaxPathLength; }
 
           public void UseSpace(ulong bytesAdded)
           {
