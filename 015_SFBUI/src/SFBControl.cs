@@ -689,7 +689,7 @@ namespace SFBUI
 
                 if (dir.EndsWith("/"))
                 {
-                    dir = dir.Substring(0, dir.Length - 2);
+                    dir = dir.Substring(0, dir.Length - 1);
                 }
             }
 
