@@ -576,6 +576,90 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void AQuickReceiveTheDeviceEndsWithAnErrorFailsOnce()
+        {
+            _sfb.StartFastFileReceive(_file, Path.Combine(_folder, "f.bin"), 0);
+            Device(Packet("SPKT", 1, 3));
+            Device("$SFB,t,ERR,read failed");
+            Assert.Equal("failed FastFilePull Finished Fast File Transfer", _events.Single());
+        }
+
+        [Fact]
+        public void ASecondQuickReceiveThatGetsNoPacketWritesNoneOfTheFirstFile()
+        {
+            _sfb.StartFastFileReceive(_file, Path.Combine(_folder, "a.bin"), 0);
+            for (int n = 1; n <= 3; n++)
+                Device(Packet("SPKT", n, 3));
+            Device("$SFB,t,LDONE");
+            Device("$SFB,t,DONE");
+            string save = Path.Combine(_folder, "b.bin");
+            _sfb.StartFastFileReceive(_file, save, 0);
+            Device("$SFB,t,ERR,no file");
+
+            Assert.Empty(File.ReadAllBytes(save));
+            Assert.Equal("failed FastFilePull Finished Fast File Transfer", _events.Last());
+        }
+
+        [Fact]
+        public void APacketWithGarbledDataIsAskedForAgain()
+        {
+            _sfb.StartFileReceive(_file, Path.Combine(_folder, "f.bin"), 0);
+            string[] packet = Packet("PKT", 1, 3).Split(',');
+            packet[5] = "#" + packet[5].Substring(1);
+            Device(string.Join(",", packet));
+            Assert.Equal("$SFB,t,BPKT,1", _sent.Last());
+            Device(Packet("PKT", 1, 3));
+            Assert.Equal("$SFB,t,FACK,1", _sent.Last());
+            _sfb.CancelProcess();
+        }
+
+        [Theory]
+        [InlineData("$SFB,?", "$SFB,?,t")]
+        [InlineData("$SFB,t,GFS,/d", "$SFB,t,DONE")]
+        [InlineData("$SFB,t,GSI", "$SFB,t,SINFO,1000,400,600,64")]
+        public void ARequestTheDeviceDoesNotAnswerIsSentAgain(string request, string reply)
+        {
+            if (request == "$SFB,?") _sfb.SendDeviceInfoRequest();
+            else if (request.Contains("GFS")) _sfb.SendFileStructureRequest("/d");
+            else _sfb.SendStorageInfoRequest();
+            Assert.True(SpinWait.SpinUntil(() => _sent.Count(l => l == request) > 1, 4000));
+            Device(reply);
+            Assert.StartsWith("done ", _events.Single());
+        }
+
+        [Fact]
+        public void AnUploadPacketTheDeviceDoesNotAcknowledgeIsSentAgain()
+        {
+            _sfb.UploadFile("f.bin", _data.Take(500).ToList());
+            Device("$SFB,t,SINFO,100000,0,100000,64");
+            _sfb.StartFileSend();
+            for (int n = 0; n < 2; n++)
+            {
+                Device("$SFB,t,FACK," + n);
+                string packet = _sent.Last();
+                Assert.StartsWith($"$SFB,t,PKT,{n + 1},2,", packet);
+                Assert.True(SpinWait.SpinUntil(() => _sent.Count(l => l == packet) > 1, 4000));
+            }
+            Device("$SFB,t,DONE");
+            Assert.Equal("done SendFilesTo File Transfer Successful!", _events.Last());
+        }
+
+        [Fact]
+        public void APullWhosePacketsComeSecondsApartIsNotTimedOut()
+        {
+            string save = Path.Combine(_folder, "f.bin");
+            _sfb.StartFileReceive(_file, save, 0);
+            for (int n = 1; n <= 3; n++)
+            {
+                Thread.Sleep(n == 1 ? 0 : 8000);
+                Device(Packet("PKT", n, 3));
+            }
+            Device("$SFB,t,DONE");
+            Assert.Equal("done PullFilesFrom ", _events.Single());
+            Assert.Equal(_data, File.ReadAllBytes(save));
+        }
+
+        [Fact]
         public void ARequestTheDeviceNeverAnswersFailsAfterTenSilentSeconds()
         {
             _sfb.SendStorageInfoRequest();

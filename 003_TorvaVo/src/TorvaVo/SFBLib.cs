@@ -428,8 +428,10 @@ namespace TorvaVo
                     managerMsg = "Fast File Receive Error: " + data[3];
                     returnMsg = "Fast File Receive Failed! Reason: " + data[3];
 
+                    // FinishFastSendFile writes what arrived and reports the end itself, so the
+                    // shared ReportDone below must not run a second time.
                     FinishFastSendFile();
-                    break;
+                    return;
                 default:
                     managerMsg = "Unexpected SFB Error: " + data[3];
                     returnMsg = "Unknown Device Error: " + data[3];
@@ -452,6 +454,7 @@ namespace TorvaVo
                 if (receivedMsg)
                 {
                     receivedMsg = false;
+                    count = 0;
                     WriteManagerInfo(State, "Timer reset!");
                 }
                 else
@@ -460,18 +463,19 @@ namespace TorvaVo
                         switch (State)
                         {
                             // Only the info, structure and storage requests, packet sends and
-                            // pulls are resent on timeout. For delete, rename, reformat, RIF and
-                            // fast pulls the tick is only counted.
+                            // pulls are resent on timeout; the requests go out as sent, since the
+                            // Send...Request methods refuse while a process runs. For delete,
+                            // rename, reformat, RIF and fast pulls the tick is only counted.
                             case SFBState.GetDeviceInfo:
-                                SendDeviceInfoRequest();
+                                WriteManagerSendCommand(State, "$SFB,?", "Grabbing flash systems");
                                 whichCommand = "File System Info";
                                 break;
                             case SFBState.GetFileStructure:
-                                SendFileStructureRequest(pulledFrom);
+                                WriteManagerSendCommand(State, "$SFB," + selectedFSName + ",GFS," + pulledFrom, "Requesting File Structure " + pulledFrom);
                                 whichCommand = "File Structure Info";
                                 break;
                             case SFBState.GetStorageInfo:
-                                SendStorageInfoRequest();
+                                WriteManagerSendCommand(State, "$SFB," + selectedFSName + ",GSI", "Sending storage info request");
                                 whichCommand = "Storage Info";
                                 break;
                             case SFBState.DeleteFile:
@@ -490,7 +494,9 @@ namespace TorvaVo
                                 whichCommand = "Remove Invalid Files";
                                 break;
                             case SFBState.SendFilesTo:
-                                SendPacketInfo(currentPacket);
+                                // The packet sent last (index currentPacket - 1) is the one not
+                                // acknowledged; before the first FACK, packet 1 goes.
+                                SendPacketInfo(currentPacket > 0 ? currentPacket - 1 : 0);
                                 whichCommand = "File Transfer";
                                 break;
                             case SFBState.PullFilesFrom:
@@ -1159,7 +1165,8 @@ namespace TorvaVo
         private void FinishFastSendFile()
         {
             bool success = true;
-            if(this.fastFilePackets.Count != this.expectedPackets)
+            // No packet at all (expectedPackets still 0) is a failed pull too.
+            if(this.expectedPackets == 0 || this.fastFilePackets.Count != this.expectedPackets)
             {
                 // This loop runs from 1 to expectedPackets - 1; packet numbers are 1-based,
                 // matching GetMissingPackets and the SPKT numbering.
@@ -1275,6 +1282,7 @@ namespace TorvaVo
             }
 
             recievedPackets.Clear();
+            this.fastFilePackets = new Dictionary<int, byte[]>();
 
             this.saveFilePath = saveFileName;
 
@@ -1322,9 +1330,18 @@ namespace TorvaVo
                     WriteManagerInfo(SFBState.PullFilesFrom, string.Format("First Message: Expecting {0} total packets", totalPackets));
                 }
 
-                // This decode has no try/catch, unlike the fast path, so a malformed Base64 field
-                // throws out of ManagePKT.
-                byte[] packet = Convert.FromBase64String(data[5].Trim()); //Not Decodable if not Padded to 4 bit multiple
+                // A data field that is not Base64 is a bad packet, and is asked for again.
+                byte[] packet;
+                try
+                {
+                    packet = Convert.FromBase64String(data[5].Trim()); //Not Decodable if not Padded to 4 bit multiple
+                }
+                catch (FormatException)
+                {
+                    WriteManagerErr(SFBState.PullFilesFrom, "BPKT,CORRUPTION ALERT, Packet data was not Base64.");
+                    SendBPKT();
+                    return;
+                }
                 byte bCheckSum = (byte)(packet.Sum(b => (int)b) % 256);
                 if (checkSum != bCheckSum)
                 {
