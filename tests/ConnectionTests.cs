@@ -142,6 +142,26 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void ConnectingWhileConnectedClosesTheFirstLink()
+        {
+            using (var device = new DeviceStandInProcess(Script))
+            {
+                try
+                {
+                    Connect("Recommended COM", device.PortPath, "Com Connected");
+                    App.Ui(() => Manager.Connect(device.BtName));
+                    Assert.True(App.WaitFor(() => Status == "Bluetooth Connected"), $"status {Status}");
+                    Assert.True(device.WaitForOutput("[COM] program closed the port"));
+                }
+                finally
+                {
+                    Disconnect();
+                }
+                Assert.Equal("User Disconnected", Status);
+            }
+        }
+
+        [Fact]
         public void DeviceLinesReachTheTabsAndTheTerminal()
         {
             using (var device = new DeviceStandInProcess(Script))

@@ -155,6 +155,11 @@ namespace TordeRia
 
         public void Connect(string name)
         {
+            // A connection still open is closed first, and the old one's status changes no longer
+            // reach this manager; lines it still holds are parsed as before.
+            if (_activeConnection?.IsConnected == true) _activeConnection.Disconnect();
+            if (_activeConnection != null) _activeConnection.ConnectionStatusChanged -= ConnectionStatusUpdated;
+
             // The field is replaced before the null check, so after a failed lookup every
             // statistic reads as "no connection".
             _activeConnection = _connectionSearch.CreateConnection(name);
