@@ -142,6 +142,30 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void AShorterWatchdogPeriodShortensTheWriteSleep()
+        {
+            using (var device = new DeviceStandInProcess(Script))
+            {
+                int Watchdogs() => device.Output.Count(line => line.Contains("[BT] << $BTWD"));
+                try
+                {
+                    Connect("Recommended Bluetooth", device.BtName, "Bluetooth Connected");
+                    var link = (BlueToothConnection)App.Get<GardatixConnection>(Manager, "_activeConnection");
+                    // 3000 ms is capped at half the 4 s period; a 1 s period then caps it at 500 ms.
+                    link.NoDataToWriteSleepMs = 3000;
+                    link.SendWatchDogSeconds = 1;
+                    Assert.True(App.WaitFor(() => Watchdogs() > 0));
+                    int sent = Watchdogs();
+                    Assert.True(App.WaitFor(() => Watchdogs() > sent, 3000), "the next watchdog came late");
+                }
+                finally
+                {
+                    Disconnect();
+                }
+            }
+        }
+
+        [Fact]
         public void ConnectingWhileConnectedClosesTheFirstLink()
         {
             using (var device = new DeviceStandInProcess(Script))

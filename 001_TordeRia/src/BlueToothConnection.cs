@@ -54,9 +54,9 @@ namespace TordeRia
             set
             {
                 _SendWatchDogSeconds = value;
-                // The write sleep becomes half the watchdog period, e.g. 4 s gives 2000 ms, so the
-                // loop checks the watchdog at least twice per period.
-                if (value * 1000 >= _NoDataToWriteSleepMs)
+                // A write sleep as long as the watchdog period is capped at half of it, e.g. 1 s caps
+                // 2000 ms to 500 ms, so the loop checks the watchdog at least twice per period.
+                if (value * 1000 <= _NoDataToWriteSleepMs)
                 {
                     _NoDataToWriteSleepMs = value * 500;
                 }
@@ -69,8 +69,9 @@ namespace TordeRia
             set
             {
                 _DataTimeOutSeconds = value;
-                // Likewise the read sleep becomes half the data timeout, e.g. 10 s gives 5000 ms.
-                if (value * 1000 >= _NoDataReadSleepMs)
+                // Likewise a read sleep as long as the data timeout is capped at half of it, e.g. 4 s
+                // caps 5000 ms to 2000 ms.
+                if (value * 1000 <= _NoDataReadSleepMs)
                 {
                     _NoDataReadSleepMs = value * 500;
                 }
