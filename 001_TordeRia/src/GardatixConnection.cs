@@ -258,9 +258,9 @@ namespace TordeRia
                 if (DataReceived.TryDequeue(out string message))
                 {
                     parseTimeout.Restart();
-                    // Reset for each chunk, so a "\r" ending one chunk followed by "\n" starting
-                    // the next yields two lines, "...\r\n" and "\n".
-                    bool waitingOnRNMessage = false;
+                    // A "\r" that ended the previous chunk is still waiting, so "A\r" then "B\n"
+                    // gives "A\r\n" and "B\n", and "A\r" then "\nB\n" gives "A\r\n" and "B\n".
+                    bool waitingOnRNMessage = totalString.EndsWith("\r");
                     foreach (char c in message)
                     {
                         if (waitingOnRNMessage)
