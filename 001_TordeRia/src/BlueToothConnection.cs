@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 
@@ -222,7 +223,7 @@ namespace TordeRia
             {
                 byte[] watchDog = Encoding.ASCII.GetBytes(WatchdogMessage);
                 if (ManageWrite(watchDog))
-                    bytesSent += watchDog.Length;
+                    Interlocked.Add(ref bytesSent, watchDog.Length);
             }
             base.NoDataToSend();
         }

@@ -56,8 +56,7 @@ namespace TordeRia
             {
                 // Reading any of these counters resets it to zero, so each read returns the count
                 // since the previous read.
-                int bytes = bytesReceived;
-                bytesReceived = 0;
+                int bytes = Interlocked.Exchange(ref bytesReceived, 0);
                 return bytes;
             }
         }
@@ -66,8 +65,7 @@ namespace TordeRia
         {
             get
             {
-                int bytes = bytesSent;
-                bytesSent = 0;
+                int bytes = Interlocked.Exchange(ref bytesSent, 0);
                 return bytes;
             }
         }
@@ -76,8 +74,7 @@ namespace TordeRia
         {
             get
             {
-                int lines = linesParsed;
-                linesParsed = 0;
+                int lines = Interlocked.Exchange(ref linesParsed, 0);
                 return lines;
             }
         }
@@ -196,7 +193,7 @@ namespace TordeRia
                     // A null entry or a failed send is dropped for good and not counted in
                     // BytesSent.
                     if (data == null || !ManageWrite(data)) continue;
-                    bytesSent += data.Length;
+                    Interlocked.Add(ref bytesSent, data.Length);
                 }
                 else
                 {
@@ -235,7 +232,7 @@ namespace TordeRia
                 }
 
                 DataReceived.Enqueue(data);
-                bytesReceived += data.Length;
+                Interlocked.Add(ref bytesReceived, data.Length);
             }
 
             WriteDebugMessage("Read Thread Closed");
@@ -270,7 +267,7 @@ namespace TordeRia
                             if (c != '\n')
                             {
                                 MessageParsed?.Invoke(this, totalString + "\n");
-                                linesParsed++;
+                                Interlocked.Increment(ref linesParsed);
                                 totalString = "";
                             }
 
@@ -281,7 +278,7 @@ namespace TordeRia
                         if (c == '\n')
                         {
                             MessageParsed?.Invoke(this, totalString);
-                            linesParsed++;
+                            Interlocked.Increment(ref linesParsed);
                             totalString = "";
                         }
                         else if (c == '\r')

@@ -122,8 +122,7 @@ namespace TordeRia
         {
             get
             {
-                var parsed = _linesParsed;
-                _linesParsed = 0;
+                var parsed = Interlocked.Exchange(ref _linesParsed, 0);
                 return parsed;
             }
         }
@@ -228,7 +227,7 @@ namespace TordeRia
                     // Raised on the parser thread. The sender is whatever connection is active now
                     // and may be null.
                     DataParsed?.Invoke(_activeConnection, new TagData(line));
-                    _linesParsed++;
+                    Interlocked.Increment(ref _linesParsed);
                 }
                 else
                 {
