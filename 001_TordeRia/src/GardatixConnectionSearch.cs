@@ -111,7 +111,8 @@ namespace TordeRia
             // The first scan is always published, even when empty, so listeners get an initial
             // list before any change is seen.
             UpdateConnectionList(GetAvailableList());
-            while (_searchForConnections)
+            // A thread replaced by a newer search (switched off and on during its sleep) stops too.
+            while (_searchForConnections && Thread.CurrentThread == CheckForConnections)
             {
                 Thread.Sleep(_listRefreshRateMs);
                 ConnectionLists foundList = GetAvailableList();
@@ -144,9 +145,9 @@ namespace TordeRia
             }
 
             Console.WriteLine(@"Get Connection Thread Closed");
-            // Clearing the reference lets a later true value of SearchForConnections start a new
-            // thread.
-            CheckForConnections = null;
+            // Only the thread still stored clears the reference, so a replaced one leaves the newer
+            // search running.
+            if (Thread.CurrentThread == CheckForConnections) CheckForConnections = null;
         }
 
         protected void UpdateConnectionList(ConnectionLists newList)
