@@ -139,6 +139,8 @@ namespace TordeRia
         {
             try
             {
+                // The client that searched for the device is closed before the one that connects.
+                _btClient?.Close();
                 _btClient = new BluetoothClient();
                 _btClient.Connect(devInfo.DeviceAddress, BluetoothService.SerialPort);
                 _btStream = _btClient.GetStream();
@@ -163,6 +165,8 @@ namespace TordeRia
             {
                 try
                 {
+                    // The client of the previous failed attempt is closed before the next one.
+                    _btClient?.Close();
                     _btClient = new BluetoothClient();
                     _btClient.Connect(devInfo.DeviceAddress, uuid);
                     _btStream = _btClient.GetStream();
