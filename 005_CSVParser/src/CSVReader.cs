@@ -98,7 +98,8 @@ namespace CSVParser
                     Add to the current cell.
             */
 
-            var csvReader = new System.IO.StreamReader(filename, System.Text.Encoding.UTF8);
+            // Disposed on every way out, so a file that fails to parse is not left open.
+            using var csvReader = new System.IO.StreamReader(filename, System.Text.Encoding.UTF8);
             // The first line is always the header row and is split on plain commas, so quoted
             // header names that contain commas are split apart.
             var headers = csvReader.ReadLine().Split(',');
