@@ -102,8 +102,8 @@ namespace CSVParser
             using var csvReader = new System.IO.StreamReader(filename, System.Text.Encoding.UTF8);
             // The first line is always the header row and is split on plain commas, so quoted
             // header names that contain commas are split apart.
-            var headers = csvReader.ReadLine().Split(',');
-            // A single-column file has no commas in its header and is rejected here.
+            var headers = csvReader.ReadLine()?.Split(',') ?? new string[0];
+            // A single-column or empty file has no commas in its header and is rejected here.
             if (headers.Length < 2)
             {
                 throw new System.ArgumentException($"File \"{filename}\" is not csv, no commas found.");
