@@ -161,11 +161,12 @@ namespace CSVParser
                         {
                             tag += chr.ToString();
                         }
+                        lastChar = chr;
                     }
                     else
                     {
-                        // lastChar is only set for a cell's first character, so the escape check
-                        // compares against that character rather than the previous one.
+                        // lastChar is set for every character, so the escape check compares a quote
+                        // against the character just before it.
                         lastChar = chr;
                         if (chr == ',')
                         {
