@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using InTheHand.Net.Bluetooth;
 using InTheHand.Net.Sockets;
 
@@ -54,9 +55,9 @@ namespace TordeRia
             set
             {
                 _SendWatchDogSeconds = value;
-                // The write sleep becomes half the watchdog period, e.g. 4 s gives 2000 ms, so the
-                // loop checks the watchdog at least twice per period.
-                if (value * 1000 >= _NoDataToWriteSleepMs)
+                // A write sleep as long as the watchdog period is capped at half of it, e.g. 1 s caps
+                // 2000 ms to 500 ms, so the loop checks the watchdog at least twice per period.
+                if (value * 1000 <= _NoDataToWriteSleepMs)
                 {
                     _NoDataToWriteSleepMs = value * 500;
                 }
@@ -69,8 +70,9 @@ namespace TordeRia
             set
             {
                 _DataTimeOutSeconds = value;
-                // Likewise the read sleep becomes half the data timeout, e.g. 10 s gives 5000 ms.
-                if (value * 1000 >= _NoDataReadSleepMs)
+                // Likewise a read sleep as long as the data timeout is capped at half of it, e.g. 4 s
+                // caps 5000 ms to 2000 ms.
+                if (value * 1000 <= _NoDataReadSleepMs)
                 {
                     _NoDataReadSleepMs = value * 500;
                 }
@@ -137,6 +139,8 @@ namespace TordeRia
         {
             try
             {
+                // The client that searched for the device is closed before the one that connects.
+                _btClient?.Close();
                 _btClient = new BluetoothClient();
                 _btClient.Connect(devInfo.DeviceAddress, BluetoothService.SerialPort);
                 _btStream = _btClient.GetStream();
@@ -161,6 +165,8 @@ namespace TordeRia
             {
                 try
                 {
+                    // The client of the previous failed attempt is closed before the next one.
+                    _btClient?.Close();
                     _btClient = new BluetoothClient();
                     _btClient.Connect(devInfo.DeviceAddress, uuid);
                     _btStream = _btClient.GetStream();
@@ -221,7 +227,7 @@ namespace TordeRia
             {
                 byte[] watchDog = Encoding.ASCII.GetBytes(WatchdogMessage);
                 if (ManageWrite(watchDog))
-                    bytesSent += watchDog.Length;
+                    Interlocked.Add(ref bytesSent, watchDog.Length);
             }
             base.NoDataToSend();
         }

@@ -122,8 +122,7 @@ namespace TordeRia
         {
             get
             {
-                var parsed = _linesParsed;
-                _linesParsed = 0;
+                var parsed = Interlocked.Exchange(ref _linesParsed, 0);
                 return parsed;
             }
         }
@@ -155,6 +154,11 @@ namespace TordeRia
 
         public void Connect(string name)
         {
+            // A connection still open is closed first, and the old one's status changes no longer
+            // reach this manager; lines it still holds are parsed as before.
+            if (_activeConnection?.IsConnected == true) _activeConnection.Disconnect();
+            if (_activeConnection != null) _activeConnection.ConnectionStatusChanged -= ConnectionStatusUpdated;
+
             // The field is replaced before the null check, so after a failed lookup every
             // statistic reads as "no connection".
             _activeConnection = _connectionSearch.CreateConnection(name);
@@ -223,7 +227,7 @@ namespace TordeRia
                     // Raised on the parser thread. The sender is whatever connection is active now
                     // and may be null.
                     DataParsed?.Invoke(_activeConnection, new TagData(line));
-                    _linesParsed++;
+                    Interlocked.Increment(ref _linesParsed);
                 }
                 else
                 {

@@ -98,11 +98,12 @@ namespace CSVParser
                     Add to the current cell.
             */
 
-            var csvReader = new System.IO.StreamReader(filename, System.Text.Encoding.UTF8);
+            // Disposed on every way out, so a file that fails to parse is not left open.
+            using var csvReader = new System.IO.StreamReader(filename, System.Text.Encoding.UTF8);
             // The first line is always the header row and is split on plain commas, so quoted
             // header names that contain commas are split apart.
-            var headers = csvReader.ReadLine().Split(',');
-            // A single-column file has no commas in its header and is rejected here.
+            var headers = csvReader.ReadLine()?.Split(',') ?? new string[0];
+            // A single-column or empty file has no commas in its header and is rejected here.
             if (headers.Length < 2)
             {
                 throw new System.ArgumentException($"File \"{filename}\" is not csv, no commas found.");
@@ -160,11 +161,12 @@ namespace CSVParser
                         {
                             tag += chr.ToString();
                         }
+                        lastChar = chr;
                     }
                     else
                     {
-                        // lastChar is only set for a cell's first character, so the escape check
-                        // compares against that character rather than the previous one.
+                        // lastChar is set for every character, so the escape check compares a quote
+                        // against the character just before it.
                         lastChar = chr;
                         if (chr == ',')
                         {
