@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using GenericUILib;
 using NtripUI;
@@ -227,10 +228,23 @@ namespace PelraNia.Tests
             broken[6] ^= 0x10;
             byte[] buffer = new byte[] { 0x41, 0x0A }.Concat(text).Concat(broken).Concat(msm).ToArray();
 
-            List<RTCM_Message> messages = RTCMParse.ParseRTCM(buffer, buffer.Length);
+            var handed = new List<byte[]>();
+            RTCMParse.NewRTCMMessage = (frame, length) => handed.Add(frame);
+            List<RTCM_Message> messages;
+            try
+            {
+                messages = RTCMParse.ParseRTCM(buffer, buffer.Length);
+            }
+            finally
+            {
+                RTCMParse.NewRTCMMessage = null;
+            }
             Assert.Equal(new[] { 1029, 1077 }, messages.Select(m => m.MessageId));
             Assert.Equal(("HELLO", text.Length), (messages[0].Message, messages[0].Length));
             Assert.Equal(("GPS RTK (High Res)", msm.Length), (messages[1].IdName, messages[1].Length));
+            // A subscriber gets each whole frame, its CRC included.
+            Assert.Contains(text, handed);
+            Assert.Contains(msm, handed);
         }
 
         [Theory]
@@ -247,8 +261,32 @@ namespace PelraNia.Tests
             Assert.Equal(longitude, parsed.Longitude, 5);
         }
 
+        [Fact]
+        public void TheDevicesGgaGoesOutWithItsOwnTimeHemispheresAndDilutionEachTimeOnAnyPc()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Kolkata");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var gga = new NMEASentenceGGA("$GPGGA,123519,4807.038,S,01131.000,W,1,08,0.9,545.4,M,46.9,M,,*47");
+                string first = gga.getNMEASentenceGGA();
+                Assert.StartsWith("$GPGGA,123519,4807.0380,S,01131.00020,W,1,8,0.9,0592.3,M,", first);
+                Assert.Equal(first, gga.getNMEASentenceGGA());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         [Theory]
         [InlineData("$GPGGA,123519,4807.038,N,01131.000,E,1,08,0.9,545.4,M,46.9,M,,*47\r\n", true)]
+        [InlineData("12:35:19 $GPGGA,123519,4807.038,N,01131.000,E,1,08,0.9,545.4,M,46.9,M,,*47\r\n", true)]
         [InlineData("$GNGGA,092750.000,5321.6802,N,00630.3372,W,1,8,1.03,61.7,M,55.2,M,,*68\r\n", true)]
         [InlineData("$GPGGA,123519,4807.038,N,01131.000,E,1,08,0.9,545.4,M,46.9,M,,*48\r\n", false)]
         [InlineData("$LLGPS,3,48.1173,11.516667,545.4,4,8,1.0,0.02,90.0,1.4,0.8,1.1,14,25,1,1,0.200\r\n", false)]
@@ -256,7 +294,7 @@ namespace PelraNia.Tests
         {
             var control = App.Ui(() => new NTRIPControl());
             control.ManageTags(new TagData(line).IdTag, line, line.Split(','));
-            Assert.Equal(kept ? line : null, App.Get<string>(control, "lastDeviceGGA"));
+            Assert.Equal(kept ? line.Substring(line.IndexOf('$')) : null, App.Get<string>(control, "lastDeviceGGA"));
             App.Ui(control.Dispose);
         }
 

@@ -94,8 +94,10 @@ namespace NtripUI
 
                 foreach (char c in sentence)
                 {
+                    // The sum starts at the '$', so text before the sentence is left out.
                     if (c == '$')
                     {
+                        sum = 0;
                         continue;
                     }
 

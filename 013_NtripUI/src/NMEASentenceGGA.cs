@@ -22,6 +22,8 @@ namespace NtripUI
         public string getNMEASentenceGGA()
         {
             string nmea = "";
+            // The hemispheres are written from these copies, so the position itself stays signed.
+            double Latitude = this.Latitude, Longitude = this.Longitude;
 
             DateTime now = DateTime.ToUniversalTime();
             string UTCTime = now.Hour.ToString("00") + now.Minute.ToString("00") + now.Second.ToString("00");
@@ -82,9 +84,7 @@ namespace NtripUI
 
             Lon = ctLon + minLon;
 
-            // HorizontalDil is formatted with the current culture, so a comma may appear as the
-            // decimal separator.
-            nmea = nmea + Lat + "," + LatHem + "," + Lon + "," + LonHem + "," + FixQuality.ToString() + "," + SatellitesInView.ToString() + "," + HorizontalDil.ToString("0.0") + ",";
+            nmea = nmea + Lat + "," + LatHem + "," + Lon + "," + LonHem + "," + FixQuality.ToString() + "," + SatellitesInView.ToString() + "," + HorizontalDil.ToString("0.0", CultureInfo.InvariantCulture) + ",";
 
             string Alt = Altitude.ToString("0000.0", CultureInfo.InvariantCulture);
             // The geoid separation is written as the fixed value 46.9 regardless of the parsed
@@ -116,7 +116,7 @@ namespace NtripUI
                 Hellipsoid = "";
                 // Fields are numbered from 1 after the sentence ID; an empty field (two adjacent
                 // commas) stops parsing, so later fields stay unset.
-                while (point > -1 && item < 14)
+                while (point > -1 && item < 15)
                 {
                     if (p_Sentence.Length > (point + 1))
                     {
@@ -262,6 +262,8 @@ namespace NtripUI
                         UTCHour = Convert.ToDouble(UTCTime.Substring(4, 2));
                         DateTime = DateTime.AddSeconds(UTCHour);
                         DateTime.AddTicks(0);
+                        // The GGA time is UTC already.
+                        DateTime = DateTime.SpecifyKind(DateTime, DateTimeKind.Utc);
                     }
                 }
             }

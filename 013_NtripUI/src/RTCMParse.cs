@@ -357,8 +357,8 @@ namespace NtripUI
     class RTCMParse
     {
         /// <summary>
-        /// Called once for every complete frame, whether or not its CRC matched. The second
-        /// argument is the payload length.
+        /// Called once for every complete frame, whether or not its CRC matched, with the whole
+        /// frame from 0xD3 to its CRC. The second argument is the payload length.
         /// </summary>
         public static Action<byte[], int> NewRTCMMessage = null;
 
@@ -568,7 +568,7 @@ namespace NtripUI
 
                             }
                         }
-                        NewRTCMMessage?.Invoke((byte[])outputArr.Take(payload_length).ToArray(), payload_length);
+                        NewRTCMMessage?.Invoke((byte[])outputArr.Take(current_payload_length).ToArray(), payload_length);
 
                         // Clearing foundStart returns the parser to idle, so the next 0xD3 begins
                         // a new frame even if this one failed its CRC.
