@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using GenericUILib;
 using GPSDiagnosticUI;
@@ -139,6 +141,25 @@ namespace PelraNia.Tests
             Assert.Equal("2", Label("l_validUpdates"));
             Assert.Equal(52.1, App.Get<double>(control, "centerLatitude"));
             Assert.All(Points(), p => Assert.Equal((0.0, 0.0), p));
+        }
+
+        [Fact]
+        public void DeviceNumbersReadTheSameInEveryCulture()
+        {
+            Enable();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                GeneralLib.ManageTabData("$LLGPS", LLGPS().Split(','), LLGPS());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Feed();
+            Assert.Equal("52.0907378 deg", Label("l_latitude"));
+            Assert.Equal("90.0 deg (E)", Label("l_heading"));
         }
 
         [Theory]

@@ -4,6 +4,7 @@ using ScottPlot.Plottable;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -322,17 +323,19 @@ namespace GPSDiagnosticUI
             data = new GPSData();
 
             // Needs at least 18 fields, with element 0 holding the tag id. If any one field fails
-            // to parse, the whole message is rejected. double.TryParse here uses the current
-            // culture's number format.
+            // to parse, the whole message is rejected. The device writes numbers with a decimal
+            // point, whatever the PC's culture.
+            NumberStyles f = NumberStyles.Float;
+            CultureInfo c = CultureInfo.InvariantCulture;
             if (elements.Length >= 18 &&
-                int.TryParse(elements[1], out int fixType) && double.TryParse(elements[2], out double latitude) &&
-                double.TryParse(elements[3], out double longitude) && double.TryParse(elements[4], out double altitude) &&
+                int.TryParse(elements[1], out int fixType) && double.TryParse(elements[2], f, c, out double latitude) &&
+                double.TryParse(elements[3], f, c, out double longitude) && double.TryParse(elements[4], f, c, out double altitude) &&
                 int.TryParse(elements[5], out int rtkState) && int.TryParse(elements[6], out var numOfSats) &&
-                double.TryParse(elements[7], out double correctionAge) && double.TryParse(elements[8], out double velocity) &&
-                double.TryParse(elements[9], out double heading) && double.TryParse(elements[10], out double pDOP) &&
-                double.TryParse(elements[11], out double hDOP) && double.TryParse(elements[12], out double vDOP) &&
+                double.TryParse(elements[7], f, c, out double correctionAge) && double.TryParse(elements[8], f, c, out double velocity) &&
+                double.TryParse(elements[9], f, c, out double heading) && double.TryParse(elements[10], f, c, out double pDOP) &&
+                double.TryParse(elements[11], f, c, out double hDOP) && double.TryParse(elements[12], f, c, out double vDOP) &&
                 int.TryParse(elements[13], out int horizontalAccuracyMM) && int.TryParse(elements[14], out int verticalAccuracyMM) &&
-                int.TryParse(elements[15], out int gnssFixOK) && int.TryParse(elements[16], out int diffSoln) && double.TryParse(elements[17], out var timeDiff))
+                int.TryParse(elements[15], out int gnssFixOK) && int.TryParse(elements[16], out int diffSoln) && double.TryParse(elements[17], f, c, out var timeDiff))
             {
                 data.fixType = fixType;
                 data.latitude = latitude;
@@ -423,7 +426,7 @@ namespace GPSDiagnosticUI
             data = new PLData();
 
             // Needs at least 12 fields. Every field must parse, or the message is rejected.
-            if (elements.Length >= 12 && double.TryParse(elements[1], out double tmirValue) && int.TryParse(elements[2], out int plPosValid)
+            if (elements.Length >= 12 && double.TryParse(elements[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double tmirValue) && int.TryParse(elements[2], out int plPosValid)
                 && int.TryParse(elements[3], out int plVelValid) && int.TryParse(elements[4], out int plTimeValid) && int.TryParse(elements[5], out int plPos1)
                 && int.TryParse(elements[6], out int plPos2) && int.TryParse(elements[7], out int plPos3) && int.TryParse(elements[8], out int plVel1)
                 && int.TryParse(elements[9], out int plVel2) && int.TryParse(elements[10], out int plVel3) && int.TryParse(elements[11], out int plTime))
