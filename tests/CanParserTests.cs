@@ -123,6 +123,8 @@ namespace PelraNia.Tests
             Assert.False(App.Ui(() => form.Visible || form.IsDisposed));
             Click("ParseMessageBtn_Click");
             Assert.True(App.Ui(() => form.Visible));
+            // The panels of the message shown before are let go.
+            Assert.True(App.Ui(() => speed.IsDisposed));
         }
 
         [Fact]
@@ -148,6 +150,9 @@ namespace PelraNia.Tests
             Assert.Equal("190", Text(details, "numberTextbox"));
             Assert.Equal("4968", Text(details, "rawValueTextbox"));
             Assert.Equal("621 rpm", Text(details, "finalValueTextbox"));
+
+            SelectFrame(0);
+            Assert.True(App.Ui(() => speed.IsDisposed));
         }
 
         [Fact]
@@ -175,6 +180,49 @@ namespace PelraNia.Tests
             App.Ui(() => App.Get<TextBox>(form, "filterTextbox").Text = "8000");
             App.Call(form, "generatePGNResultsBtn_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "0CF00400" }, App.Ui(() => ids.Items.Cast<string>().ToArray()));
+        }
+
+        [Fact]
+        public void LogSearcherLeavesFieldsThatRunPastTheFramesEndAsBytes()
+        {
+            Click("LogSearcherBtn_Click");
+            CanSearcher form = OpenForm<CanSearcher>();
+            ListBox ids = App.Get<ListBox>(form, "pgnListBox");
+            App.Ui(() =>
+            {
+                App.Get<NumericUpDown>(form, "firstDataLength").Value = 4;
+                App.Get<NumericUpDown>(form, "secondDataLength").Value = 4;
+                ids.SelectedIndex = 0;
+                App.Get<ListBox>(form, "keyedDataListbox").SelectedIndex = 0;
+            });
+            Assert.Equal(new[] { "2105698323:00 FF FF", "2106343455:00 FF FF" },
+                App.Ui(() => App.Get<ListBox>(form, "filteredDataGroupBox").Items.Cast<string>().ToArray()));
+
+            App.Ui(() => App.Get<TextBox>(form, "filterTextbox").Text = "2106343455");
+            App.Call(form, "generatePGNResultsBtn_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "0CF00400" }, App.Ui(() => ids.Items.Cast<string>().ToArray()));
+        }
+
+        [Fact]
+        public void SearchKeysAndValuesReadInTheirWidthAndByteOrder()
+        {
+            var bits = new ParseRequirements { ParsedAs = ParseRequirements.ParseType.AsBit, KeyData = 12 };
+            Assert.Equal("ABC0", bits.KeyValueFormat(0xABC));
+
+            byte[] data = { 0xF1, 0x12, 0x34 };
+            var big = new ParseRequirements { KeyData = 1, KeyValueLengths = new uint[] { 2 } };
+            var little = new ParseRequirements { ParsedAs = ParseRequirements.ParseType.AsByteLittleEndian, KeyData = 1, KeyValueLengths = new uint[] { 2 } };
+            Assert.Equal((0x1234ul, 0x3412ul), (big.GenerateDataIndex(0, data), little.GenerateDataIndex(0, data)));
+        }
+
+        [Fact]
+        public void TablesWrittenAsCodeKeepQuotesAndBackslashes()
+        {
+            string file = Path.Combine(App.SaveFolder, "table.cs");
+            var spn = new SPN(61444, 190, "Engine \"Speed\"", "C:\\rpm", "", "");
+            using (var writer = new StreamWriter(file))
+                spn.WriteCS(writer, new SPN[0]);
+            Assert.Contains("190, \"Engine \\\"Speed\\\"\", \"C:\\\\rpm\", \"\", \"\")", File.ReadAllText(file));
         }
 
         [Theory]

@@ -22,7 +22,9 @@ namespace CanParserUI
         {
             var msgSpns = CANBusLookup.GetSPNsByPGN(CANData.PGN);
 
-            // Removes the previous message's panels before new ones are added.
+            // Removes and disposes the previous message's panels before new ones are added.
+            foreach (Control control in spnCollectionPanel.Controls.Cast<Control>().ToArray())
+                control.Dispose();
             spnCollectionPanel.Controls.Clear();
 
             // Five hex digits, then decimal: 65265 shows as "0FEF1 (65265)".

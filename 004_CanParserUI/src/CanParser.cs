@@ -73,6 +73,8 @@ namespace CanParserUI
 
         private void FrameListbox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            foreach (Control control in spnPanel.Controls.Cast<Control>().ToArray())
+                control.Dispose();
             spnPanel.Controls.Clear();
             if (SelectedFrame == null)
                 return;

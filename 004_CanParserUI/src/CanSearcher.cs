@@ -95,14 +95,15 @@ namespace CanParserUI
         }
 
         /// <summary>
-        /// Key is the first keyDataLength bytes as hex, so 0 gives an empty key.
+        /// Key is the first keyDataLength bytes as hex, so 0 gives an empty key; a shorter frame
+        /// gives the bytes it has.
         /// </summary>
         private string GenerateKeyData(CANData data)
         {
             var currentIndex = (int)keyDataLength.Value;
             var keyData = "";
 
-            for (var i = 0; i < currentIndex; i++)
+            for (var i = 0; i < currentIndex && i < data.Length; i++)
             {
                 keyData += string.Format("{0:X2}", data.Data[i]);
             }
@@ -112,9 +113,9 @@ namespace CanParserUI
 
         /// <summary>
         /// Fields start right after the key bytes and follow the order of the eight length boxes. A
-        /// length of 0 skips that box, and a length of 8 or more ends the field list. With key 1
-        /// and lengths 2 and 1 on 8 bytes, the fields are bytes 1-2 and byte 3, and bytes 4-7
-        /// follow as hex.
+        /// length of 0 skips that box, and a length of 8 or more, or a field that runs past the
+        /// frame's end, ends the field list. With key 1 and lengths 2 and 1 on 8 bytes, the fields
+        /// are bytes 1-2 and byte 3, and bytes 4-7 follow as hex.
         /// </summary>
         private string GenerateData(CANData data)
         {
@@ -124,7 +125,7 @@ namespace CanParserUI
             {
                 var dataLen = (int)dataLength.Value;
 
-                if (dataLen >= 8) break;
+                if (dataLen >= 8 || currentIndex + dataLen > data.Length) break;
 
                 if (dataLen > 0)
                 {
@@ -212,7 +213,7 @@ namespace CanParserUI
             {
                 var dataLen = (int)dataLength.Value;
 
-                if (dataLen >= 8) break;
+                if (dataLen >= 8 || currentIndex + dataLen > data.Length) break;
 
                 if (dataLen > 0)
                 {

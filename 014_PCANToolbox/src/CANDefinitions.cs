@@ -302,11 +302,19 @@ namespace PCANToolbox
 
 		/// <summary>
 		/// Escapes CR and LF so multi-line text stays valid inside a one-line string literal.
-		/// Quotes and backslashes are not escaped.
+		/// Quotes and backslashes are escaped in each text by Literal.
 		/// </summary>
 		protected string ConstructorParameters()
 		{
 			return VConstructorParameters().Replace("\r", "\\r").Replace("\n", "\\n");
+		}
+
+		/// <summary>
+		/// A text as it goes between the quotes of a string literal: backslashes and quotes escaped.
+		/// </summary>
+		protected static string Literal(string text)
+		{
+			return text?.Replace("\\", "\\\\").Replace("\"", "\\\"");
 		}
 	}
 
@@ -322,7 +330,7 @@ namespace PCANToolbox
 
 		protected override string VConstructorParameters()
 		{
-			return string.Format("{0},\"{1}\"", Id, Name);
+			return string.Format("{0},\"{1}\"", Id, Literal(Name));
 		}
 
 		public uint Id { get; protected set; }
@@ -402,7 +410,7 @@ namespace PCANToolbox
 
 		protected override string VConstructorParameters()
 		{
-			return string.Format("{0}, \"{1}\", \"{2}\"", Id, Name, Location);
+			return string.Format("{0}, \"{1}\", \"{2}\"", Id, Literal(Name), Literal(Location));
 		}
 	}
 
@@ -453,7 +461,7 @@ namespace PCANToolbox
 
 		protected override string VConstructorParameters()
 		{
-			return string.Format("{0}, {1}, \"{2}\"", Industry, Id, Name);
+			return string.Format("{0}, {1}, \"{2}\"", Industry, Id, Literal(Name));
 		}
 	}
 
@@ -519,7 +527,7 @@ namespace PCANToolbox
 
 		protected override string VConstructorParameters()
 		{
-			return string.Format("{0}, {1}, {2}, \"{3}\", \"{4}\"", Industry, Vehicle, Id, Description, Notes);
+			return string.Format("{0}, {1}, {2}, \"{3}\", \"{4}\"", Industry, Vehicle, Id, Literal(Description), Literal(Notes));
 		}
 	}
 }

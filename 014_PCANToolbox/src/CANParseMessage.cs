@@ -113,6 +113,9 @@ namespace PCANToolbox
             TimeStampMs = (ulong)timeStampMs;
             // The fractional milliseconds become microseconds, so 12.3456 gives 12 ms and 346 us.
             TimeStampUs = (uint)Math.Round((timeStampMs - TimeStampMs) * 1000f);
+            // A fraction of 0.9995 or more rounds to 1000 us, which carries into the milliseconds.
+            TimeStampMs += TimeStampUs / 1000;
+            TimeStampUs %= 1000;
         }
 
         public override bool Equals(object obj)
@@ -195,7 +198,7 @@ namespace PCANToolbox
             if (UseTimeStampInToString)
             {
                 // For example, 1234 ms and 56 us give "(001234.056) ".
-                return $"({TimeStampMs.ToString("D6") + "." + TimeStampUs.ToString("D3")}) " + str;
+                return $"({TimeStampMs.ToString("D6") + "." + TimeStampUs.ToString("D3")}) " + str.Trim(':');
             }
 
             // Removes the ':' that starts the first value.

@@ -25,6 +25,7 @@ namespace PCANToolbox
             Dictionary<string, string> values = null;
             string lastvalue = "NA";
 
+            using (reader)
             while (!reader.EndOfStream)
             {
                 var line = reader.ReadLine();

@@ -55,6 +55,6 @@ namespace PCANToolbox
         public override int GetHashCode() { return 0; }
 
         //Partial Constructor
-        protected override string VConstructorParameters() { return $"{Id}, \"{ParameterName}\", \"{Acronym}\", \"{Description}\", \"{Notes}\", \"{Document}\""; }
+        protected override string VConstructorParameters() { return $"{Id}, \"{Literal(ParameterName)}\", \"{Literal(Acronym)}\", \"{Literal(Description)}\", \"{Literal(Notes)}\", \"{Literal(Document)}\""; }
     }
 }

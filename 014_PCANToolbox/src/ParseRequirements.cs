@@ -41,9 +41,9 @@ namespace PCANToolbox
                 if (size == 0)
                     size = 2;
 
-                // Shift the Key left so that the MSB is the key MSB
-                if (size * 8 > KeyData)
-                    key = (UInt64) ( key << (((int)size * 8) - (int)KeyData));
+                // Shift the Key left so that the MSB is the key MSB (4 bits a hex digit)
+                if (size * 4 > KeyData)
+                    key = (UInt64) ( key << (((int)size * 4) - (int)KeyData));
 
                 return key.ToString($"X{size}");
             }
@@ -97,10 +97,12 @@ namespace PCANToolbox
                 if (ParsedAs == ParseType.AsBit)
                     return ParseBits(data, start, KeyValueLengths[index]);
                 // # Parse as Bytes Little Endian/Big Endian
+                // ParseLittleEndianBytes leaves the first byte most significant, as big endian
+                // reads; ParseBigEndianBytes puts it lowest, as little endian reads.
                 if (ParsedAs == ParseType.AsByteBigEndian)
-                    return ParseBigEndianBytes(data, start, KeyValueLengths[index]);
-                if (ParsedAs == ParseType.AsByteLittleEndian)
                     return ParseLittleEndianBytes(data, start, KeyValueLengths[index]);
+                if (ParsedAs == ParseType.AsByteLittleEndian)
+                    return ParseBigEndianBytes(data, start, KeyValueLengths[index]);
 
                 throw new ArgumentException("Parse Requirements: Invalid or No Parse Type Set! Cannot Compute");
             }

@@ -47,7 +47,7 @@ namespace PCANToolbox
                 (SlotName == "" ? "" : "SlotName: " + SlotName + (SlotIdentifier == "" ? "" : " (ID: " + SlotIdentifier + ")") + "\r\n") +
                 (DataRange == "" ? "" : "Data Range: " + DataRange + "\r\n") +
                 (OperationalRange == "" ? "" : "Operational Range: " + OperationalRange + "\r\n") +
-                (CanParse ? "" : $"Start Bit: {SPStartBit}\r\n") +
+                (CanParse ? $"Start Bit: {SPStartBit}\r\n" : "") +
                 (SPNLength == "" ? "" : "SP Length: " + SPNLength + "\r\n") +
                 (Resolution == "" ? "" : "Scale: " + Resolution + "\r\n") +
                 (Offset == "" ? "" : "Offset: " + Offset + "\r\n"); } }
@@ -165,6 +165,6 @@ namespace PCANToolbox
         public override int GetHashCode() { return 0; }
 
         //Partial Constructor
-        protected override string VConstructorParameters() { return $"new List<uint>(){{{string.Join(",", PGNIds)}}}, {Id}, \"{Name}\", \"{Description}\", \"{Notes}\", \"{Document}\""; }
+        protected override string VConstructorParameters() { return $"new List<uint>(){{{string.Join(",", PGNIds)}}}, {Id}, \"{Literal(Name)}\", \"{Literal(Description)}\", \"{Literal(Notes)}\", \"{Literal(Document)}\""; }
     }
 }

@@ -56,6 +56,6 @@ namespace PCANToolbox
         public override int GetHashCode() { return 0; }
 
         //Partial Constructor
-        protected override string VConstructorParameters() { return $"{Industry}, {Address}, \"{Name}\", \"{Notes}\""; }
+        protected override string VConstructorParameters() { return $"{Industry}, {Address}, \"{Literal(Name)}\", \"{Literal(Notes)}\""; }
     }
 }
