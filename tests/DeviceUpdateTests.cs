@@ -164,6 +164,9 @@ namespace PelraNia.Tests
             // The folder dialog's tree opens folders under the user's home.
             string drive = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.GetFileName(folder))).FullName;
             File.WriteAllText(Path.Combine(drive, "keep.txt"), "kept");
+            string saved = Path.Combine(drive, "Update", "FileServer", "MCMC0841");
+            // An update folder nested in the files' folder, as an earlier save can leave, is removed.
+            Directory.CreateDirectory(Path.Combine(saved, "Update"));
             DeviceInfo.DeviceInfo._ConnectedDevice = new Device();
             try
             {
@@ -171,8 +174,7 @@ namespace PelraNia.Tests
                     DownloadLatest();
                 Start(control, "SaveFilesBtn_Click");
                 ChooseFolder(drive);
-                string saved = Path.Combine(drive, "Update", "FileServer", "MCMC0841");
-                Assert.True(App.WaitFor(() => Directory.Exists(saved) && Directory.GetFiles(saved).Length == UpdateFiles.Length));
+                Assert.True(App.WaitFor(() => !Directory.Exists(Path.Combine(saved, "Update")) && Directory.Exists(saved) && Directory.GetFiles(saved).Length == UpdateFiles.Length));
                 foreach (string name in UpdateFiles)
                     Assert.Equal(File.ReadAllBytes(Path.Combine(Unzipped, name)), File.ReadAllBytes(Path.Combine(saved, name)));
                 Assert.True(File.Exists(Path.Combine(drive, "keep.txt")));

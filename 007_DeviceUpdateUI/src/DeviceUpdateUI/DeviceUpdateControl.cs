@@ -764,7 +764,7 @@ namespace DeviceUpdateUI
 
                     if (Directory.Exists(newPath + "\\Update"))
                     {
-                        Directory.Delete(saveUpdateDialog.SelectedPath, true);
+                        Directory.Delete(newPath + "\\Update", true);
                     }
 
                     Directory.CreateDirectory(newPath);
