@@ -377,6 +377,36 @@ namespace PelraNia.Tests
             }
         }
 
+        [Fact]
+        public void MapRowsTooShortToReadAreSkippedAndTheOthersLoaded()
+        {
+            string types = Path.Combine(App.SaveFolder, Product.PRODUCT_TYPE_MAP), products = Path.Combine(App.SaveFolder, Product.PRODUCT_MAP);
+            string[] keptTypes = File.ReadAllLines(types), keptProducts = File.ReadAllLines(products);
+            // The maps are read again as at start, from the saved copies, as with the server away.
+            Product.SERVER_URL = $"http://127.0.0.1:{DeviceStandInProcess.FreePort()}/";
+            File.WriteAllText(Path.Combine(App.SaveFolder, "Server.txt"), Product.SERVER_URL);
+            Action load = () => App.Ui(() =>
+            {
+                typeof(ProductType).TypeInitializer.Invoke(null, null);
+                typeof(Product).TypeInitializer.Invoke(null, null);
+            });
+            try
+            {
+                File.WriteAllLines(types, keptTypes.Concat(new[] { "4,TRUCK" }));
+                File.WriteAllLines(products, keptProducts.Concat(new[] { "1,7,CRG-X,CRG_X" }));
+                load();
+                Assert.Equal(keptTypes.Length - 1, ProductType._ProductTypes.Count);
+                Assert.Equal(keptProducts.Length - 1, Product._products.Count);
+            }
+            finally
+            {
+                File.WriteAllLines(types, keptTypes);
+                File.WriteAllLines(products, keptProducts);
+                load();
+                File.Delete(Path.Combine(App.SaveFolder, "Server.txt"));
+            }
+        }
+
         [Theory]
         [InlineData("C1.afw", Product.UnzipStatus.Success, "Update Found for: CRG-0")]
         [InlineData("C2.afw", Product.UnzipStatus.IncorrectProduct, "Update Found for: CRG-L, Expecting update for: CRG-0")]

@@ -173,17 +173,16 @@ namespace DeviceInfo
             {
                 try
                 {
-                    StreamReader sr = new StreamReader(DeviceInfo.SAVE_FILE_LOCATION + "\\PRODUCT.map");
+                    using StreamReader sr = new StreamReader(DeviceInfo.SAVE_FILE_LOCATION + "\\PRODUCT.map");
                     while (!sr.EndOfStream)
                     {
                         var line = sr.ReadLine();
                         var arr = line.Split(',');
-                        // Rows whose first two fields are not integers are skipped, which includes
-                        // the header line written by WriteProductMap.
-                        if (int.TryParse(arr[0], out int typeID) && int.TryParse(arr[1], out int id))
+                        // Rows with fewer than seven fields or whose first two fields are not
+                        // integers are skipped, which includes the header line written by
+                        // WriteProductMap.
+                        if (arr.Length >= 7 && int.TryParse(arr[0], out int typeID) && int.TryParse(arr[1], out int id))
                         {
-                            // A line with fewer than seven fields throws IndexOutOfRangeException,
-                            // which is not caught by the IOException handler below.
                             if (arr[6] != "True" && arr[6] != "False")
                                 continue;
                             // At least one update file is needed after UseSFB. A row without one

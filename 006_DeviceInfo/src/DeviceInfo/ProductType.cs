@@ -61,12 +61,12 @@ namespace DeviceInfo
             {
                 try
                 {
-                    StreamReader sr = new StreamReader($"{DeviceInfo.SAVE_FILE_LOCATION}\\PTYPE.map");
+                    using StreamReader sr = new StreamReader($"{DeviceInfo.SAVE_FILE_LOCATION}\\PTYPE.map");
                     while (!sr.EndOfStream)
                     {
                         string[] pair = sr.ReadLine().Split(',');
 
-                        if (int.TryParse(pair[ProductNumTag], out var x))
+                        if (pair.Length > VPatTag && int.TryParse(pair[ProductNumTag], out var x))
                         {
                             AddProduct(x, pair[ProductNameTag], pair[VPatTag].Trim('\"'));
                         }
