@@ -420,6 +420,16 @@ namespace PelraNia.Tests
             Assert.Equal(message, control._SelectedUpdate.ErrorMessages);
         }
 
+        [Fact]
+        public void ACorruptZipIsReportedAsNotUnzipped()
+        {
+            string zip = Path.Combine(folder, "CRG_0_CORRUPT.zip");
+            File.WriteAllText(zip, "not a zip");
+            App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "Unknown", zip));
+            Assert.False((bool)App.Call(control, "UnzipUpdate"));
+            Assert.StartsWith("Error Unzipping File:", control._SelectedUpdate.ErrorMessages);
+        }
+
         private static string Unzipped => Path.Combine(App.SaveFolder, "UPDATE", "F767VI-CRG-REL-V1-0", "CRG_0_GENERIC_v2.15.0", "FileServer", "MCMC0841");
 
         private string Text(string name) => App.Ui(() => App.Get<Control>(control, name).Text);

@@ -231,7 +231,7 @@ namespace DeviceInfo
             {
                 System.IO.Compression.ZipFile.ExtractToDirectory(zipFilePath, UnzippedPath);
             }
-            catch (IOException io)
+            catch (Exception io) when (io is IOException || io is InvalidDataException)
             {
                 ErrorMessages = $"Error Unzipping File: {io.Message}";
                 return UnzipStatus.CannotUnzip;
