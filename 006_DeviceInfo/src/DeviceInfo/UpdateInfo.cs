@@ -226,6 +226,7 @@ namespace DeviceInfo
             {
                 Directory.Delete(UnzippedPath, true);
             }
+            gardatixUpdateFiles.Clear();
 
             try
             {
