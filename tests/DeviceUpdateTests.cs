@@ -159,6 +159,37 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void AFailedFileIsSentAgainUpToFiveTimesInEachUpload()
+        {
+            string fs = Directory.CreateDirectory(Path.Combine(folder, "fs")).FullName;
+            // A folder of the file's name makes the device refuse the file.
+            string refused = Directory.CreateDirectory(Path.Combine(fs, "C1.afw")).FullName;
+            string zip = Zip("CRG_0_REFUSED.zip", "C1.afw", 100);
+            using (var device = new DeviceStandInProcess(null, 200, null, fs))
+                Session(device, () =>
+                {
+                    GetDeviceInformation();
+                    App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "GENERIC", zip));
+                    Assert.True((bool)App.Call(control, "UnzipUpdate"));
+                    Assert.True((bool)App.Call(control, "VerifyUpdate"));
+                    Start(control, "StartUpload");
+                    Answer("Warning!", "Yes");
+                    for (int i = 0; i < 6; i++)
+                        Answer("Device Reported Error", "OK");
+                    Assert.Equal(6, device.Output.Count(l => l.Contains("SFR,/C1.afw")));
+
+                    // A later upload is retried again, and the retry succeeds once the device takes the file.
+                    Start(control, "StartUpload");
+                    Answer("Warning!", "Yes");
+                    WaitForForm<Form>(f => f.Text == "Device Reported Error");
+                    Directory.Delete(refused);
+                    Answer("Device Reported Error", "OK");
+                    Answer("File Transfer Complete", "No");
+                    Assert.True(File.Exists(Path.Combine(fs, "C1.afw")));
+                });
+        }
+
+        [Fact]
         public void SaveUpdateToDriveCopiesTheUpdateUnderUpdateFileServer()
         {
             // The folder dialog's tree opens folders under the user's home.

@@ -38,7 +38,7 @@ namespace DeviceUpdateUI
         int currentFile;
         /// <summary>
         /// Counts upload retries made in UpdateSFB_ProcessFailed, checked against
-        /// MAX_UPDATE_ATTEMPTS.
+        /// MAX_UPDATE_ATTEMPTS. It is reset to 0 on start.
         /// </summary>
         int updateAttempts = 0;
         bool deviceConnected;
@@ -438,6 +438,7 @@ namespace DeviceUpdateUI
                 // Only the first file is started here. The following files are chained from
                 // UpdateSFB_ProcessDone.
                 currentFile = 0;
+                updateAttempts = 0;
 
                 startUploadTextbox.Text = "Waiting for verification from device!";
 
