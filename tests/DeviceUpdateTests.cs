@@ -358,6 +358,8 @@ namespace PelraNia.Tests
         [InlineData("UM980", "R4.10 Build 11833", "R4.10Build_11833.pkg", 11833u, false)]
         [InlineData("F9P", "1.50", "f9p151.bin", 150u, true)]
         [InlineData("Aceinna_300ZI", "1.500", "ins150.bin", 150u, false)]
+        [InlineData("Aceinna_300ZI", "1.5.0", "ins150.bin", 150u, false)]
+        [InlineData("Aceinna_300ZI", "1.5", "ins160.bin", 150u, true)]
         public void ModuleFirmwareIsAnUpdateWhenItsVersionDiffersFromTheDevices(string module, string version, string file, uint numeric, bool update)
         {
             ModuleUpdateInfo info = ModuleUpdateInfo.GetModule(module, version);

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace DeviceInformationLib
 {
     public class OpenIMUModule : IMUModuleInfo
@@ -10,9 +12,8 @@ namespace DeviceInformationLib
         public override uint NumericVersion()
         {
             float num;
-            // Reads the first five characters. For example "1.5.0" gives 1.5 and then 150. A
-            // shorter version string throws.
-            if (float.TryParse(this.ModuleVersion.Substring(0, 5), out num))
+            // Reads the major and minor numbers. For example "1.5.0" gives 1.5 and then 150.
+            if (float.TryParse(string.Join(".", this.ModuleVersion.Split('.').Take(2)), out num))
                 return (uint)(num * 100f);
             return 0;
         }
