@@ -59,7 +59,7 @@ namespace PelraNia.Tests
                                                          "gpsVersionLabel", "imuVersionLabel", "helperVersionLabel", "uidLabel", "RDPEnabledLabel", "simIdLabel" }.Select(Text).ToArray();
                     App.WaitFor(() => shown().SequenceEqual(expected));
                     Assert.Equal(expected, shown());
-                    Assert.StartsWith("June 07, 2025", Text("dobLabel"));
+                    Assert.StartsWith("June 06, 2024", Text("dobLabel"));
                 });
         }
 

@@ -109,9 +109,9 @@ namespace DeviceInfo
         private static DateTime SetDOB(int year, int dayOfYear, int minutesOfDay)
         {
             DateTime result = default(DateTime);
-            // Starting at 01/01/0001 and adding 2021+year years makes year 0 fall in 2022, because
-            // AddYears counts from year 1.
-            result = result.AddYears(2021 + year);
+            // Starting at 01/01/0001, AddYears counts from year 1, so adding 2020+year years makes
+            // year 0 fall in 2021.
+            result = result.AddYears(2020 + year);
             result = result.AddDays(dayOfYear);
             result = result.AddMinutes(minutesOfDay);
             return result;
