@@ -26,8 +26,8 @@ namespace DeviceInfo
         {
             get
             {
-                // Throws NullReferenceException when the serial number did not map to a product.
-                return SerialProductNumber.DisplayName;
+                // "Unknown" when the serial number did not map to a product.
+                return SerialProductNumber?.DisplayName ?? "Unknown";
             }
         }
 
