@@ -392,7 +392,7 @@ namespace PelraNia.Tests
                 "# Variant, Target, Valid.From, Valid.To, Product.ID, Board.Revision, Shell.Version, Variant.Version, ZIP filename",
                 "GENERIC,F767VI-CRG-REL-V1-0,2026-01-12,2026-06-01,0,1.00,2.13.0,0,a.zip",
                 "GENERIC,F767VI-CRG-REL-V1-0,2026-06-01,,0,1.00,2.15.0,0,b.zip",
-                "SPRAYER,F767VI-CRG-REL-V1-0,2026-06-01,,0,1.00,2.15.0,0,c.zip",
+                " SPRAYER ,F767VI-CRG-REL-V1-0,2026-06-01,,0,1.00,2.15.0,0,c.zip",
                 "GENERIC,F767VI-CRGL-REL-V1-0,2026-06-01,,1,1.00,2.15.0,0,d.zip",
             });
             try
@@ -403,6 +403,7 @@ namespace PelraNia.Tests
                 Assert.Equal(new[] { "2.13.0", "2.15.0" }, versions.Select(v => v.ShellVersion));
                 Assert.Equal(new[] { false, true }, versions.Select(v => v.Latest));
                 Assert.EndsWith("P_CRG/V_GENERIC/GARDATIX_F767VI-CRG-REL-V1-0/v_2.15.0_0/b.zip", versions[1].GetDownloadLink());
+                Assert.Single(crg0.GetVersions("SPRAYER"));
             }
             finally
             {

@@ -328,7 +328,7 @@ namespace DeviceInfo
             foreach (var line in ver.Skip(1))
             {
                 var values = line.Split(',');
-                if (values[TargetTag] == this._target && values[VariantTag] == variant)
+                if (values[TargetTag] == this._target && values[VariantTag].Trim() == variant)
                 {
                     // An empty ValidTo column marks the version as current, and that flag is
                     // passed as the last argument.
