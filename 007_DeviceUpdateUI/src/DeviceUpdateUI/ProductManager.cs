@@ -290,7 +290,7 @@ namespace DeviceUpdateUI
                 productTypeDropdown.SelectedItem = DeviceInfo.ProductType.GetProduct(pTypeID);
             }
             var pID = (int)productIDSelection.Value;
-            if (pTypeID < 0 || pTypeID > 511)
+            if (pID < 0 || pID > 511)
             {
                 productIDSelection.BackColor = ErrorColour;
                 messageTextbox.Text = "Cannot add product. Product Id must be between 0 and 512.";
