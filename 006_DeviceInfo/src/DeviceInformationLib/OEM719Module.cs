@@ -11,9 +11,9 @@ namespace DeviceInformationLib
 
         public override uint NumericVersion()
         {
-            // An 'R' that is the last character gives 0. Otherwise four characters after the 'R'
-            // are parsed, which throws if fewer than four remain.
-            if (!this.ModuleVersion.Contains<char>('R') || (uint)this.ModuleVersion.Length < (uint)this.ModuleVersion.Substring(this.ModuleVersion.IndexOf('R')).Length + 1U)
+            // Fewer than four characters after the 'R' give 0. Otherwise the four characters after
+            // the 'R' are parsed.
+            if (!this.ModuleVersion.Contains<char>('R') || (uint)this.ModuleVersion.Substring(this.ModuleVersion.IndexOf('R')).Length < 5U)
                 return 0;
             uint result;
             if (uint.TryParse(this.ModuleVersion.Substring(this.ModuleVersion.IndexOf('R') + 1, 4), out result))
