@@ -463,7 +463,7 @@ namespace DeviceUpdateUI
             return true;
         }        
         /// <summary>
-        /// The Idling branch changes the UI through Invoke because this event may be raised off the
+        /// Both branches change the UI through Invoke because this event may be raised off the
         /// control's thread.
         /// </summary>
         private void UpdateSFB_ProcessFailed(object sender, SFBEventArgs e)
@@ -483,7 +483,7 @@ namespace DeviceUpdateUI
                 {
                     UploadNextFile();
                 }
-                MessageBox.Show("SFB State Failed: " + SFBLib.ConvertStateToString(e.SFBEventState), e.Reason);
+                this.Invoke(new Action(() => MessageBox.Show("SFB State Failed: " + SFBLib.ConvertStateToString(e.SFBEventState), e.Reason)));
             }                        
         }
         /// <summary>
