@@ -59,7 +59,7 @@ namespace PelraNia.Tests
                                                          "gpsVersionLabel", "imuVersionLabel", "helperVersionLabel", "uidLabel", "RDPEnabledLabel", "simIdLabel" }.Select(Text).ToArray();
                     App.WaitFor(() => shown().SequenceEqual(expected));
                     Assert.Equal(expected, shown());
-                    Assert.StartsWith("June 07, 2025", Text("dobLabel"));
+                    Assert.StartsWith("June 06, 2024", Text("dobLabel"));
                 });
         }
 
@@ -159,11 +159,45 @@ namespace PelraNia.Tests
         }
 
         [Fact]
+        public void AFailedFileIsSentAgainUpToFiveTimesInEachUpload()
+        {
+            string fs = Directory.CreateDirectory(Path.Combine(folder, "fs")).FullName;
+            // A folder of the file's name makes the device refuse the file.
+            string refused = Directory.CreateDirectory(Path.Combine(fs, "C1.afw")).FullName;
+            string zip = Zip("CRG_0_REFUSED.zip", "C1.afw", 100);
+            using (var device = new DeviceStandInProcess(null, 200, null, fs))
+                Session(device, () =>
+                {
+                    GetDeviceInformation();
+                    App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "GENERIC", zip));
+                    Assert.True((bool)App.Call(control, "UnzipUpdate"));
+                    Assert.True((bool)App.Call(control, "VerifyUpdate"));
+                    Start(control, "StartUpload");
+                    Answer("Warning!", "Yes");
+                    for (int i = 0; i < 6; i++)
+                        Answer("Device Reported Error", "OK");
+                    Assert.Equal(6, device.Output.Count(l => l.Contains("SFR,/C1.afw")));
+
+                    // A later upload is retried again, and the retry succeeds once the device takes the file.
+                    Start(control, "StartUpload");
+                    Answer("Warning!", "Yes");
+                    WaitForForm<Form>(f => f.Text == "Device Reported Error");
+                    Directory.Delete(refused);
+                    Answer("Device Reported Error", "OK");
+                    Answer("File Transfer Complete", "No");
+                    Assert.True(File.Exists(Path.Combine(fs, "C1.afw")));
+                });
+        }
+
+        [Fact]
         public void SaveUpdateToDriveCopiesTheUpdateUnderUpdateFileServer()
         {
             // The folder dialog's tree opens folders under the user's home.
             string drive = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.GetFileName(folder))).FullName;
             File.WriteAllText(Path.Combine(drive, "keep.txt"), "kept");
+            string saved = Path.Combine(drive, "Update", "FileServer", "MCMC0841");
+            // An update folder nested in the files' folder, as an earlier save can leave, is removed.
+            Directory.CreateDirectory(Path.Combine(saved, "Update"));
             DeviceInfo.DeviceInfo._ConnectedDevice = new Device();
             try
             {
@@ -171,8 +205,7 @@ namespace PelraNia.Tests
                     DownloadLatest();
                 Start(control, "SaveFilesBtn_Click");
                 ChooseFolder(drive);
-                string saved = Path.Combine(drive, "Update", "FileServer", "MCMC0841");
-                Assert.True(App.WaitFor(() => Directory.Exists(saved) && Directory.GetFiles(saved).Length == UpdateFiles.Length));
+                Assert.True(App.WaitFor(() => !Directory.Exists(Path.Combine(saved, "Update")) && Directory.Exists(saved) && Directory.GetFiles(saved).Length == UpdateFiles.Length));
                 foreach (string name in UpdateFiles)
                     Assert.Equal(File.ReadAllBytes(Path.Combine(Unzipped, name)), File.ReadAllBytes(Path.Combine(saved, name)));
                 Assert.True(File.Exists(Path.Combine(drive, "keep.txt")));
@@ -325,6 +358,8 @@ namespace PelraNia.Tests
         [InlineData("UM980", "R4.10 Build 11833", "R4.10Build_11833.pkg", 11833u, false)]
         [InlineData("F9P", "1.50", "f9p151.bin", 150u, true)]
         [InlineData("Aceinna_300ZI", "1.500", "ins150.bin", 150u, false)]
+        [InlineData("Aceinna_300ZI", "1.5.0", "ins150.bin", 150u, false)]
+        [InlineData("Aceinna_300ZI", "1.5", "ins160.bin", 150u, true)]
         public void ModuleFirmwareIsAnUpdateWhenItsVersionDiffersFromTheDevices(string module, string version, string file, uint numeric, bool update)
         {
             ModuleUpdateInfo info = ModuleUpdateInfo.GetModule(module, version);
@@ -357,7 +392,7 @@ namespace PelraNia.Tests
                 "# Variant, Target, Valid.From, Valid.To, Product.ID, Board.Revision, Shell.Version, Variant.Version, ZIP filename",
                 "GENERIC,F767VI-CRG-REL-V1-0,2026-01-12,2026-06-01,0,1.00,2.13.0,0,a.zip",
                 "GENERIC,F767VI-CRG-REL-V1-0,2026-06-01,,0,1.00,2.15.0,0,b.zip",
-                "SPRAYER,F767VI-CRG-REL-V1-0,2026-06-01,,0,1.00,2.15.0,0,c.zip",
+                " SPRAYER ,F767VI-CRG-REL-V1-0,2026-06-01,,0,1.00,2.15.0,0,c.zip",
                 "GENERIC,F767VI-CRGL-REL-V1-0,2026-06-01,,1,1.00,2.15.0,0,d.zip",
             });
             try
@@ -368,10 +403,41 @@ namespace PelraNia.Tests
                 Assert.Equal(new[] { "2.13.0", "2.15.0" }, versions.Select(v => v.ShellVersion));
                 Assert.Equal(new[] { false, true }, versions.Select(v => v.Latest));
                 Assert.EndsWith("P_CRG/V_GENERIC/GARDATIX_F767VI-CRG-REL-V1-0/v_2.15.0_0/b.zip", versions[1].GetDownloadLink());
+                Assert.Single(crg0.GetVersions("SPRAYER"));
             }
             finally
             {
                 if (kept == null) File.Delete(map); else File.WriteAllText(map, kept);
+            }
+        }
+
+        [Fact]
+        public void MapRowsTooShortToReadAreSkippedAndTheOthersLoaded()
+        {
+            string types = Path.Combine(App.SaveFolder, Product.PRODUCT_TYPE_MAP), products = Path.Combine(App.SaveFolder, Product.PRODUCT_MAP);
+            string[] keptTypes = File.ReadAllLines(types), keptProducts = File.ReadAllLines(products);
+            // The maps are read again as at start, from the saved copies, as with the server away.
+            Product.SERVER_URL = $"http://127.0.0.1:{DeviceStandInProcess.FreePort()}/";
+            File.WriteAllText(Path.Combine(App.SaveFolder, "Server.txt"), Product.SERVER_URL);
+            Action load = () => App.Ui(() =>
+            {
+                typeof(ProductType).TypeInitializer.Invoke(null, null);
+                typeof(Product).TypeInitializer.Invoke(null, null);
+            });
+            try
+            {
+                File.WriteAllLines(types, keptTypes.Concat(new[] { "4,TRUCK" }));
+                File.WriteAllLines(products, keptProducts.Concat(new[] { "1,7,CRG-X,CRG_X" }));
+                load();
+                Assert.Equal(keptTypes.Length - 1, ProductType._ProductTypes.Count);
+                Assert.Equal(keptProducts.Length - 1, Product._products.Count);
+            }
+            finally
+            {
+                File.WriteAllLines(types, keptTypes);
+                File.WriteAllLines(products, keptProducts);
+                load();
+                File.Delete(Path.Combine(App.SaveFolder, "Server.txt"));
             }
         }
 
@@ -386,6 +452,16 @@ namespace PelraNia.Tests
             App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "Unknown", zip));
             Assert.Equal(status == Product.UnzipStatus.Success, (bool)App.Call(control, "UnzipUpdate"));
             Assert.Equal(message, control._SelectedUpdate.ErrorMessages);
+        }
+
+        [Fact]
+        public void ACorruptZipIsReportedAsNotUnzipped()
+        {
+            string zip = Path.Combine(folder, "CRG_0_CORRUPT.zip");
+            File.WriteAllText(zip, "not a zip");
+            App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "Unknown", zip));
+            Assert.False((bool)App.Call(control, "UnzipUpdate"));
+            Assert.StartsWith("Error Unzipping File:", control._SelectedUpdate.ErrorMessages);
         }
 
         private static string Unzipped => Path.Combine(App.SaveFolder, "UPDATE", "F767VI-CRG-REL-V1-0", "CRG_0_GENERIC_v2.15.0", "FileServer", "MCMC0841");

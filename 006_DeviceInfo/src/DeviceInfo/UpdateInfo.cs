@@ -226,12 +226,13 @@ namespace DeviceInfo
             {
                 Directory.Delete(UnzippedPath, true);
             }
+            gardatixUpdateFiles.Clear();
 
             try
             {
                 System.IO.Compression.ZipFile.ExtractToDirectory(zipFilePath, UnzippedPath);
             }
-            catch (IOException io)
+            catch (Exception io) when (io is IOException || io is InvalidDataException)
             {
                 ErrorMessages = $"Error Unzipping File: {io.Message}";
                 return UnzipStatus.CannotUnzip;

@@ -38,7 +38,7 @@ namespace DeviceUpdateUI
         int currentFile;
         /// <summary>
         /// Counts upload retries made in UpdateSFB_ProcessFailed, checked against
-        /// MAX_UPDATE_ATTEMPTS.
+        /// MAX_UPDATE_ATTEMPTS. It is reset to 0 on start.
         /// </summary>
         int updateAttempts = 0;
         bool deviceConnected;
@@ -438,6 +438,7 @@ namespace DeviceUpdateUI
                 // Only the first file is started here. The following files are chained from
                 // UpdateSFB_ProcessDone.
                 currentFile = 0;
+                updateAttempts = 0;
 
                 startUploadTextbox.Text = "Waiting for verification from device!";
 
@@ -462,7 +463,7 @@ namespace DeviceUpdateUI
             return true;
         }        
         /// <summary>
-        /// The Idling branch changes the UI through Invoke because this event may be raised off the
+        /// Both branches change the UI through Invoke because this event may be raised off the
         /// control's thread.
         /// </summary>
         private void UpdateSFB_ProcessFailed(object sender, SFBEventArgs e)
@@ -482,7 +483,7 @@ namespace DeviceUpdateUI
                 {
                     UploadNextFile();
                 }
-                MessageBox.Show("SFB State Failed: " + SFBLib.ConvertStateToString(e.SFBEventState), e.Reason);
+                this.Invoke(new Action(() => MessageBox.Show("SFB State Failed: " + SFBLib.ConvertStateToString(e.SFBEventState), e.Reason)));
             }                        
         }
         /// <summary>
@@ -764,7 +765,7 @@ namespace DeviceUpdateUI
 
                     if (Directory.Exists(newPath + "\\Update"))
                     {
-                        Directory.Delete(saveUpdateDialog.SelectedPath, true);
+                        Directory.Delete(newPath + "\\Update", true);
                     }
 
                     Directory.CreateDirectory(newPath);
