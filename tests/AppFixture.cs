@@ -9,6 +9,12 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace PelraNia.Tests
 {
     /// <summary>
@@ -21,14 +27,23 @@ namespace PelraNia.Tests
 
         public static string SaveFolder { get; } = Path.Combine(Path.GetTempPath(), "evrimex-tests-" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// Points the program at the temporary folder as the test assembly loads, before a test
+        /// that names GeneralLib (and so may load the device catalogue) is compiled.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void UseSaveFolder()
+        {
+            Directory.CreateDirectory(SaveFolder);
+            DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = SaveFolder;
+        }
+
         public static GardatixLoggingApp Window
         {
             get
             {
                 if (_window != null)
                     return _window;
-                Directory.CreateDirectory(SaveFolder);
-                DeviceInfo.DeviceInfo.SAVE_FILE_LOCATION = SaveFolder;
                 GeneralLib.SAVE_FILES_PATH = SaveFolder;
                 var shown = new ManualResetEventSlim();
                 var ui = new Thread(() =>

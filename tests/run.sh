@@ -9,11 +9,6 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 | head -
 export MONO_IOMAP=all
 # The program and the device stand-in share a registry of their own (the serial port list).
 export MONO_REGISTRY_PATH=$(mktemp -d)
-# The program's own folder (~/.config/EvriMex), made as Program.Main makes it, in a folder of the run's:
-# Mono may load the device catalogue there, as a test naming GeneralLib is compiled, before the
-# fixture points the program at its temporary folder.
-export XDG_CONFIG_HOME=$(mktemp -d)
-mkdir -p "$XDG_CONFIG_HOME/EvriMex"
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/xunit.console.exe" bin/Debug/net48/PelraNia.Tests.dll -noshadow -noappdomain -xml bin/results.xml "$@"
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
