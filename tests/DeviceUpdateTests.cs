@@ -133,12 +133,7 @@ namespace PelraNia.Tests
             using (var device = new DeviceStandInProcess(null, 200, null, fs))
                 Session(device, () =>
                 {
-                    GetDeviceInformation();
-                    App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "GENERIC", zip));
-                    Assert.True((bool)App.Call(control, "UnzipUpdate"));
-                    Assert.True((bool)App.Call(control, "VerifyUpdate"));
-                    Start(control, "StartUpload");
-                    Answer("Warning!", "Yes");
+                    StartUploadOf(zip);
                     Assert.True(App.WaitFor(() => DeviceUpdateControl.updateSFB.CompletionPercent > 0.01));
 
                     Start(control, "PauseContinueDownloadBtn_Click");
@@ -168,12 +163,7 @@ namespace PelraNia.Tests
             using (var device = new DeviceStandInProcess(null, 200, null, fs))
                 Session(device, () =>
                 {
-                    GetDeviceInformation();
-                    App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "GENERIC", zip));
-                    Assert.True((bool)App.Call(control, "UnzipUpdate"));
-                    Assert.True((bool)App.Call(control, "VerifyUpdate"));
-                    Start(control, "StartUpload");
-                    Answer("Warning!", "Yes");
+                    StartUploadOf(zip);
                     for (int i = 0; i < 6; i++)
                         Answer("Device Reported Error", "OK");
                     Assert.Equal(6, device.Output.Count(l => l.Contains("SFR,/C1.afw")));
@@ -495,6 +485,17 @@ namespace PelraNia.Tests
             App.Call(control, "GetMachineInfoBtn_Click", null, EventArgs.Empty);
             Assert.True(App.WaitFor(() => GeneralLib.device.GetSN() == Serial && DeviceInfo.DeviceInfo.SimIDNumber != "Unknown"
                                           && DeviceUpdateControl.updateSFB.State == SFBState.Waiting));
+        }
+
+        /// <summary>Get Device Information, then the zip's update unzipped, verified and Start Upload answered Yes.</summary>
+        private void StartUploadOf(string zip)
+        {
+            GetDeviceInformation();
+            App.Ui(() => control._SelectedUpdate = new UpdateInfo(Product.GrabProduct(0), "GENERIC", zip));
+            Assert.True((bool)App.Call(control, "UnzipUpdate"));
+            Assert.True((bool)App.Call(control, "VerifyUpdate"));
+            Start(control, "StartUpload");
+            Answer("Warning!", "Yes");
         }
 
         /// <summary>Select Update: the selection form, once it has listed the products.</summary>
