@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using GenericUILib;
 using PelraNia;
 using Xunit;
 
@@ -44,7 +43,6 @@ namespace PelraNia.Tests
             {
                 if (_window != null)
                     return _window;
-                GeneralLib.SAVE_FILES_PATH = SaveFolder;
                 var shown = new ManualResetEventSlim();
                 var ui = new Thread(() =>
                 {
