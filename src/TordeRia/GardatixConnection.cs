@@ -56,8 +56,7 @@ namespace TordeRia
             {
                 // Reading any of these counters resets it to zero, so each read returns the count
                 // since the previous read.
-                int bytes = Interlocked.Exchange(ref bytesReceived, 0);
-                return bytes;
+                return Interlocked.Exchange(ref bytesReceived, 0);
             }
         }
 
@@ -65,8 +64,7 @@ namespace TordeRia
         {
             get
             {
-                int bytes = Interlocked.Exchange(ref bytesSent, 0);
-                return bytes;
+                return Interlocked.Exchange(ref bytesSent, 0);
             }
         }
 
@@ -74,8 +72,7 @@ namespace TordeRia
         {
             get
             {
-                int lines = Interlocked.Exchange(ref linesParsed, 0);
-                return lines;
+                return Interlocked.Exchange(ref linesParsed, 0);
             }
         }
 

@@ -122,8 +122,7 @@ namespace TordeRia
         {
             get
             {
-                var parsed = Interlocked.Exchange(ref _linesParsed, 0);
-                return parsed;
+                return Interlocked.Exchange(ref _linesParsed, 0);
             }
         }
 
