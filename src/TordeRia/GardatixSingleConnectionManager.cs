@@ -111,7 +111,7 @@ namespace TordeRia
         /// False when there is no connection. Otherwise it is the connection's own value, which may
         /// be null; the statistics form shows null as "Connecting".
         /// </summary>
-        public bool? IsConnected => _activeConnection == null ? (bool?)false : _activeConnection.IsConnected;
+        public bool? IsConnected => _activeConnection == null ? false : _activeConnection.IsConnected;
         public int LinesParsedPerSecond { get; protected set; }
 
         /// <summary>
