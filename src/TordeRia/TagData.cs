@@ -25,17 +25,17 @@ namespace TordeRia
 
             IdTag = msg.Substring(pos);
 
-            var pos2 = IdTag.IndexOf(',');
-            var pos3 = IdTag.IndexOf(' ');
+            var commaPos = IdTag.IndexOf(',');
+            var spacePos = IdTag.IndexOf(' ');
 
-            if (pos2 == -1 && pos3 == -1)
+            if (commaPos == -1 && spacePos == -1)
             {
                 IdTag = IdTag.Trim();
                 return;
             }
 
-            if (pos2 == -1 || (pos3 != -1 && pos3 < pos2)) IdTag = IdTag.Substring(0, pos3);
-            else IdTag = IdTag.Substring(0, pos2);
+            if (commaPos == -1 || (spacePos != -1 && spacePos < commaPos)) IdTag = IdTag.Substring(0, spacePos);
+            else IdTag = IdTag.Substring(0, commaPos);
         }
 
         public string Message { get; protected set; }
