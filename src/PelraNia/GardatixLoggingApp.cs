@@ -365,12 +365,12 @@ namespace PelraNia
             (GeneralLib.CurrentTab as ToolboxTabPage)?.UpdateConnectionUI(_connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.ComConnected, _connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.BluetoothConnected);
         }
 
-        private void UpdateGeneralUI(GardatixConnection.ConnectionStatus connection)      
+        private void UpdateGeneralUI(GardatixConnection.ConnectionStatus status)      
         {
             Invoke(new System.Action((() =>
             {
                 // Connect is disabled only while a connection attempt is waiting.
-                connectBtn.Enabled = connection != GardatixConnection.ConnectionStatus.WaitingToConnect;
+                connectBtn.Enabled = status != GardatixConnection.ConnectionStatus.WaitingToConnect;
                 // The same three states map to "Disconnect", "Connect" and "Waiting...".
                 connectBtn.Text = _connectionManager.IsConnected == true ? "Disconnect" :
                     _connectionManager.IsConnected == false ? "Connect" : "Waiting...";
