@@ -52,10 +52,10 @@ namespace PelraNia
             OptionDialog.AddOptions(GeneralLib._ComOptions, GeneralLib._OnConnectOption, SFBObjects._SFBOptions);
             // GetMainControl is called before MainControl is read, so each tab's options are found
             // before IHaveOptions is checked.
-            foreach (TabPage one in uiTabControl.TabPages)
+            foreach (TabPage page in uiTabControl.TabPages)
             {
-                (one as ToolboxTabPage)?.GetMainControl();
-                if (one is ToolboxTabPage tabPage)
+                (page as ToolboxTabPage)?.GetMainControl();
+                if (page is ToolboxTabPage tabPage)
                     if (tabPage.MainControl is IHaveOptions hasOptions)
                         OptionDialog.AddOptions(hasOptions.GetOptions());
             }
