@@ -526,8 +526,7 @@ namespace PelraNia
             {
                 // In power saving mode, leaving a tab is cancelled while its control reports a
                 // running process. Outside that mode, switching is never blocked.
-                bool result = (((e.TabPage as ToolboxTabPage)?.MainControl as IPowerSave)?.ProcessRunning ?? false);
-                if (result == true)
+                if (((e.TabPage as ToolboxTabPage)?.MainControl as IPowerSave)?.ProcessRunning ?? false)
                 {
                     e.Cancel = true;
                     return;
