@@ -52,10 +52,10 @@ namespace PelraNia
             OptionDialog.AddOptions(GeneralLib._ComOptions, GeneralLib._OnConnectOption, SFBObjects._SFBOptions);
             // GetMainControl is called before MainControl is read, so each tab's options are found
             // before IHaveOptions is checked.
-            foreach (TabPage one in uiTabControl.TabPages)
+            foreach (TabPage page in uiTabControl.TabPages)
             {
-                (one as ToolboxTabPage)?.GetMainControl();
-                if (one is ToolboxTabPage tabPage)
+                (page as ToolboxTabPage)?.GetMainControl();
+                if (page is ToolboxTabPage tabPage)
                     if (tabPage.MainControl is IHaveOptions hasOptions)
                         OptionDialog.AddOptions(hasOptions.GetOptions());
             }
@@ -365,12 +365,12 @@ namespace PelraNia
             (GeneralLib.CurrentTab as ToolboxTabPage)?.UpdateConnectionUI(_connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.ComConnected, _connectionManager.ActiveConnectionStatus == GardatixConnection.ConnectionStatus.BluetoothConnected);
         }
 
-        private void UpdateGeneralUI(GardatixConnection.ConnectionStatus connection)      
+        private void UpdateGeneralUI(GardatixConnection.ConnectionStatus status)      
         {
             Invoke(new System.Action((() =>
             {
                 // Connect is disabled only while a connection attempt is waiting.
-                connectBtn.Enabled = connection != GardatixConnection.ConnectionStatus.WaitingToConnect;
+                connectBtn.Enabled = status != GardatixConnection.ConnectionStatus.WaitingToConnect;
                 // The same three states map to "Disconnect", "Connect" and "Waiting...".
                 connectBtn.Text = _connectionManager.IsConnected == true ? "Disconnect" :
                     _connectionManager.IsConnected == false ? "Connect" : "Waiting...";
@@ -526,8 +526,7 @@ namespace PelraNia
             {
                 // In power saving mode, leaving a tab is cancelled while its control reports a
                 // running process. Outside that mode, switching is never blocked.
-                bool result = (((e.TabPage as ToolboxTabPage)?.MainControl as IPowerSave)?.ProcessRunning ?? false);
-                if (result == true)
+                if (((e.TabPage as ToolboxTabPage)?.MainControl as IPowerSave)?.ProcessRunning ?? false)
                 {
                     e.Cancel = true;
                     return;

@@ -111,7 +111,7 @@ namespace TordeRia
         /// False when there is no connection. Otherwise it is the connection's own value, which may
         /// be null; the statistics form shows null as "Connecting".
         /// </summary>
-        public bool? IsConnected => _activeConnection == null ? (bool?)false : _activeConnection.IsConnected;
+        public bool? IsConnected => _activeConnection == null ? false : _activeConnection.IsConnected;
         public int LinesParsedPerSecond { get; protected set; }
 
         /// <summary>
@@ -122,8 +122,7 @@ namespace TordeRia
         {
             get
             {
-                var parsed = Interlocked.Exchange(ref _linesParsed, 0);
-                return parsed;
+                return Interlocked.Exchange(ref _linesParsed, 0);
             }
         }
 
