@@ -509,7 +509,7 @@ namespace LogSearchUI
                     break;
             }
 
-            valueStr = toCheck.ToString();
+            valueStr = toCheck;
             return endIndex;
         }
 
