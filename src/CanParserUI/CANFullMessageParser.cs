@@ -43,7 +43,7 @@ namespace CanParserUI
                 // y=250 with index 2.
                 newSPNControl.Location = new Point(5, i++ * 250);
                 newSPNControl.SPNIndex = i;
-                newSPNControl.SetPGN(new ParsedSPNData(spn, CANData.Data));
+                newSPNControl.SetSPN(new ParsedSPNData(spn, CANData.Data));
                 spnCollectionPanel.Controls.Add(newSPNControl);
             }
         }

@@ -24,7 +24,7 @@ namespace CanParserUI
         /// <summary>
         /// Overwrites all six text boxes from data; null data throws before any box changes.
         /// </summary>
-        public void SetPGN(ParsedSPNData data)
+        public void SetSPN(ParsedSPNData data)
         {
             spnNameTextbox.Text = data.SPNName;
             spnDescriptionTextbox.Text = data.SPNDescription;
