@@ -36,9 +36,9 @@ namespace DeviceUpdateUI
         {
             if (SetLocation != System.Drawing.Point.Empty)
                 Location = SetLocation;
-            version1Dropdown.SelectedIndex = 0;
-            version2Dropdown.SelectedIndex = 0;
-            internalZipDropdown.SelectedIndex = 0;
+            version1Dropdown.SelectedIndex = BlankVersionIndex;
+            version2Dropdown.SelectedIndex = BlankVersionIndex;
+            internalZipDropdown.SelectedIndex = ZipStructureBlank;
             LoadProductOptions();
         }
 
@@ -50,7 +50,7 @@ namespace DeviceUpdateUI
             // in the designer.
             productTypeDropdown.Items.Add("New");
             productTypeDropdown.Items.AddRange(DeviceInfo.ProductType._ProductTypes.ToArray());
-            productTypeDropdown.SelectedIndex = 0;
+            productTypeDropdown.SelectedIndex = CustomProductTypeIndex;
         }
 
         private void ProductTypeDropdown_SelectedIndexChanged(object sender, EventArgs e)
@@ -71,8 +71,8 @@ namespace DeviceUpdateUI
                 var cVarientIndex = versionPattern.IndexOf("%v");
                 if (cShellIndex == -1 && cVarientIndex == -1)
                 {
-                    version1Dropdown.SelectedIndex = 0;
-                    version2Dropdown.SelectedIndex = 0;
+                    version1Dropdown.SelectedIndex = BlankVersionIndex;
+                    version2Dropdown.SelectedIndex = BlankVersionIndex;
                     versionStartTextbox.Text = versionPattern;
                     versionMiddleTextbox.Text = "";
                     versionEndingTextbox.Text = "";
@@ -82,8 +82,8 @@ namespace DeviceUpdateUI
                     // With only one placeholder, everything after it goes into the middle box and
                     // the second dropdown stays Blank. Example: "R%v-B" gives start "R", Variant,
                     // middle "-B".
-                    version1Dropdown.SelectedIndex = cShellIndex == -1 ? 2 : 1;
-                    version2Dropdown.SelectedIndex = 0;
+                    version1Dropdown.SelectedIndex = cShellIndex == -1 ? VariantVersionIndex : ShellVersionIndex;
+                    version2Dropdown.SelectedIndex = BlankVersionIndex;
                     var startIndex = cShellIndex == -1 ? cVarientIndex : cShellIndex;
                     versionStartTextbox.Text = startIndex == 0 ? "" : versionPattern.Substring(0, startIndex);
                     versionMiddleTextbox.Text = startIndex + 2 >= versionPattern.Length ? "" : versionPattern.Substring(startIndex + 2);
@@ -91,8 +91,8 @@ namespace DeviceUpdateUI
                 }
                 else
                 {
-                    version1Dropdown.SelectedIndex = cShellIndex < cVarientIndex ? 1 : 2;
-                    version2Dropdown.SelectedIndex = cShellIndex < cVarientIndex ? 2 : 1;
+                    version1Dropdown.SelectedIndex = cShellIndex < cVarientIndex ? ShellVersionIndex : VariantVersionIndex;
+                    version2Dropdown.SelectedIndex = cShellIndex < cVarientIndex ? VariantVersionIndex : ShellVersionIndex;
                     var startIndex = cShellIndex < cVarientIndex ? cShellIndex : cVarientIndex;
                     var secondIndex = cShellIndex < cVarientIndex ? cVarientIndex : cShellIndex;
                     versionStartTextbox.Text = startIndex == 0 ? "" : versionPattern.Substring(0, startIndex);
@@ -186,17 +186,17 @@ namespace DeviceUpdateUI
         private void InternalZipDropdown_SelectedIndexChanged(object sender, EventArgs e)
         {
             internalZipTextbox.Enabled = false;
-            if (internalZipDropdown.SelectedIndex == 0)
+            if (internalZipDropdown.SelectedIndex == ZipStructureBlank)
                 internalZipTextbox.Text = "";
-            else if (internalZipDropdown.SelectedIndex == 1)
+            else if (internalZipDropdown.SelectedIndex == ZipStructureJD)
                 internalZipTextbox.Text = "\\FileServer\\MCMC0841";
-            else if (internalZipDropdown.SelectedIndex == 2)
+            else if (internalZipDropdown.SelectedIndex == ZipStructureCustom)
                 internalZipTextbox.Enabled = true;
         }
 
         private void ProductTypeNameTextbox_TextChanged(object sender, EventArgs e)
         {
-            if (productTypeDropdown.SelectedIndex != 0)
+            if (productTypeDropdown.SelectedIndex != CustomProductTypeIndex)
             {
                 productTypeNameTextbox.BackColor = OkColour;
                 return;
@@ -212,15 +212,15 @@ namespace DeviceUpdateUI
 
         private void versionSelectionChange(object sender, EventArgs e)
         {
-            if (version1Dropdown.SelectedIndex == version2Dropdown.SelectedIndex && version1Dropdown.SelectedIndex != 0)
+            if (version1Dropdown.SelectedIndex == version2Dropdown.SelectedIndex && version1Dropdown.SelectedIndex != BlankVersionIndex)
             {
                 // The same non-Blank placeholder cannot be picked twice. The other dropdown drops
                 // back to Blank. That re-fires this handler, but the indices then differ, so it
                 // stops.
                 if (version1Dropdown == (ComboBox)sender)
-                    version2Dropdown.SelectedIndex = 0;
+                    version2Dropdown.SelectedIndex = BlankVersionIndex;
                 else
-                    version1Dropdown.SelectedIndex = 0;
+                    version1Dropdown.SelectedIndex = BlankVersionIndex;
             }
         }
 
@@ -332,8 +332,8 @@ namespace DeviceUpdateUI
 
             // This index-to-path mapping is repeated in InternalZipDropdown_SelectedIndexChanged
             // and CpyProductBtn_Click. The JD Monitor path must match in all three.
-            var updatePath = internalZipDropdown.SelectedIndex == 0 ? "" :
-                             internalZipDropdown.SelectedIndex == 1 ? @"\FileServer\MCMC0841" : internalZipTextbox.Text;
+            var updatePath = internalZipDropdown.SelectedIndex == ZipStructureBlank ? "" :
+                             internalZipDropdown.SelectedIndex == ZipStructureJD ? @"\FileServer\MCMC0841" : internalZipTextbox.Text;
 
             var firmwarePatterns =  new System.Collections.Generic.List<string>();
             foreach (var pattern in firmwareFileList.Items)
@@ -382,8 +382,8 @@ namespace DeviceUpdateUI
 
         private string GetVersionKey(int key)
         {
-            if (key == 1) return "%s";
-            if (key == 2) return "%v";
+            if (key == ShellVersionIndex) return "%s";
+            if (key == VariantVersionIndex) return "%v";
             return "";
         }
 
@@ -457,8 +457,8 @@ namespace DeviceUpdateUI
             // The dropdown handler rewrites the path box for None and JD Monitor and leaves it
             // alone for Custom. The copied path is therefore assigned after the index.
             internalZipDropdown.SelectedIndex =
-                copyProduct.UpdateFolderStructure == "" ? 0 :
-                copyProduct.UpdateFolderStructure == @"\FileServer\MCMC0841" ? 1 : 2;
+                copyProduct.UpdateFolderStructure == "" ? ZipStructureBlank :
+                copyProduct.UpdateFolderStructure == @"\FileServer\MCMC0841" ? ZipStructureJD : ZipStructureCustom;
             internalZipTextbox.Text = copyProduct.UpdateFolderStructure;
             sfbSupportCheckbox.Checked = copyProduct.HasSFB;
             // Only the last firmware pattern is loaded into the boxes, and the list is left empty.
@@ -489,7 +489,7 @@ namespace DeviceUpdateUI
             displayNameTextbox.Clear();
             acronymTextbox.Clear();
             targetTextbox.Clear();
-            internalZipDropdown.SelectedIndex = 0;
+            internalZipDropdown.SelectedIndex = ZipStructureBlank;
             firmwareFileList.Items.Clear();
             firmwareStartsWithTextbox.Clear();
             firmwareContainsTextbox.Clear();
