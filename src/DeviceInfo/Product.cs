@@ -24,8 +24,7 @@ namespace DeviceInfo
         private const int ZipPathTag = 8;
 
         /// <summary>
-        /// Column indexes within PRODUCT.map, as written by WriteProductMap. The static constructor
-        /// uses these positions as literals.
+        /// Column indexes within PRODUCT.map, as written by WriteProductMap.
         /// </summary>
         private const int TypeIDTag = 0;
         private const int IDTag = 1;
@@ -181,14 +180,14 @@ namespace DeviceInfo
                         // Rows with fewer than seven fields or whose first two fields are not
                         // integers are skipped, which includes the header line written by
                         // WriteProductMap.
-                        if (arr.Length >= 7 && int.TryParse(arr[0], out int typeID) && int.TryParse(arr[1], out int id))
+                        if (arr.Length >= FirstUpdateFileTag && int.TryParse(arr[TypeIDTag], out int typeID) && int.TryParse(arr[IDTag], out int id))
                         {
-                            if (arr[6] != "True" && arr[6] != "False")
+                            if (arr[UseSFBTag] != "True" && arr[UseSFBTag] != "False")
                                 continue;
                             // At least one update file is needed after UseSFB. A row without one
                             // is dropped.
-                            if (arr.Length > 7)
-                                _products.Add(new Product(typeID, id, arr[2], arr[3], arr[4], arr[5], arr[6] == "True", arr.Skip(7).ToArray()));
+                            if (arr.Length > FirstUpdateFileTag)
+                                _products.Add(new Product(typeID, id, arr[DisplayNameTag], arr[AcronymNameTag], arr[productTargetTag], arr[internalFolderStructureTag], arr[UseSFBTag] == "True", arr.Skip(FirstUpdateFileTag).ToArray()));
                         }
                     }
                     sr.Close();
