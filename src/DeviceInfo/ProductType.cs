@@ -64,11 +64,11 @@ namespace DeviceInfo
                     using StreamReader sr = new StreamReader($"{DeviceInfo.SAVE_FILE_LOCATION}\\PTYPE.map");
                     while (!sr.EndOfStream)
                     {
-                        string[] pair = sr.ReadLine().Split(',');
+                        string[] columns = sr.ReadLine().Split(',');
 
-                        if (pair.Length > VPatTag && int.TryParse(pair[ProductNumTag], out var x))
+                        if (columns.Length > VPatTag && int.TryParse(columns[ProductNumTag], out var productID))
                         {
-                            AddProduct(x, pair[ProductNameTag], pair[VPatTag].Trim('\"'));
+                            AddProduct(productID, columns[ProductNameTag], columns[VPatTag].Trim('\"'));
                         }
                     }
                     sr.Close();
