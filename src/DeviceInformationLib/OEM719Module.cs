@@ -13,7 +13,7 @@ namespace DeviceInformationLib
         {
             // Fewer than four characters after the 'R' give 0. Otherwise the four characters after
             // the 'R' are parsed.
-            if (!this.ModuleVersion.Contains<char>('R') || (uint)this.ModuleVersion.Substring(this.ModuleVersion.IndexOf('R')).Length < 5U)
+            if (!this.ModuleVersion.Contains('R') || this.ModuleVersion.Substring(this.ModuleVersion.IndexOf('R')).Length < 5)
                 return 0;
             uint result;
             if (uint.TryParse(this.ModuleVersion.Substring(this.ModuleVersion.IndexOf('R') + 1, 4), out result))
