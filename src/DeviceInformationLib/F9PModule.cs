@@ -9,12 +9,12 @@ namespace DeviceInformationLib
 
         public override uint NumericVersion()
         {
-            float num;
-            if (!float.TryParse(this.ModuleVersion, out num))
+            float version;
+            if (!float.TryParse(this.ModuleVersion, out version))
                 return 0;
             // Scaled to hundredths. For example "1.32" gives 132. Float rounding can give one
             // less.
-            return (uint)(num * 100f);
+            return (uint)(version * 100f);
         }
 
         protected override bool IsOurFirmware(string name)
@@ -28,9 +28,9 @@ namespace DeviceInformationLib
             // version.
             if (name.Length != 10 && name.ToLower().StartsWith("f9p"))
                 return 0;
-            uint num;
-            if (uint.TryParse(name.Substring(3, 3), out num))
-                return num;
+            uint version;
+            if (uint.TryParse(name.Substring(3, 3), out version))
+                return version;
             return 0;
         }
     }

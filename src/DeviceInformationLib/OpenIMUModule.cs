@@ -11,10 +11,10 @@ namespace DeviceInformationLib
 
         public override uint NumericVersion()
         {
-            float num;
+            float version;
             // Reads the major and minor numbers. For example "1.5.0" gives 1.5 and then 150.
-            if (float.TryParse(string.Join(".", this.ModuleVersion.Split('.').Take(2)), out num))
-                return (uint)(num * 100f);
+            if (float.TryParse(string.Join(".", this.ModuleVersion.Split('.').Take(2)), out version))
+                return (uint)(version * 100f);
             return 0;
         }
 
