@@ -62,14 +62,14 @@ namespace PCANToolbox
                 if (keyList.IntervalRange > MaxIntervalRange)
                     return false;
             }
-            return ListPasses2(keyList);
+            return KeyListValuesPass(keyList);
         }
 
         /// <summary>
         /// On success, ValuePasses is set to the 1-based index of the first value slot that passed,
         /// or -1 when no count or range filter is enabled.
         /// </summary>
-        public bool ListPasses2(KeyValueSortedLists keyList)
+        public bool KeyListValuesPass(KeyValueSortedLists keyList)
         {
             if (TotalMessageCountFilter == CountFilterSettings.NoFilter && UniqueCountFilter == CountFilterSettings.NoFilter && ValueRangeFilter == RangeFilterSettings.NoFilter)
             {
