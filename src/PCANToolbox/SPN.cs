@@ -93,22 +93,22 @@ namespace PCANToolbox
             string slotName, string sPNType, string scaleFactor, string offsetValue, string rangeMax, string lengthMin, string lengthMax) : this(pGNID, id, name, description, notes, document)
         {
             PositionInPGN = positionInPGN;
-            double d1, d2, d3, d4;
-            int i1, i2;
+            double parsedStartBit, parsedScaleFactor, parsedOffsetValue, parsedRangeMax;
+            int parsedLengthMin, parsedLengthMax;
             // Every numeric field must parse or none are set; a single bad value leaves CanParse
             // false and all six numbers at zero.
             // The tables write numbers with a decimal point, whatever the PC's culture.
-            NumberStyles f = NumberStyles.Float;
-            CultureInfo c = CultureInfo.InvariantCulture;
-            if (double.TryParse(sPStartBit, f, c, out d1) && double.TryParse(scaleFactor, f, c, out d2) && double.TryParse(offsetValue, f, c, out d3) && double.TryParse(rangeMax, f, c, out d4) &&
-                int.TryParse(lengthMin, out i1) && int.TryParse(lengthMax, out i2))
+            NumberStyles style = NumberStyles.Float;
+            CultureInfo culture = CultureInfo.InvariantCulture;
+            if (double.TryParse(sPStartBit, style, culture, out parsedStartBit) && double.TryParse(scaleFactor, style, culture, out parsedScaleFactor) && double.TryParse(offsetValue, style, culture, out parsedOffsetValue) && double.TryParse(rangeMax, style, culture, out parsedRangeMax) &&
+                int.TryParse(lengthMin, out parsedLengthMin) && int.TryParse(lengthMax, out parsedLengthMax))
             {
-                SPStartBit = d1;
-                ScaleFactor = d2;
-                OffsetValue = d3;
-                RangeMax = d4;
-                LengthMin = i1;
-                LengthMax = i2;
+                SPStartBit = parsedStartBit;
+                ScaleFactor = parsedScaleFactor;
+                OffsetValue = parsedOffsetValue;
+                RangeMax = parsedRangeMax;
+                LengthMin = parsedLengthMin;
+                LengthMax = parsedLengthMax;
                 CanParse = true;
 
                 int byteIndex = (int)SPStartBit - 1;
