@@ -77,12 +77,12 @@ namespace PCANToolbox
 		/// <summary>
 		/// Both table checks throw when the table is empty; an id that is not found returns null.
 		/// </summary>
-		public static Manufacturer ManufacturerLookup(uint i)
+		public static Manufacturer ManufacturerLookup(uint id)
 		{
 			if (CANTables.ManufacturerTable.Count <= 0)
 				throw new ArgumentNullException("Cannot Look up Manufacturer, ManufacturerTable Table has not loaded!");
 
-			return CANTables.ManufacturerTable.FirstOrDefault(m => m.Id == i);
+			return CANTables.ManufacturerTable.FirstOrDefault(m => m.Id == id);
 		}
 
 		public static IEnumerable<Industry> GetIndustries()
@@ -93,12 +93,12 @@ namespace PCANToolbox
 			}
 		}
 
-		public static Industry IndustryLookup(uint i)
+		public static Industry IndustryLookup(uint id)
 		{
 			if (CANTables.IndustryTable.Count() <= 0)
 				throw new ArgumentNullException("Cannot Look up Industry, Industry Table has not loaded!");
 
-			return CANTables.IndustryTable.FirstOrDefault(ind => ind.Id == i);
+			return CANTables.IndustryTable.FirstOrDefault(ind => ind.Id == id);
 		}
 
 		public static IEnumerable<Vehicle> GetVehicles()
@@ -167,13 +167,13 @@ namespace PCANToolbox
 			if (CANTables.FunctionTable.Count <= 0)
 				throw new ArgumentNullException("Cannot Look up Function, FunctionTable Table has not loaded!");
 
-			var veh = CANTables.FunctionTable.FirstOrDefault(f => f.Industry == industry && f.Vehicle == vehicle && f.Id == id);
-			if (veh == null)
-				veh = CANTables.FunctionTable.FirstOrDefault(f => f.Industry == industry && f.Vehicle == 0 && f.Id == id);
-			if(veh == null)
-				veh = CANTables.FunctionTable.FirstOrDefault(f => f.Industry == 0 && f.Vehicle == 0 && f.Id == id);
+			var func = CANTables.FunctionTable.FirstOrDefault(f => f.Industry == industry && f.Vehicle == vehicle && f.Id == id);
+			if (func == null)
+				func = CANTables.FunctionTable.FirstOrDefault(f => f.Industry == industry && f.Vehicle == 0 && f.Id == id);
+			if(func == null)
+				func = CANTables.FunctionTable.FirstOrDefault(f => f.Industry == 0 && f.Vehicle == 0 && f.Id == id);
 
-			return veh;
+			return func;
 		}
 
 		public static IEnumerable<SourceAddress> GetSourceAddresses()
@@ -229,9 +229,9 @@ namespace PCANToolbox
 
 		public static IEnumerable<SPN> GetSPNs()
 		{
-			foreach (var pg in CANTables.SPNTable.OrderBy(p => p))
+			foreach (var spn in CANTables.SPNTable.OrderBy(p => p))
 			{
-				yield return pg;
+				yield return spn;
 			}
 		}
 
@@ -240,9 +240,9 @@ namespace PCANToolbox
 		/// </summary>
 		public static IEnumerable<SPN> GetSPNsByPGN(uint pgn)
 		{
-			foreach (var idx in CANTables.SPNTable.Where(p => p.PGNIds.Any(s => s == pgn)).OrderBy(p => p))
+			foreach (var spn in CANTables.SPNTable.Where(p => p.PGNIds.Any(s => s == pgn)).OrderBy(p => p))
 			{
-				yield return idx;
+				yield return spn;
 			}
 		}
 
