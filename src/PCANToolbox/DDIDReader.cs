@@ -23,7 +23,7 @@ namespace PCANToolbox
             DataValues.Clear();
             StreamReader reader = new StreamReader(filename);
             Dictionary<string, string> values = null;
-            string lastvalue = "NA";
+            string lastKey = "NA";
 
             using (reader)
             while (!reader.EndOfStream)
@@ -42,25 +42,25 @@ namespace PCANToolbox
                
                 if (line.Contains(":"))
                 {
-                    lastvalue = line.Split(':')[0].Trim();
+                    lastKey = line.Split(':')[0].Trim();
                     try
                     {
                         // A value that contains further colons keeps everything after the first
                         // colon.
                         if (line.Split(':').Count() > 2)
-                            values.Add(lastvalue, line.Substring(line.IndexOf(':') + 1));
+                            values.Add(lastKey, line.Substring(line.IndexOf(':') + 1));
                         else
-                            values.Add(lastvalue, line.Split(':')[1]);
+                            values.Add(lastKey, line.Split(':')[1]);
                     }catch(ArgumentException)
                     {
                         // On a repeated name the later value replaces the earlier one, but only
                         // the text up to its next colon is kept.
-                        values[lastvalue] = (line.Split(':')[1]);
-                        Console.WriteLine($"DDID: {values["DD Entity"]} had duplicate '{lastvalue}'");
+                        values[lastKey] = (line.Split(':')[1]);
+                        Console.WriteLine($"DDID: {values["DD Entity"]} had duplicate '{lastKey}'");
                     }
                 }else
                 {
-                    values[lastvalue] = values[lastvalue] + "\r\n" + line;
+                    values[lastKey] = values[lastKey] + "\r\n" + line;
                 }
             }
 
