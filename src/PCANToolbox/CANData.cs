@@ -311,7 +311,7 @@ namespace PCANToolbox
 			return x.PGN.Equals(y.PGN);
 		}
 
-		public int GetHashCode(CANData product)
+		public int GetHashCode(CANData obj)
 		{
 			return 0;
 		}
@@ -323,7 +323,7 @@ namespace PCANToolbox
 			return x.SA.Equals(y.SA);
 		}
 
-		public int GetHashCode(CANData product)
+		public int GetHashCode(CANData obj)
 		{
 			return 0;
 		}
