@@ -59,7 +59,7 @@ namespace PCANToolbox
         /// J1939 standard defines parts of the Identificator, which are not
         /// system default.
         /// </remarks>
-        public uint Function => (uint)Data[5];
+        public uint Function => Data[5];
 
         /// <summary>
         /// The device class

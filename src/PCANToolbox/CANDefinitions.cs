@@ -294,8 +294,7 @@ namespace PCANToolbox
 			sw.Write(Tabs + "\t\t\t\tnew " + ClassName + "(" + ConstructorParameters() + ")");
 			foreach (var t in list.Where(x => x != this))
 			{
-				var val = (CANDefinitions)t;
-				sw.Write(",\r\n" + Tabs + "\t\t\t\tnew " + ClassName + "(" + val.ConstructorParameters() + ")");
+				sw.Write(",\r\n" + Tabs + "\t\t\t\tnew " + ClassName + "(" + t.ConstructorParameters() + ")");
 			}
 			sw.WriteLine("\r\n" + Tabs + "\t\t\t\t});");
 		}

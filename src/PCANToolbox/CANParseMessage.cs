@@ -105,7 +105,7 @@ namespace PCANToolbox
 
         public CANParseMessage(string id, string iData, ulong timeStampMs) : this(id, iData)
         {
-            TimeStampMs = (ulong)timeStampMs;
+            TimeStampMs = timeStampMs;
         }
 
         public CANParseMessage(string id, string iData, float timeStampMs) : this(id, iData)

@@ -43,7 +43,7 @@ namespace PCANToolbox
 
                 // Shift the Key left so that the MSB is the key MSB (4 bits a hex digit)
                 if (size * 4 > KeyData)
-                    key = (UInt64) ( key << (((int)size * 4) - (int)KeyData));
+                    key = key << (((int)size * 4) - (int)KeyData);
 
                 return key.ToString($"X{size}");
             }
