@@ -416,16 +416,16 @@ namespace NtripUI
         {
 
             bool isSignNeg = (msgData0 & 0x20) == 0x20;
-            UInt32 msb4 = isSignNeg ? (UInt32)0xFFFFFFC0 | (msgData0 & (UInt32)0x3F) : (msgData0 & (UInt32)0x3F);
-            UInt32 lower32 = (UInt32)(((UInt32)msgData1 << 24) + ((UInt32)msgData2 << 16) + ((UInt32)msgData3 << 8) + (UInt32)msgData4);
+            UInt32 msb4 = isSignNeg ? 0xFFFFFFC0 | (msgData0 & 0x3F) : (msgData0 & 0x3F);
+            UInt32 lower32 = (msgData1 << 24) + (msgData2 << 16) + (msgData3 << 8) + msgData4;
 
-            long higher36 = (long)(((ulong)msb4 << 32) + (ulong)lower32);
+            long higher36 = (long)(((ulong)msb4 << 32) + lower32);
 
             // Adding 49 away from zero, then dividing by 100 with truncation toward zero, rounds
             // the magnitude symmetrically. For example, 12351 gives 12400/100 = 124, and -12351
             // gives -124, while 12350 gives 123.
-            long higher36Add = (long)higher36 + 49*(isSignNeg ? (-1) : (+1));
-            long higher36AddMM = (long)(higher36Add )/100;
+            long higher36Add = higher36 + 49*(isSignNeg ? (-1) : (+1));
+            long higher36AddMM = higher36Add/100;
             return higher36AddMM;
         }
 
@@ -568,7 +568,7 @@ namespace NtripUI
 
                             }
                         }
-                        NewRTCMMessage?.Invoke((byte[])outputArr.Take(current_payload_length).ToArray(), payload_length);
+                        NewRTCMMessage?.Invoke(outputArr.Take(current_payload_length).ToArray(), payload_length);
 
                         // Clearing foundStart returns the parser to idle, so the next 0xD3 begins
                         // a new frame even if this one failed its CRC.
