@@ -170,9 +170,7 @@ namespace NtripUI
         /// </summary>
         public override int GetHashCode()
         {
-            int temp = 111;
-
-            return temp;
+            return 111;
         }
 
         /// <summary>
@@ -219,9 +217,7 @@ namespace NtripUI
 
         public override int GetHashCode()
         {
-            int temp = 102;
-
-            return temp;
+            return 102;
         }
 
         /// <summary>
@@ -425,8 +421,7 @@ namespace NtripUI
             // the magnitude symmetrically. For example, 12351 gives 12400/100 = 124, and -12351
             // gives -124, while 12350 gives 123.
             long higher36Add = higher36 + 49*(isSignNeg ? (-1) : (+1));
-            long higher36AddMM = higher36Add/100;
-            return higher36AddMM;
+            return higher36Add/100;
         }
 
         /// <summary>
