@@ -399,8 +399,8 @@ namespace NtripUI
             return (int)(crc &= 0xFFFFFF);
         }
 
-        static int[] msgCounter = new int[20];
-        static int[] msgTypeCodes = new int[20];
+        static int[] msgCounter = new int[N_MSG_TYPES];
+        static int[] msgTypeCodes = new int[N_MSG_TYPES];
         const Int32 N_MSG_TYPES = 20;
         const Int32 MSG_COUNT_INTERVAL = 10000;
 
