@@ -38,7 +38,7 @@ namespace NtripUI
         {
             // Saved settings with a different option count are ignored entirely, keeping the
             // defaults.
-            if (options.Length != 2)
+            if (options.Length != (int)index.count)
                 return;
             for (int i = 0; i < (int)index.count; i++)
             {
