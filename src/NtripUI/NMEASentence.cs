@@ -68,14 +68,14 @@ namespace NtripUI
             bool valid = false;
             try
             {
-                string actualchecksum = GetChecksum(sentence);
+                string calculatedchecksum = GetChecksum(sentence);
                 int checksumex = sentence.IndexOf("*");
                 // Requires the two hex digits to lie fully before the end of the string, so a
                 // sentence ending exactly at the checksum is treated as invalid.
-                if (checksumex > -1 && (checksumex + actualchecksum.Length) < sentence.Length)
+                if (checksumex > -1 && (checksumex + calculatedchecksum.Length) < sentence.Length)
                 {
-                    string calculatedchecksum = sentence.Substring(sentence.IndexOf("*") + 1, actualchecksum.Length);
-                    if (actualchecksum == calculatedchecksum)
+                    string receivedchecksum = sentence.Substring(sentence.IndexOf("*") + 1, calculatedchecksum.Length);
+                    if (calculatedchecksum == receivedchecksum)
                         valid = true;
                 }
             }
