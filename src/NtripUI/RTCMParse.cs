@@ -495,12 +495,12 @@ namespace NtripUI
                         // The CRC covers the header and the payload, meaning every byte except the
                         // last three. Those last three hold the transmitted CRC in big-endian
                         // order.
-                        int crc1 = CRC24Q_Table(outputArr, current_payload_length - 3);
+                        int crcCalculated = CRC24Q_Table(outputArr, current_payload_length - 3);
 
                         UInt32 crcFromMsg = (UInt32)(outputArr[current_payload_length - 1] + (outputArr[current_payload_length - 2] << 8) + (outputArr[current_payload_length - 3] << 16));
                         bool crcPassed;
 
-                        if (crcFromMsg == crc1)
+                        if (crcFromMsg == crcCalculated)
                         {
                             crcPassed = true;
                         }
