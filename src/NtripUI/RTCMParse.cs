@@ -170,9 +170,7 @@ namespace NtripUI
         /// </summary>
         public override int GetHashCode()
         {
-            int temp = 111;
-
-            return temp;
+            return 111;
         }
 
         /// <summary>
@@ -219,9 +217,7 @@ namespace NtripUI
 
         public override int GetHashCode()
         {
-            int temp = 102;
-
-            return temp;
+            return 102;
         }
 
         /// <summary>
@@ -403,8 +399,8 @@ namespace NtripUI
             return (int)(crc &= 0xFFFFFF);
         }
 
-        static int[] msgCounter = new int[20];
-        static int[] msgTypeCodes = new int[20];
+        static int[] msgCounter = new int[N_MSG_TYPES];
+        static int[] msgTypeCodes = new int[N_MSG_TYPES];
         const Int32 N_MSG_TYPES = 20;
         const Int32 MSG_COUNT_INTERVAL = 10000;
 
@@ -416,17 +412,16 @@ namespace NtripUI
         {
 
             bool isSignNeg = (msgData0 & 0x20) == 0x20;
-            UInt32 msb4 = isSignNeg ? (UInt32)0xFFFFFFC0 | (msgData0 & (UInt32)0x3F) : (msgData0 & (UInt32)0x3F);
-            UInt32 lower32 = (UInt32)(((UInt32)msgData1 << 24) + ((UInt32)msgData2 << 16) + ((UInt32)msgData3 << 8) + (UInt32)msgData4);
+            UInt32 msb4 = isSignNeg ? 0xFFFFFFC0 | (msgData0 & 0x3F) : (msgData0 & 0x3F);
+            UInt32 lower32 = (msgData1 << 24) + (msgData2 << 16) + (msgData3 << 8) + msgData4;
 
-            long higher36 = (long)(((ulong)msb4 << 32) + (ulong)lower32);
+            long higher36 = (long)(((ulong)msb4 << 32) + lower32);
 
             // Adding 49 away from zero, then dividing by 100 with truncation toward zero, rounds
             // the magnitude symmetrically. For example, 12351 gives 12400/100 = 124, and -12351
             // gives -124, while 12350 gives 123.
-            long higher36Add = (long)higher36 + 49*(isSignNeg ? (-1) : (+1));
-            long higher36AddMM = (long)(higher36Add )/100;
-            return higher36AddMM;
+            long higher36Add = higher36 + 49*(isSignNeg ? (-1) : (+1));
+            return higher36Add/100;
         }
 
         /// <summary>
@@ -500,12 +495,12 @@ namespace NtripUI
                         // The CRC covers the header and the payload, meaning every byte except the
                         // last three. Those last three hold the transmitted CRC in big-endian
                         // order.
-                        int crc1 = CRC24Q_Table(outputArr, current_payload_length - 3);
+                        int crcCalculated = CRC24Q_Table(outputArr, current_payload_length - 3);
 
                         UInt32 crcFromMsg = (UInt32)(outputArr[current_payload_length - 1] + (outputArr[current_payload_length - 2] << 8) + (outputArr[current_payload_length - 3] << 16));
                         bool crcPassed;
 
-                        if (crcFromMsg == crc1)
+                        if (crcFromMsg == crcCalculated)
                         {
                             crcPassed = true;
                         }
@@ -568,7 +563,7 @@ namespace NtripUI
 
                             }
                         }
-                        NewRTCMMessage?.Invoke((byte[])outputArr.Take(current_payload_length).ToArray(), payload_length);
+                        NewRTCMMessage?.Invoke(outputArr.Take(current_payload_length).ToArray(), payload_length);
 
                         // Clearing foundStart returns the parser to idle, so the next 0xD3 begins
                         // a new frame even if this one failed its CRC.
