@@ -705,14 +705,14 @@ namespace TorvaVo
 
             //FILE,Parent,Name,Parent/Name..
             //DIR,Parent,Name
-            SFBFileInfo ae = new SFBFileInfo(pulledFrom, data);
+            SFBFileInfo fileInfo = new SFBFileInfo(pulledFrom, data);
 
             lock (retreivedFiles)
             {
-                retreivedFiles.Add(ae);
+                retreivedFiles.Add(fileInfo);
             }
 
-            WriteManagerInfo(SFBState.GetFileStructure, "Found " + ae.FileType.ToLower() + ": " + ae.FileName);
+            WriteManagerInfo(SFBState.GetFileStructure, "Found " + fileInfo.FileType.ToLower() + ": " + fileInfo.FileName);
 
             FilesUpdated = true;
         }
