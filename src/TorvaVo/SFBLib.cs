@@ -1466,7 +1466,7 @@ namespace TorvaVo
             // Up to 9 distinct non-negative probabilities can be grouped. Each slot holds a
             // bitmask of the fault indices that share that probability. A tenth distinct value
             // would index past the array.
-            int[] collectedFails = new int[9];
+            int[] collectedFails = new int[SFBObjects.simFailOptions];
 
             int disable = 0;
             for(int i = 0; i < probabilities.Length; i++)
