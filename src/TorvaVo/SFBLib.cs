@@ -123,17 +123,17 @@ namespace TorvaVo
                 double percent = 0;
                 if (State == SFBState.SendFilesTo)
                 {
-                    percent = ((double)currentPacket) / ((double)currentPackets.packetTotal);
+                    percent = ((double)currentPacket) / currentPackets.packetTotal;
                 }
                 else if (State == SFBState.PullFilesFrom)
                 {
-                    percent = (double)currentPacket / (double)expectedPackets;
+                    percent = (double)currentPacket / expectedPackets;
                 }
                 else if (State == SFBState.FastFilePull)
                 {
                     // One is subtracted from the packet count here, so the bar reads 0% until a
                     // second fast packet arrives, while GetFilePullStatus shows the raw count.
-                    percent = (double)(fastFilePackets.Count - 1) / (double)expectedPackets;
+                    percent = (double)(fastFilePackets.Count - 1) / expectedPackets;
                 }
 
                 if (percent > 1) percent = 1; //No greater than 100%
