@@ -175,10 +175,10 @@ namespace TalnoLin
           /// </summary>
           public override bool Equals(object obj)
           {
-               SFBFileInfo obj2 = obj as SFBFileInfo;
-               if (obj2 == null)
+               SFBFileInfo other = obj as SFBFileInfo;
+               if (other == null)
                     return false;
-               return this._fileName.Equals(obj2._fileName);
+               return this._fileName.Equals(other._fileName);
           }
     }
 }
