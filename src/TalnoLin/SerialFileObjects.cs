@@ -90,7 +90,7 @@ namespace TalnoLin
           /// Only the part after the last '/' is shown, and a name ending in '/' yields an empty
           /// string.
           /// </summary>
-          public string FileName { get { return _fileName.Split('/').Last().ToString(); } }
+          public string FileName { get { return _fileName.Split('/').Last(); } }
 
           protected SFBFileInfo(string _fileName, int _fileSize, int _type)
           {
@@ -166,7 +166,7 @@ namespace TalnoLin
           private int NumericFileSize() { return _fileSize; }
           private string GetFileSizeAsString() { return ((ulong)_fileSize).GetSizeString(SFBObjects._SFBOptions.SeeFullBytes) + "B"; }
 
-          public override string ToString() { return _fileName.Split('/').Last().ToString(); }
+          public override string ToString() { return _fileName.Split('/').Last(); }
 
           public override int GetHashCode() { return 10; }
 
