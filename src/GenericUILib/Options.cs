@@ -52,13 +52,13 @@ namespace GenericUILib
         /// Returns false only when the line belongs to another options group. A line with no
         /// braces, or with an unparsable field, is still claimed (true) but changes nothing.
         /// </summary>
-        public virtual Boolean LoadSettingsFromFile(String file)
+        public virtual Boolean LoadSettingsFromFile(String line)
         {
-            if (!file.StartsWith(this.Name))
+            if (!line.StartsWith(this.Name))
             {
                 return false;
             }
-            int valueStart = file.IndexOf("{");
+            int valueStart = line.IndexOf("{");
             if (valueStart == -1)
             {
                 return true;
@@ -66,8 +66,8 @@ namespace GenericUILib
             // Drops the "{" and the final character. For example, "Com Port
             // Options:{460800,0,0,0,3}" becomes "460800,0,0,0,3". The line is expected to end with
             // "}" and no trailing newline.
-            file = file.Substring(valueStart+1, file.Length - valueStart - 2);
-            IEnumerable<int> vIs = file.Split(',').Select(x => { 
+            line = line.Substring(valueStart+1, line.Length - valueStart - 2);
+            IEnumerable<int> vIs = line.Split(',').Select(x => { 
                 return Int32.TryParse(x, out int v) ? v : -1;
             });
             int[] vToCompare = vIs.ToArray();
