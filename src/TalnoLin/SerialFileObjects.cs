@@ -90,7 +90,7 @@ namespace TalnoLin
           /// Only the part after the last '/' is shown, and a name ending in '/' yields an empty
           /// string.
           /// </summary>
-          public string FileName { get { return _fileName.Split('/').Last().ToString(); } }
+          public string FileName { get { return _fileName.Split('/').Last(); } }
 
           protected SFBFileInfo(string _fileName, int _fileSize, int _type)
           {
@@ -166,7 +166,7 @@ namespace TalnoLin
           private int NumericFileSize() { return _fileSize; }
           private string GetFileSizeAsString() { return ((ulong)_fileSize).GetSizeString(SFBObjects._SFBOptions.SeeFullBytes) + "B"; }
 
-          public override string ToString() { return _fileName.Split('/').Last().ToString(); }
+          public override string ToString() { return _fileName.Split('/').Last(); }
 
           public override int GetHashCode() { return 10; }
 
@@ -175,10 +175,10 @@ namespace TalnoLin
           /// </summary>
           public override bool Equals(object obj)
           {
-               SFBFileInfo obj2 = obj as SFBFileInfo;
-               if (obj2 == null)
+               SFBFileInfo other = obj as SFBFileInfo;
+               if (other == null)
                     return false;
-               return this._fileName.Equals(obj2._fileName);
+               return this._fileName.Equals(other._fileName);
           }
     }
 }

@@ -123,17 +123,17 @@ namespace TorvaVo
                 double percent = 0;
                 if (State == SFBState.SendFilesTo)
                 {
-                    percent = ((double)currentPacket) / ((double)currentPackets.packetTotal);
+                    percent = ((double)currentPacket) / currentPackets.packetTotal;
                 }
                 else if (State == SFBState.PullFilesFrom)
                 {
-                    percent = (double)currentPacket / (double)expectedPackets;
+                    percent = (double)currentPacket / expectedPackets;
                 }
                 else if (State == SFBState.FastFilePull)
                 {
                     // One is subtracted from the packet count here, so the bar reads 0% until a
                     // second fast packet arrives, while GetFilePullStatus shows the raw count.
-                    percent = (double)(fastFilePackets.Count - 1) / (double)expectedPackets;
+                    percent = (double)(fastFilePackets.Count - 1) / expectedPackets;
                 }
 
                 if (percent > 1) percent = 1; //No greater than 100%
@@ -705,14 +705,14 @@ namespace TorvaVo
 
             //FILE,Parent,Name,Parent/Name..
             //DIR,Parent,Name
-            SFBFileInfo ae = new SFBFileInfo(pulledFrom, data);
+            SFBFileInfo fileInfo = new SFBFileInfo(pulledFrom, data);
 
             lock (retreivedFiles)
             {
-                retreivedFiles.Add(ae);
+                retreivedFiles.Add(fileInfo);
             }
 
-            WriteManagerInfo(SFBState.GetFileStructure, "Found " + ae.FileType.ToLower() + ": " + ae.FileName);
+            WriteManagerInfo(SFBState.GetFileStructure, "Found " + fileInfo.FileType.ToLower() + ": " + fileInfo.FileName);
 
             FilesUpdated = true;
         }
@@ -1466,7 +1466,7 @@ namespace TorvaVo
             // Up to 9 distinct non-negative probabilities can be grouped. Each slot holds a
             // bitmask of the fault indices that share that probability. A tenth distinct value
             // would index past the array.
-            int[] collectedFails = new int[9];
+            int[] collectedFails = new int[SFBObjects.simFailOptions];
 
             int disable = 0;
             for(int i = 0; i < probabilities.Length; i++)
