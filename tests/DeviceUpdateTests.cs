@@ -102,6 +102,8 @@ namespace PelraNia.Tests
             Assert.True(App.WaitFor(() => Instruction(form) == "Please check your Internet connection and try again."));
             Assert.True(App.Ui(() => App.Get<Button>(form, "folderBtn").Enabled));
             App.Call(form, "CancelBtn_Click", null, EventArgs.Empty);
+            // The dialog opened forms of its own: left to the finalizer, disposing it ends the program.
+            Assert.True(App.WaitFor(() => App.Ui(() => form.IsDisposed)));
         }
 
         [Fact]

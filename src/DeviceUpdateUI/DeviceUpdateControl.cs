@@ -210,6 +210,7 @@ namespace DeviceUpdateUI
             dsForm.FoundProduct = DeviceInfo.DeviceInfo._ConnectedDevice;
             dsForm.SetPosition = PositionForms.GetChildFormPosition(this, dsForm, PositionForms.PositionStage.Center);
             DialogResult openForm = dsForm.ShowDialog();
+            dsForm.Dispose();
 
             checkForUpdatesTextbox.Text = "";
             startUploadTextbox.Text = "";
