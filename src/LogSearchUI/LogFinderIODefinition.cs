@@ -59,6 +59,15 @@ namespace LogSearchUI
             return VShouldStop(input);
         }
 
+        /// <summary>
+        /// The time from start to next; a next before start wrapped past midnight and counts from
+        /// the day after, so 23:59:50 to 00:00:20 is 30 seconds.
+        /// </summary>
+        protected static TimeSpan Elapsed(TimeSpan start, TimeSpan next)
+        {
+            return (next < start ? next.Add(TimeSpan.FromDays(1)) : next).Subtract(start);
+        }
+
         protected int ParseStrings(byte[] input)
         {
             // Leftover text from the last packet is joined with the new one, so a line split
@@ -186,9 +195,8 @@ namespace LogSearchUI
                     else
                     {
                         // Elapsed time is measured from the first timestamp. For example, 12:00:00
-                        // to 12:00:30 with a limit of 30 stops. A time that wraps past midnight
-                        // counts from the day after, so 23:59:50 to 00:00:20 is 30 seconds.
-                        StopSecondsPassed = (next < span ? next.Add(TimeSpan.FromDays(1)) : next).Subtract(span).TotalSeconds >= StopPosition;
+                        // to 12:00:30 with a limit of 30 stops, and so does 23:59:50 to 00:00:20.
+                        StopSecondsPassed = Elapsed(span, next).TotalSeconds >= StopPosition;
                     }
                 }
             }
@@ -236,7 +244,7 @@ namespace LogSearchUI
                     {
                         // Same as the seconds version, but compared in whole minutes. For example,
                         // 12:00:00 to 12:05:00 is 5.0 minutes, which meets a limit of 5.
-                        StopSecondsPassed = (next < span ? next.Add(TimeSpan.FromDays(1)) : next).Subtract(span).TotalMinutes >= StopPosition;
+                        StopSecondsPassed = Elapsed(span, next).TotalMinutes >= StopPosition;
                     }
                 }
             }

@@ -75,6 +75,8 @@ namespace TorvaVo
         #region Shared File Variables
         private Thread CheckTimeOut;
         private bool receivedMsg = false;
+        // The command that started the running process and its manager message, resent on timeout.
+        private string processCommand, processMsg;
         private int parsingFailed = 0;
         private int currentPacket = 0;
         private int expectedPackets = 0;
@@ -463,19 +465,20 @@ namespace TorvaVo
                         switch (State)
                         {
                             // Only the info, structure and storage requests, packet sends and
-                            // pulls are resent on timeout; the requests go out as sent, since the
-                            // Send...Request methods refuse while a process runs. For delete,
-                            // rename, reformat, RIF and fast pulls the tick is only counted.
+                            // pulls are resent on timeout; the requests go out as StartProcess sent
+                            // them, since the Send...Request methods refuse while a process runs.
+                            // For delete, rename, reformat, RIF and fast pulls the tick is only
+                            // counted.
                             case SFBState.GetDeviceInfo:
-                                WriteManagerSendCommand(State, "$SFB,?", "Grabbing flash systems");
+                                WriteManagerSendCommand(State, processCommand, processMsg);
                                 whichCommand = "File System Info";
                                 break;
                             case SFBState.GetFileStructure:
-                                WriteManagerSendCommand(State, "$SFB," + selectedFSName + ",GFS," + pulledFrom, "Requesting File Structure " + pulledFrom);
+                                WriteManagerSendCommand(State, processCommand, processMsg);
                                 whichCommand = "File Structure Info";
                                 break;
                             case SFBState.GetStorageInfo:
-                                WriteManagerSendCommand(State, "$SFB," + selectedFSName + ",GSI", "Sending storage info request");
+                                WriteManagerSendCommand(State, processCommand, processMsg);
                                 whichCommand = "Storage Info";
                                 break;
                             case SFBState.DeleteFile:
@@ -587,6 +590,8 @@ namespace TorvaVo
         private void StartProcess(SFBState newState, string command, string managerMsg)
         {
             State = newState;
+            processCommand = command;
+            processMsg = managerMsg;
             Console.WriteLine("Sending: " + command);
             SendCommand?.Invoke(command);
             WriteManagerState(newState, "START", managerMsg);
